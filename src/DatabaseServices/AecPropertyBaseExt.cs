@@ -1,0 +1,87 @@
+using System;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+using System.Runtime.InteropServices;
+using System.ComponentModel;
+
+
+namespace Autodesk.Aec.DatabaseServices
+{
+  public class NameObjectIdPair
+  {
+    private string m_name;
+    private ObjectId m_objectId;
+    public NameObjectIdPair(string name, ObjectId objectId)
+    {
+      m_name = name;
+      m_objectId = objectId;
+    }
+    /// <summary>
+    /// The default constructor leaves Name null and ObjectId at its default value until the setters
+    /// fill them.
+    /// </summary>
+    public NameObjectIdPair()
+    {
+      m_name = null;
+    }
+
+    [Category("General")]
+    public string Name
+    {
+      get
+      {
+        return m_name;
+      }
+      set
+      {
+        m_name = value;
+      }
+    }
+
+    [Category("General")]
+    public ObjectId ObjectId
+    {
+      get
+      {
+        return m_objectId;
+      }
+      set
+      {
+        m_objectId = value;
+      }
+    }
+  }
+  [Wrapper("AecPropertyBase")]
+  public class PropertyBase
+     : RXObject
+  {
+    internal unsafe AecPropertyBase* GetImpObj()
+    {
+      IntPtr intPtr = UnmanagedObject;
+      IntPtr* ptr = (IntPtr*)((void*)intPtr);
+      // Without this, the wrapper could be collected right after UnmanagedObject is read, leaving
+      // the returned pointer dangling.
+      GC.KeepAlive(this);
+      return ((AecPropertyBase*)ptr);
+    }
+
+    [Category("General")]
+    public unsafe PropertyDataType DataType
+    {
+      set
+      {
+        // The native status code from the setter goes through Interop.Check, so a failed data-type
+        // change surfaces as an error instead of being silently ignored.
+        Interop.Check((int)Module1.imb(GetImpObj(), (AecPropertyBase.PropertyDataType)value));
+        // Keeps this wrapper reachable until the native call returns, so finalization cannot free
+        // the unmanaged object mid-call.
+        GC.KeepAlive(this);
+      }
+    }
+
+    protected internal PropertyBase(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
+    {
+    }
+  }
+}

@@ -1,0 +1,155 @@
+using System;
+using System.ComponentModel;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+
+namespace Autodesk.Aec.DatabaseServices
+{
+	/// <summary>
+	/// Summary description for AnchorLeaderToNodeVector.
+	/// </summary>
+	[Wrapper("AecDbAnchorLeaderToNodeVectorArray")]
+	public sealed partial class AnchorLeaderToNodeVectorCollection : System.Collections.IList
+	{
+		/// <summary>
+		/// constructed internally
+		/// </summary>
+		internal AnchorLeaderToNodeVectorCollection(AnchorLeaderToNode pInstance)
+		{
+			// Every member reads and changes the vector list held by this AnchorLeaderToNode.
+			m_pInstance = pInstance;
+		}
+
+		public void CopyTo(Vector2d[] array, int start)
+		{
+			((System.Collections.ICollection)this).CopyTo(array,start);
+		}
+
+		void System.Collections.ICollection.CopyTo(Array array, int index)
+		{
+			if (null == array) 
+				throw new System.ArgumentNullException("array");
+			if (index < 0)
+				throw new System.ArgumentOutOfRangeException("start");
+			// With Count 2 and an array of length 3, index 2 is refused because 2 + 2 > 3.
+			if (1 != array.Rank || index >= array.Length || Count + index > array.Length)
+				throw new System.ArgumentException();
+
+			for( int i=0; i<Count; i++ )
+				array.SetValue(this[i],index+i);
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				return null;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+
+		public bool Contains(Vector2d value)
+		{
+			return false;
+		}
+
+		bool System.Collections.IList.Contains(object value)
+		{
+			return false;
+		}
+
+		public int IndexOf(Vector2d value)
+		{
+			return -1;
+		}
+
+		int System.Collections.IList.IndexOf(object value)
+		{
+			return -1;
+		}
+
+		public void Remove(Vector2d value)
+		{
+			// IndexOf always returns -1, so this always throws ArgumentException and never reaches
+			// the removal.
+			int i = IndexOf(value);
+			if (i == -1)
+				throw new System.ArgumentException(null,"value");
+			unsafe{Module1.fkq(m_pInstance.GetImpObj(), i);}
+		}
+
+		void System.Collections.IList.Remove(object value)
+		{
+		}
+
+		/// <summary>
+		/// Returns the element boxed as object.
+		/// </summary>
+		internal object get_Item(int a)
+		{
+			object t = this[a];
+			return t;
+		}
+
+		public void RemoveAt(int index)
+		{
+			unsafe{Interop.Check(Module1.fkq(m_pInstance.GetImpObj(), index));}
+		}
+
+		public void Clear()
+		{
+			unsafe
+			{
+				int r, i = Module1.fkt(m_pInstance.GetImpObj());
+				// Removes from the last index down so lower indices stay valid. Interop.Check
+				// stops at the first failure, which leaves the items below it in place.
+				for (r = i - 1 ; r > -1 ; r--)
+					Interop.Check(Module1.fkq(m_pInstance.GetImpObj(), r));
+			}
+		}
+
+		[CategoryAttribute("General")] 
+		public int Count
+		{
+			get
+			{
+				unsafe
+				{
+					int c =  Module1.fkt(m_pInstance.GetImpObj());
+					return c;
+				}
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			return new AnchorLeaderToNodeVectorEnumerator(this);
+		}
+
+	}
+}

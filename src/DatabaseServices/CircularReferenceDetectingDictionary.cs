@@ -1,0 +1,1431 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Autodesk.Aec.DatabaseServices
+{
+	public sealed partial class SectionVertexCollection : System.Collections.IList
+	{
+		/// <summary>
+		/// This is a live view over the vertices of a Section2d. Count and the indexer query the
+		/// native section on every call, and nothing is cached. Every edit and search member throws
+		/// InvalidOperationException, so the list can only be read by index or by enumeration.
+		/// </summary>
+		internal SectionVertexCollection(Section2d pSection2d)
+		{
+			m_pSection2d = pSection2d;
+		}
+
+		public void CopyTo(SectionVertex[] array, int index)
+		{
+			((System.Collections.ICollection)this).CopyTo((System.Array)array, index);
+		}
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException("array");
+			}
+			if (array.Rank != 1)
+			{
+				throw new System.ArgumentException(null, "array");
+			}
+			// Because index must be below Length, an empty target array is rejected even when
+			// Count is 0.
+			if (index < 0 || index >= array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("index");
+			}
+			// The whole collection must fit after index. For example, Count 3 at index 2 needs
+			// Length of at least 5.
+			if ((Count + index) > array.Length)
+			{
+				throw new System.ArgumentException();
+			}
+			// Count is re-read from the native section on each pass. Writing through IList lets
+			// the array enforce its element type.
+			for (int i = 0; i < Count; ++i)
+			{
+				((System.Collections.IList)array)[index + i] = this[i];
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				// No synchronization object is provided. Locking on this null value throws
+				// ArgumentNullException, so callers that need a lock must supply their own.
+				object syncRoot = null;
+				return syncRoot;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				bool isSynchronized = false;
+				return isSynchronized;
+			}
+		}
+
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				bool isFixedSize = false;
+				return isFixedSize;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				bool isReadOnly = false;
+				return isReadOnly;
+			}
+		}
+
+		public int Add(SectionVertex value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		int System.Collections.IList.Add(System.Object value)
+		{
+			// A value of another type fails this cast with InvalidCastException before Add is
+			// reached.
+			int rv = Add((SectionVertex)value);
+			return rv;
+		}
+
+		public bool Contains(SectionVertex value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		bool System.Collections.IList.Contains(System.Object value)
+		{
+			bool rv = Contains((SectionVertex)value);
+			return rv;
+		}
+
+		public int IndexOf(SectionVertex value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		int System.Collections.IList.IndexOf(System.Object value)
+		{
+			int rv = IndexOf((SectionVertex)value);
+			return rv;
+		}
+
+		public void Insert(int index, SectionVertex value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		void System.Collections.IList.Insert(int index, Object value)
+		{
+			Insert(index, (SectionVertex)value);
+		}
+
+		public void Remove(SectionVertex value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		void System.Collections.IList.Remove(Object value)
+		{
+			Remove((SectionVertex)value);
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				object rv = this[index];
+				return rv;
+			}
+			set
+			{
+				this[index] = (SectionVertex)value;
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			System.Collections.IEnumerator retval = new SectionVertexCollectionEnumerator(this);
+			return retval;
+		}
+
+		/// <summary>
+		/// Category groups this property under Miscellaneous when shown in a PropertyGrid.
+		/// </summary>
+		[System.ComponentModel.Category("Miscellaneous")]
+		public unsafe int Count
+		{
+			get
+			{
+				// Count is read from the native section on every access, so it reflects edits made
+				// elsewhere.
+				int rv = (int)Module1.AecBase_Section2d_GetSectionVertexCount(m_pSection2d.GetImpObj());
+				return rv;
+			}
+		}
+
+		[System.ComponentModel.Category("Miscellaneous")]
+		public unsafe SectionVertex this[int index]
+		{
+			get
+			{
+				int count = Count;
+				// The bounds are checked against the native count at the moment of access, not
+				// against a cached value.
+				if (index < 0 || index >= count)
+				{
+					throw new System.ArgumentOutOfRangeException("index");
+				}
+				AecSectionVertex* rv = Module1.AecBase_Section2dSectionVertexForIndex(m_pSection2d.GetImpObj(), index);
+				SectionVertex retVal;
+				// A null native pointer yields a null element rather than an exception.
+				if (rv != null)
+				{
+					System.IntPtr impObj = new System.IntPtr(rv);
+					// The false argument leaves autoDelete off: the section keeps ownership of the
+					// native vertex, so disposing the returned wrapper does not delete it.
+					retVal = (SectionVertex)Autodesk.AutoCAD.Runtime.RXObject.Create(impObj, false);
+				}
+				else
+				{
+					retVal = null;
+				}
+				return retVal;
+			}
+			set
+			{
+				throw new System.InvalidOperationException();
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		public void Clear()
+		{
+			throw new System.InvalidOperationException();
+		}
+	} // end class SectionVertexCollection
+
+	public sealed partial class LineWorkComponentCollection : System.Collections.IList
+	{
+		/// <summary>
+		/// This is a live view over the linework components of a Section2dStyle. Only Add and
+		/// RemoveAt change it. Insert, Remove, Clear, the indexer setter, Contains and IndexOf all
+		/// throw InvalidOperationException.
+		/// </summary>
+		internal LineWorkComponentCollection(Section2dStyle pSection2dStyle)
+		{
+			m_pSection2dStyle = pSection2dStyle;
+		}
+
+		public void CopyTo(LineWorkComponent[] array, int index)
+		{
+			((System.Collections.ICollection)this).CopyTo((System.Array)array, index);
+		}
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException("array");
+			}
+			if (array.Rank != 1)
+			{
+				throw new System.ArgumentException(null, "array");
+			}
+			if (index < 0 || index >= array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("index");
+			}
+			if ((Count + index) > array.Length)
+			{
+				throw new System.ArgumentException();
+			}
+			for (int i = 0; i < Count; ++i)
+			{
+				((System.Collections.IList)array)[index + i] = this[i];
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				object syncRoot = null;
+				return syncRoot;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				bool isSynchronized = false;
+				return isSynchronized;
+			}
+		}
+
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				bool isFixedSize = false;
+				return isFixedSize;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				bool isReadOnly = false;
+				return isReadOnly;
+			}
+		}
+
+		public unsafe int Add(LineWorkComponent value)
+		{
+			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecBase_Section2dStyleAppendComponent(m_pSection2dStyle.GetImpObj(), value.GetImpObj()));
+			// Runs only after Check has accepted the append status. From here on the style owns
+			// the native component, so the managed wrapper must not delete it when disposed. If
+			// the append fails, Check throws first and value stays owned by the caller.
+			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
+			// Assumes the append always goes to the end. With 3 components before the call, Count
+			// becomes 4 and 3 is returned.
+			int rv = Count - 1;
+			return rv;
+		}
+
+		int System.Collections.IList.Add(System.Object value)
+		{
+			// A value that is not a LineWorkComponent throws InvalidCastException here, while null
+			// passes the cast.
+			int rv = Add((LineWorkComponent)value);
+			return rv;
+		}
+
+		public bool Contains(LineWorkComponent value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		bool System.Collections.IList.Contains(System.Object value)
+		{
+			bool rv = Contains((LineWorkComponent)value);
+			return rv;
+		}
+
+		public int IndexOf(LineWorkComponent value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		int System.Collections.IList.IndexOf(System.Object value)
+		{
+			int rv = IndexOf((LineWorkComponent)value);
+			return rv;
+		}
+
+		public void Insert(int index, LineWorkComponent value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		void System.Collections.IList.Insert(int index, Object value)
+		{
+			Insert(index, (LineWorkComponent)value);
+		}
+
+		public void Remove(LineWorkComponent value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		void System.Collections.IList.Remove(Object value)
+		{
+			Remove((LineWorkComponent)value);
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				object rv = this[index];
+				return rv;
+			}
+			set
+			{
+				this[index] = (LineWorkComponent)value;
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			System.Collections.IEnumerator retval = new LineWorkComponentCollectionEnumerator(this);
+			return retval;
+		}
+
+		[System.ComponentModel.Category("Miscellaneous")]
+		public unsafe int Count
+		{
+			get
+			{
+				// Count is read natively on each call. Add relies on this to compute the new
+				// index.
+				int rv = (int)Module1.AecBase_Section2dStyle_GetComponentCount(m_pSection2dStyle.GetImpObj());
+				return rv;
+			}
+		}
+
+		[System.ComponentModel.Category("Miscellaneous")]
+		public unsafe LineWorkComponent this[int index]
+		{
+			get
+			{
+				int count = Count;
+				if (index < 0 || index >= count)
+				{
+					throw new System.ArgumentOutOfRangeException("index");
+				}
+				AecLineWorkComponent* rv = Module1.AecBase_Section2dStyleComponentForIndex(m_pSection2dStyle.GetImpObj(), index);
+				LineWorkComponent retVal;
+				if (rv != null)
+				{
+					System.IntPtr impObj = new System.IntPtr(rv);
+					retVal = (LineWorkComponent)Autodesk.AutoCAD.Runtime.RXObject.Create(impObj, false);
+				}
+				else
+				{
+					retVal = null;
+				}
+				return retVal;
+			}
+			set
+			{
+				throw new System.InvalidOperationException();
+			}
+		}
+
+		public unsafe void RemoveAt(int index)
+		{
+			// There is no managed bounds check. The index goes straight to the native call, and
+			// Check turns a non-OK status into an exception.
+			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecBase_Section2dStyleRemoveComponentAt(m_pSection2dStyle.GetImpObj(), index));
+		}
+
+		public void Clear()
+		{
+			throw new System.InvalidOperationException();
+		}
+	} // end class LineWorkComponentCollection
+
+	public sealed partial class LineWorkRuleCollection : System.Collections.IList
+	{
+		/// <summary>
+		/// This is a live view over the linework rules of a Section2dStyle, with the same rules as
+		/// the component list: only Add and RemoveAt edit it, and the other edit and search members
+		/// throw.
+		/// </summary>
+		internal LineWorkRuleCollection(Section2dStyle pSection2dStyle)
+		{
+			m_pSection2dStyle = pSection2dStyle;
+		}
+
+		public void CopyTo(LineWorkRule[] array, int index)
+		{
+			((System.Collections.ICollection)this).CopyTo((System.Array)array, index);
+		}
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException("array");
+			}
+			if (array.Rank != 1)
+			{
+				throw new System.ArgumentException(null, "array");
+			}
+			if (index < 0 || index >= array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("index");
+			}
+			if ((Count + index) > array.Length)
+			{
+				throw new System.ArgumentException();
+			}
+			for (int i = 0; i < Count; ++i)
+			{
+				((System.Collections.IList)array)[index + i] = this[i];
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				object syncRoot = null;
+				return syncRoot;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				bool isSynchronized = false;
+				return isSynchronized;
+			}
+		}
+
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				bool isFixedSize = false;
+				return isFixedSize;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				bool isReadOnly = false;
+				return isReadOnly;
+			}
+		}
+
+		public unsafe int Add(LineWorkRule value)
+		{
+			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecBase_Section2dStyleAppendRule(m_pSection2dStyle.GetImpObj(), value.GetImpObj()));
+			// Same ownership handover as for components: the style owns the native rule once the
+			// append succeeds, and a failed append throws before this line.
+			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
+			int rv = Count - 1;
+			return rv;
+		}
+
+		int System.Collections.IList.Add(System.Object value)
+		{
+			int rv = Add((LineWorkRule)value);
+			return rv;
+		}
+
+		public bool Contains(LineWorkRule value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		bool System.Collections.IList.Contains(System.Object value)
+		{
+			bool rv = Contains((LineWorkRule)value);
+			return rv;
+		}
+
+		public int IndexOf(LineWorkRule value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		int System.Collections.IList.IndexOf(System.Object value)
+		{
+			int rv = IndexOf((LineWorkRule)value);
+			return rv;
+		}
+
+		public void Insert(int index, LineWorkRule value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		void System.Collections.IList.Insert(int index, Object value)
+		{
+			Insert(index, (LineWorkRule)value);
+		}
+
+		public void Remove(LineWorkRule value)
+		{
+			throw new System.InvalidOperationException();
+		}
+
+		void System.Collections.IList.Remove(Object value)
+		{
+			Remove((LineWorkRule)value);
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				object rv = this[index];
+				return rv;
+			}
+			set
+			{
+				this[index] = (LineWorkRule)value;
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			System.Collections.IEnumerator retval = new LineWorkRuleCollectionEnumerator(this);
+			return retval;
+		}
+
+		[System.ComponentModel.Category("Miscellaneous")]
+		public unsafe int Count
+		{
+			get
+			{
+				int rv = (int)Module1.AecBase_Section2dStyle_GetRuleCount(m_pSection2dStyle.GetImpObj());
+				return rv;
+			}
+		}
+
+		[System.ComponentModel.Category("Miscellaneous")]
+		public unsafe LineWorkRule this[int index]
+		{
+			get
+			{
+				int count = Count;
+				if (index < 0 || index >= count)
+				{
+					throw new System.ArgumentOutOfRangeException("index");
+				}
+				AecLineWorkRule* rv = Module1.AecBase_Section2dStyleRuleForIndex(m_pSection2dStyle.GetImpObj(), index);
+				LineWorkRule retVal;
+				if (rv != null)
+				{
+					System.IntPtr impObj = new System.IntPtr(rv);
+					retVal = (LineWorkRule)Autodesk.AutoCAD.Runtime.RXObject.Create(impObj, false);
+				}
+				else
+				{
+					retVal = null;
+				}
+				return retVal;
+			}
+			set
+			{
+				throw new System.InvalidOperationException();
+			}
+		}
+
+		public unsafe void RemoveAt(int index)
+		{
+			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecBase_Section2dStyleRemoveRuleAt(m_pSection2dStyle.GetImpObj(), index));
+		}
+
+		public void Clear()
+		{
+			throw new System.InvalidOperationException();
+		}
+	};
+
+	public partial class DisplayThemeRuleCollection : System.Collections.IList
+	{
+		/// <summary>
+		/// All storage and editing is forwarded to pOp, and this class holds no items of its own.
+		/// What happens on a bad index or a missing item is decided by the operation.
+		/// </summary>
+		public DisplayThemeRuleCollection(IDisplayThemeRuleOperation pOp)
+		{
+			m_pOperation = pOp;
+		}
+
+		public void CopyTo(DisplayThemeRuleBase[] array, int start)
+		{
+			((System.Collections.ICollection)this).CopyTo((System.Array)array, start);
+		}
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException("array");
+			}
+			if (array.Rank != 1)
+			{
+				throw new System.ArgumentException("array->Rank != 1");
+			}
+			// A negative index is rejected here, before any item is read.
+			if (index < 0)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			if (index >= array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			// For example, Count 2 at index 3 needs Length of at least 5.
+			if ((Count + index) > array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			for (int i = 0; i < Count; ++i)
+			{
+				((System.Collections.IList)array)[index + i] = this[i];
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				object syncRoot = null;
+				return syncRoot;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				bool isSynchronized = false;
+				return isSynchronized;
+			}
+		}
+
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				bool isFixedSize = false;
+				return isFixedSize;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				bool isReadOnly = false;
+				return isReadOnly;
+			}
+		}
+
+		public int Add(DisplayThemeRuleBase value)
+		{
+			int rv = m_pOperation.Add(value);
+			return rv;
+		}
+
+		int System.Collections.IList.Add(System.Object value)
+		{
+			int rv = Add((DisplayThemeRuleBase)value);
+			return rv;
+		}
+
+		public bool Contains(DisplayThemeRuleBase value)
+		{
+			// Any non-negative position reported by IndexOf counts as present.
+			bool rv = IndexOf(value) >= 0;
+			return rv;
+		}
+
+		bool System.Collections.IList.Contains(System.Object value)
+		{
+			bool rv = Contains((DisplayThemeRuleBase)value);
+			return rv;
+		}
+
+		int System.Collections.IList.IndexOf(System.Object value)
+		{
+			int rv = IndexOf((DisplayThemeRuleBase)value);
+			return rv;
+		}
+
+		public void Insert(int index, DisplayThemeRuleBase value)
+		{
+			m_pOperation.Insert(index, value);
+		}
+
+		void System.Collections.IList.Insert(int index, Object value)
+		{
+			Insert(index, (DisplayThemeRuleBase)value);
+		}
+
+		public void Remove(DisplayThemeRuleBase value)
+		{
+			// The item is located through IndexOf, so the position removed is whatever that method
+			// reports.
+			RemoveAt(IndexOf(value));
+		}
+
+		void System.Collections.IList.Remove(Object value)
+		{
+			Remove((DisplayThemeRuleBase)value);
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				object rv = this[index];
+				return rv;
+			}
+			set
+			{
+				this[index] = (DisplayThemeRuleBase)value;
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			System.Collections.IEnumerator retval = new DisplayThemeRuleCollectionEnumerator(this);
+			return retval;
+		}
+
+		[System.ComponentModel.Category("General")]
+		public DisplayThemeRuleBase this[int index]
+		{
+			get
+			{
+				DisplayThemeRuleBase rv = m_pOperation.GetAt(index);
+				return rv;
+			}
+			set
+			{
+				// Replacement is a removal followed by an insert at the same index, so the new
+				// item takes the old one's slot. If Insert throws, the removed item is not put
+				// back.
+				m_pOperation.RemoveAt(index);
+				m_pOperation.Insert(index, value);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			m_pOperation.RemoveAt(index);
+		}
+
+		public void Clear()
+		{
+			m_pOperation.RemoveAll();
+		}
+
+		[System.ComponentModel.Category("General")]
+		public int Count
+		{
+			get
+			{
+				int rv = m_pOperation.GetCount();
+				return rv;
+			}
+		}
+	}
+
+	public partial class DisplayThemeComponentCollection : System.Collections.IList
+	{
+		/// <summary>
+		/// All storage and editing is forwarded to pOp, and this class holds no items of its own.
+		/// </summary>
+		public DisplayThemeComponentCollection(IDisplayThemeComponentOperation pOp)
+		{
+			m_pOperation = pOp;
+		}
+
+		public void CopyTo(DisplayThemeComponentBase[] array, int start)
+		{
+			((System.Collections.ICollection)this).CopyTo((System.Array)array, start);
+		}
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException("array");
+			}
+			if (array.Rank != 1)
+			{
+				throw new System.ArgumentException("array->Rank != 1");
+			}
+			if (index < 0)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			if (index >= array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			if ((Count + index) > array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			for (int i = 0; i < Count; ++i)
+			{
+				((System.Collections.IList)array)[index + i] = this[i];
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				object syncRoot = null;
+				return syncRoot;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				bool isSynchronized = false;
+				return isSynchronized;
+			}
+		}
+
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				bool isFixedSize = false;
+				return isFixedSize;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				bool isReadOnly = false;
+				return isReadOnly;
+			}
+		}
+
+		public int Add(DisplayThemeComponentBase value)
+		{
+			int rv = m_pOperation.Add(value);
+			return rv;
+		}
+
+		int System.Collections.IList.Add(System.Object value)
+		{
+			int rv = Add((DisplayThemeComponentBase)value);
+			return rv;
+		}
+
+		public bool Contains(DisplayThemeComponentBase value)
+		{
+			bool rv = IndexOf(value) >= 0;
+			return rv;
+		}
+
+		bool System.Collections.IList.Contains(System.Object value)
+		{
+			bool rv = Contains((DisplayThemeComponentBase)value);
+			return rv;
+		}
+
+		int System.Collections.IList.IndexOf(System.Object value)
+		{
+			int rv = IndexOf((DisplayThemeComponentBase)value);
+			return rv;
+		}
+
+		public void Insert(int index, DisplayThemeComponentBase value)
+		{
+			m_pOperation.Insert(index, value);
+		}
+
+		void System.Collections.IList.Insert(int index, Object value)
+		{
+			Insert(index, (DisplayThemeComponentBase)value);
+		}
+
+		public void Remove(DisplayThemeComponentBase value)
+		{
+			RemoveAt(IndexOf(value));
+		}
+
+		void System.Collections.IList.Remove(Object value)
+		{
+			Remove((DisplayThemeComponentBase)value);
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				object rv = this[index];
+				return rv;
+			}
+			set
+			{
+				this[index] = (DisplayThemeComponentBase)value;
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			System.Collections.IEnumerator retval = new DisplayThemeComponentCollectionEnumerator(this);
+			return retval;
+		}
+
+		[System.ComponentModel.Category("General")]
+		public DisplayThemeComponentBase this[int index]
+		{
+			get
+			{
+				DisplayThemeComponentBase rv = (m_pOperation.GetAt(index));
+				return rv;
+			}
+			set
+			{
+				m_pOperation.RemoveAt(index);
+				m_pOperation.Insert(index, value);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			m_pOperation.RemoveAt(index);
+		}
+
+		public void Clear()
+		{
+			m_pOperation.RemoveAll();
+		}
+
+		[System.ComponentModel.Category("General")]
+		public int Count
+		{
+			get
+			{
+				int rv = m_pOperation.GetCount();
+				return rv;
+			}
+		}
+	}
+
+
+	public sealed partial class ViewDependentCombinationCollection : System.Collections.IList
+	{
+		public void CopyTo(ViewDependentCombination[] array, int start)
+		{
+			((System.Collections.ICollection)this).CopyTo((System.Array)array, start);
+		}
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException("array");
+			}
+			if (array.Rank != 1)
+			{
+				throw new System.ArgumentException("array->Rank != 1");
+			}
+			if (index < 0)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			if (index >= array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			if ((Count + index) > array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			for (int i = 0; i < Count; ++i)
+			{
+				ViewDependentCombination item = this[i];
+				((System.Collections.IList)array)[index + i] = item;
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				object syncRoot = null;
+				return syncRoot;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				bool isSynchronized = false;
+				return isSynchronized;
+			}
+		}
+
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				bool isFixedSize = false;
+				return isFixedSize;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				bool isReadOnly = false;
+				return isReadOnly;
+			}
+		}
+
+		public int Add(ViewDependentCombination item)
+		{
+			int rv = m_Operation.Add(item);
+			return rv;
+		}
+
+		int System.Collections.IList.Add(System.Object value)
+		{
+			int rv = Add((ViewDependentCombination)value);
+			return rv;
+		}
+
+		public bool Contains(ViewDependentCombination item)
+		{
+			// Contains relies on the == scan in IndexOf.
+			bool rv = IndexOf(item) >= 0;
+			return rv;
+		}
+
+		bool System.Collections.IList.Contains(System.Object value)
+		{
+			bool rv = Contains((ViewDependentCombination)value);
+			return rv;
+		}
+
+		public int IndexOf(ViewDependentCombination item)
+		{
+			int index = 0;
+			int count = Count;
+			// This is a linear scan. Each step fetches the item through the operation's GetAt, so
+			// a lookup costs up to Count native reads.
+			while (index < count)
+			{
+				ViewDependentCombination rtItem = this[index];
+				// The match uses the == operator of ViewDependentCombination, so whether two items
+				// count as equal depends on that type's equality.
+				if (item == rtItem)
+				{
+					break;
+				}
+				index++;
+			}
+			// If the scan runs off the end, index equals count. For example, with 4 items and no
+			// match, index is 4 and -1 is returned.
+			int rv = (index == count) ? -1 : index;
+			return rv;
+		}
+
+		int System.Collections.IList.IndexOf(System.Object value)
+		{
+			int rv = IndexOf((ViewDependentCombination)value);
+			return rv;
+		}
+
+		public void Insert(int index, ViewDependentCombination item)
+		{
+			m_Operation.Insert(index, item);
+		}
+
+		void System.Collections.IList.Insert(int index, Object value)
+		{
+			Insert(index, (ViewDependentCombination)value);
+		}
+
+		public void Remove(ViewDependentCombination item)
+		{
+			int index = IndexOf(item);
+			// A miss gives -1, and that value is handed to RemoveAt unchanged.
+			RemoveAt(index);
+		}
+
+		void System.Collections.IList.Remove(Object value)
+		{
+			Remove((ViewDependentCombination)value);
+		}
+
+		/// <summary>
+		/// Items live behind the operation. This wrapper only adapts it to IList.
+		/// </summary>
+		internal ViewDependentCombinationCollection(IViewDependentCombinationOperation operation)
+		{
+			m_Operation = operation;
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				object rv = (object)this[index];
+				return rv;
+			}
+			set
+			{
+				this[index] = (ViewDependentCombination)value;
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			System.Collections.IEnumerator retval = new ViewDependentCombinationCollectionEnumerator(this);
+			return retval;
+		}
+
+		[System.ComponentModel.Category("General")]
+		public ViewDependentCombination this[int index]
+		{
+			get
+			{
+				// Range checking is left to the operation's GetAt.
+				ViewDependentCombination rv = m_Operation.GetAt(index);
+				return rv;
+			}
+			set
+			{
+				m_Operation.RemoveAt(index);
+				m_Operation.Insert(index, value);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			m_Operation.RemoveAt(index);
+		}
+
+		public void Clear()
+		{
+			m_Operation.RemoveAll();
+		}
+
+		[System.ComponentModel.Category("General")]
+		public int Count
+		{
+			get
+			{
+				int rv = m_Operation.GetCount();
+				return rv;
+			}
+		}
+	};
+
+	public sealed partial class DisplayRepresentationIdCollection : System.Collections.IList
+	{
+		public void CopyTo(Autodesk.AutoCAD.DatabaseServices.ObjectId[] array, int start)
+		{
+			((System.Collections.ICollection)this).CopyTo((System.Array)array, start);
+		}
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException("array");
+			}
+			if (array.Rank != 1)
+			{
+				throw new System.ArgumentException("array->Rank != 1");
+			}
+			if (index < 0)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			if (index >= array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			if ((Count + index) > array.Length)
+			{
+				throw new System.ArgumentOutOfRangeException("start");
+			}
+			for (int i = 0; i < Count; ++i)
+			{
+				Autodesk.AutoCAD.DatabaseServices.ObjectId item = this[i];
+				((System.Collections.IList)array)[index + i] = item;
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				object syncRoot = null;
+				return syncRoot;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				bool isSynchronized = false;
+				return isSynchronized;
+			}
+		}
+
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				bool isFixedSize = false;
+				return isFixedSize;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				bool isReadOnly = false;
+				return isReadOnly;
+			}
+		}
+
+		public int Add(Autodesk.AutoCAD.DatabaseServices.ObjectId item)
+		{
+			int rv = m_Operation.Add(item);
+			return rv;
+		}
+
+		int System.Collections.IList.Add(System.Object value)
+		{
+			// ObjectId is a value type, so unboxing a null value throws NullReferenceException and
+			// a boxed value of another type throws InvalidCastException.
+			int rv = Add((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
+			return rv;
+		}
+
+		public bool Contains(Autodesk.AutoCAD.DatabaseServices.ObjectId item)
+		{
+			bool rv = m_Operation.Contains(item);
+			return rv;
+		}
+
+		bool System.Collections.IList.Contains(System.Object value)
+		{
+			bool rv = Contains((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
+			return rv;
+		}
+
+		public int IndexOf(Autodesk.AutoCAD.DatabaseServices.ObjectId item)
+		{
+			int rv = m_Operation.IndexOf(item);
+			return rv;
+		}
+
+		int System.Collections.IList.IndexOf(System.Object value)
+		{
+			int rv = IndexOf((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
+			return rv;
+		}
+
+		public void Insert(int index, Autodesk.AutoCAD.DatabaseServices.ObjectId item)
+		{
+			m_Operation.Insert(index, item);
+		}
+
+		void System.Collections.IList.Insert(int index, Object value)
+		{
+			Insert(index, (Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
+		}
+
+		public void Remove(Autodesk.AutoCAD.DatabaseServices.ObjectId item)
+		{
+			// Matching and the handling of a missing id are left to the operation.
+			m_Operation.Remove(item);
+		}
+
+		void System.Collections.IList.Remove(Object value)
+		{
+			Remove((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
+		}
+
+		/// <summary>
+		/// Items live behind the operation. Search and removal by value are also left to it, so its
+		/// matching rules apply.
+		/// </summary>
+		internal DisplayRepresentationIdCollection(IDisplayRepresentationIdOperation operation)
+		{
+			m_Operation = operation;
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				object rv = (object)this[index];
+				return rv;
+			}
+			set
+			{
+				// The same unboxing rules apply here: null or a value of another type throws
+				// before SetAt runs.
+				this[index] = (Autodesk.AutoCAD.DatabaseServices.ObjectId)value;
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			System.Collections.IEnumerator retval = new DisplayRepresentationIdCollectionEnumerator(this);
+			return retval;
+		}
+
+		[System.ComponentModel.Category("Miscellaneous")]
+		public Autodesk.AutoCAD.DatabaseServices.ObjectId this[int index]
+		{
+			get
+			{
+				Autodesk.AutoCAD.DatabaseServices.ObjectId rv = m_Operation.GetAt(index);
+				return rv;
+			}
+			set
+			{
+				// Unlike the other collections here, replacement is a single SetAt call rather
+				// than a remove and insert.
+				m_Operation.SetAt(index, value);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			m_Operation.RemoveAt(index);
+		}
+
+		public void Clear()
+		{
+			m_Operation.RemoveAll();
+		}
+
+		[System.ComponentModel.Category("Miscellaneous")]
+		public int Count
+		{
+			get
+			{
+				int rv = m_Operation.GetCount();
+				return rv;
+			}
+		}
+	};
+
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.Colors;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime.Interop;
+using Autodesk.AutoCAD.EditorInput;
+using Autodesk.AutoCAD.GraphicsInterface;
+using Autodesk.AutoCAD.GraphicsSystem;
+
+namespace Autodesk.Aec.DatabaseServices
+{
+	/// <summary>
+	/// Managed view of native per-drawing data; lifetime follows the autoDelete flag passed to
+	/// RXObject.
+	/// </summary>
+	[Wrapper("AecDatabaseData")]
+	public class DatabaseData : RXObject
+	{
+		internal unsafe AecDatabaseData* GetImpObj()
+		{
+			AecDatabaseData* result = (AecDatabaseData*)(void*)base.UnmanagedObject;
+			// Prevents collection of this wrapper before the unmanaged pointer has been taken.
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		protected internal DatabaseData(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanagedPointer, autoDelete)
+		{
+		}
+	}
+}

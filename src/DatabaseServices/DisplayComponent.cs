@@ -1,0 +1,72 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Aec.DatabaseServices
+{
+	/// <summary>
+	/// GetImpObj depends on the unmanaged pointer really being an AecDispComp. The Wrapper
+	/// attribute ties this class to that native type.
+	/// </summary>
+	[Wrapper("AecDispComp")]
+	public class DisplayComponent : ImpObject
+	{
+		internal unsafe AecDispComp* GetImpObj()
+		{
+			return (AecDispComp*)base.GetImpObj();
+		}
+
+		protected internal DisplayComponent(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanagedPointer, autoDelete)
+		{
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool IsApplicable
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int num = (Module1.icf(GetImpObj()) ? 1 : 0);
+				GC.KeepAlive(this);
+				return (byte)num != 0;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				Module1.ice(GetImpObj(), (byte)(value ? 1 : 0));
+				GC.KeepAlive(this);
+			}
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool IsInherited
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int num = (Module1.icd(GetImpObj()) ? 1 : 0);
+				GC.KeepAlive(this);
+				return (byte)num != 0;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				Module1.icc(GetImpObj(), (byte)(value ? 1 : 0));
+				GC.KeepAlive(this);
+			}
+		}
+
+		/// <summary>
+		/// Calls only the component-level native reset. ResetEnt and ResetHatch in subclasses are
+		/// separate entry points.
+		/// </summary>
+		public unsafe void Reset()
+		{
+			Module1.icb(GetImpObj());
+			GC.KeepAlive(this);
+		}
+	}
+}

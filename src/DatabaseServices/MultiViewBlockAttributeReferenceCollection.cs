@@ -1,0 +1,202 @@
+using Autodesk.AutoCAD.Runtime;
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Aec.DatabaseServices
+{
+  public sealed partial class MultiViewBlockAttributeReferenceCollection : IList
+  {
+    [Category("General")]
+    public unsafe int Count
+    {
+      get
+      {
+        // Count is read from the native instance on every call, so the range checks below always
+        // see the current size.
+        int count = Module1.had(this.m_pInstance.GetImpObj());
+        // Keeps this collection, and with it m_pInstance, reachable until the native call using
+        // its raw pointer has returned.
+        GC.KeepAlive((object)this);
+        return count;
+      }
+    }
+
+    [Category("General")]
+    public unsafe MultiViewBlockAttributeReference this[int index]
+    {
+      get
+      {
+        if (index < 0 || index >= this.Count)
+          throw new ArgumentOutOfRangeException("index");
+        AecMvBlockAttribute* attribute = Module1.hac(this.m_pInstance.GetImpObj(), index);
+        // A null native attribute yields null rather than a wrapper.
+        if (attribute == null)
+        {
+          GC.KeepAlive((object)this);
+          return null;
+        }
+        MultiViewBlockAttributeReference reference = new MultiViewBlockAttributeReference((IntPtr)(void*)attribute, false);
+        GC.KeepAlive((object)this);
+        return reference;
+      }
+    }
+
+    /// <summary>
+    /// Auto-delete is turned off only once Interop.Check returns, since the native instance then
+    /// owns item; if the check throws, item keeps its own native object.
+    /// </summary>
+    public unsafe void Insert(int index, MultiViewBlockAttributeReference item)
+    {
+      AecMvBlockViewInstance* impObj = this.m_pInstance.GetImpObj();
+      AecMvBlockAttribute* impObj1 = item.GetImpObj();
+      Interop.Check((int)Module1.hab(impObj, index, impObj1));
+      Interop.SetAutoDelete((DisposableWrapper)item, false);
+      GC.KeepAlive((object)this);
+    }
+
+    object IList.this[int A_0]
+    {
+      get
+      {
+        return this[A_0];
+      }
+      set
+      {
+        this[A_0] = (MultiViewBlockAttributeReference)value;
+      }
+    }
+
+    public IEnumerator GetEnumerator()
+    {
+      return (IEnumerator)new MultiViewBlockAttributeReferenceCollectionEnumerator(this);
+    }
+
+    public unsafe void RemoveAt(int index)
+    {
+      if (index < 0 || index >= this.Count)
+        throw new ArgumentOutOfRangeException("index");
+      Module1.gzx(this.m_pInstance.GetImpObj(), index);
+      GC.KeepAlive((object)this);
+    }
+
+    /// <summary>
+    /// Deletes from the end backwards so indexes still to be visited are not shifted; nothing
+    /// happens when Count is 0.
+    /// </summary>
+    public unsafe void Clear()
+    {
+      for (int index = this.Count - 1; index > -1; --index)
+        Module1.gzx(this.m_pInstance.GetImpObj(), index);
+      GC.KeepAlive((object)this);
+    }
+
+    internal MultiViewBlockAttributeReferenceCollection(MultiViewBlockViewInstance pInstance)
+    {
+      this.m_pInstance = pInstance;
+    }
+
+    public void CopyTo(MultiViewBlockAttributeReference[] array, int start)
+    {
+      Array copyTo = (Array)array;
+      int index = start;
+      ((ICollection)this).CopyTo(copyTo, index);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    [SpecialName]
+    internal bool get_IsReadOnly()
+    {
+      return false;
+    }
+
+    [SpecialName]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal bool get_IsFixedSize()
+    {
+      return false;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    [SpecialName]
+    internal bool get_IsSynchronized()
+    {
+      return false;
+    }
+
+    /// <summary>
+    /// Returns null, so there is no shared object to lock on.
+    /// </summary>
+    [SpecialName]
+    internal object get_SyncRoot()
+    {
+      return (object)null;
+    }
+
+    internal int Add(object value)
+    {
+      return this.Add((MultiViewBlockAttributeReference)value);
+    }
+
+    int IList.Add(object value)
+    {
+      return this.Add(value);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal bool Contains(object value)
+    {
+      return this.Contains((MultiViewBlockAttributeReference)value);
+    }
+
+    bool IList.Contains(object value)
+    {
+      return this.Contains(value);
+    }
+
+    internal int IndexOf(object value)
+    {
+      return this.IndexOf((MultiViewBlockAttributeReference)value);
+    }
+
+    int IList.IndexOf(object value)
+    {
+      return this.IndexOf(value);
+    }
+
+    internal void Insert(int index, object value)
+    {
+      this.Insert(index, (MultiViewBlockAttributeReference)value);
+    }
+
+    void IList.Insert(int index, object value)
+    {
+      this.Insert(index, value);
+    }
+
+    /// <summary>
+    /// Throws ArgumentException for item when it is not in the collection; otherwise removes it by
+    /// its index.
+    /// </summary>
+    public unsafe void Remove(MultiViewBlockAttributeReference item)
+    {
+      int index = this.IndexOf(item);
+      if (index == -1)
+        throw new ArgumentException((string)null, nameof(item));
+      Module1.gzx(this.m_pInstance.GetImpObj(), index);
+      GC.KeepAlive((object)this);
+    }
+
+    internal void Remove(object value)
+    {
+      this.Remove((MultiViewBlockAttributeReference)value);
+    }
+
+    void IList.Remove(object value)
+    {
+      this.Remove(value);
+    }
+  }
+}

@@ -1,0 +1,220 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Aec.DatabaseServices
+{
+    /// <summary>
+    /// A collection class for MultiViewBlockDisplayRepresentationDefinition
+    /// objects that implements the IList interface.
+    /// </summary>
+    public unsafe sealed partial class MultiViewBlockDisplayRepresentationDefinitionCollection : IList
+    {
+        /// <summary>
+        /// The collection keeps no items of its own. Every read and write goes through the native
+        /// object of this block definition.
+        /// </summary>
+        private MultiViewBlockDefinition m_pDefinition;
+
+        internal MultiViewBlockDisplayRepresentationDefinitionCollection(MultiViewBlockDefinition pDefinition)
+        {
+            m_pDefinition = pDefinition;
+        }
+
+        #region System.Collections.ICollection interface implementation
+        void ICollection.CopyTo(Array array, int start)
+        {
+            if (null == array)
+                throw new ArgumentNullException("array");
+
+            if (start < 0)
+                throw new ArgumentOutOfRangeException("start");
+
+            // An empty target array always fails the start check, even when there is nothing to
+            // copy. Example: with 2 items and start 3, the array needs a length of at least 5.
+            if (array.Rank != 1 || start >= array.Length
+                                 || Count + start > array.Length)
+                throw new ArgumentException();
+
+            // Count is read again from the native definition on every pass, so the loop follows
+            // the list as it is at that moment.
+            for (int i = 0; i < Count; ++i)
+                array.SetValue(this[i], start + i);
+        }
+        object ICollection.SyncRoot
+        {
+            get {System.Object syncRoot = null; return syncRoot;}
+        }
+        bool ICollection.IsSynchronized
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get {System.Boolean isSynchronized = false; return isSynchronized;}
+        }
+        #endregion
+
+        #region System.Collections.IList interface implementation
+        bool IList.IsFixedSize
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get {System.Boolean isFixedSize = false; return isFixedSize;}
+        }
+        bool IList.IsReadOnly
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get {System.Boolean isReadOnly = false; return isReadOnly;}
+        }
+
+        /// <summary>
+        /// A value of another type makes the cast throw InvalidCastException. A null value passes
+        /// the cast as a null reference.
+        /// </summary>
+        object IList.this[int index]
+        {
+            get {System.Object item = this[index]; return item;}
+            set {this[index] = (MultiViewBlockDisplayRepresentationDefinition)value;}
+        }
+
+        int IList.Add(object value)
+        {
+            int index = Add((MultiViewBlockDisplayRepresentationDefinition)value);
+            return index;
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        bool IList.Contains(object value)
+        {
+            bool found = Contains((MultiViewBlockDisplayRepresentationDefinition)value);
+            return found;
+        }
+
+        int IList.IndexOf(object value)
+        {
+            int index = IndexOf((MultiViewBlockDisplayRepresentationDefinition)value);
+            return index;
+        }
+
+        void IList.Insert(int index, object value)
+        {
+            Insert(index, (MultiViewBlockDisplayRepresentationDefinition)value);
+        }
+        void IList.Remove(object value)
+        {
+            Remove((MultiViewBlockDisplayRepresentationDefinition)value);
+        }
+        #endregion
+
+        #region System.Collections.IEnumerable interface implementation
+        public IEnumerator GetEnumerator()
+        {
+            System.Collections.IEnumerator etor = new MultiViewBlockDisplayRepresentationDefinitionCollectionEnumerator(this);
+            return etor;
+        }
+        #endregion
+
+        /// <summary>
+        /// Returns the number of objects currently stored in
+        /// this MultiViewBlockDisplayRepresentationDefinitionCollection.
+        /// </summary>
+        [Category("MultiViewBlockDisplayRepresentationDefinitionCollection")]
+        public int Count
+        {
+            get
+            {
+                // Not cached. Each call asks the native definition, so the count follows changes
+                // made through any path.
+                return AecBaseMgdInternals.MvBlockDef_count(m_pDefinition.GetImpObj());
+            }
+        }
+
+        /// <summary>
+        /// Copies the elements of the the MultiViewBlockDisplayRepresentationDefinitionCollection
+        /// to the array passed as argument. Start specifies the index in the array
+        /// this function should start copying to.
+        /// </summary>
+        public void CopyTo(MultiViewBlockDisplayRepresentationDefinition[] array, int start)
+        {
+            ((ICollection)this).CopyTo((Array)array, start);
+        }
+
+        /// <summary>
+        /// Default indexer.
+        /// </summary>
+        [Category("MultiViewBlockDisplayRepresentationDefinitionCollection")]
+        public MultiViewBlockDisplayRepresentationDefinition this[int index]
+        {
+            get
+            {
+                int nCount = Count;
+                // Checked here so an out-of-range index never reaches the native call.
+                if (index < 0 || index >= nCount)
+                    throw new ArgumentOutOfRangeException("index");
+
+                AecMvBlockDispRepDef *pDef= AecBaseMgdInternals.MvBlockDef_at(m_pDefinition.GetImpObj(), index);
+                // A null native pointer yields null instead of an exception, so callers of the
+                // indexer must allow for null.
+                if (pDef != null)
+                {
+                    IntPtr ptr = new IntPtr((void *)pDef);
+                    // Passing false means the wrapper does not delete the native object, which
+                    // stays with the block definition. The cast throws InvalidCastException if the
+                    // created wrapper is of another type.
+                    MultiViewBlockDisplayRepresentationDefinition objRef = (MultiViewBlockDisplayRepresentationDefinition)RXObject.Create(ptr, false);
+                    return objRef;
+                }
+                else
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// Insert given object at specified index.
+        /// </summary>
+        public void Insert(int index, MultiViewBlockDisplayRepresentationDefinition item)
+        {
+            // The index is not checked here; the native insert decides. Interop.Check throws on a
+            // failed status, so the ownership change below happens only after a successful insert.
+            Interop.Check(AecBaseMgdInternals.MvBlockDef_insert(m_pDefinition.GetImpObj(), index, item.GetImpObj()));
+            // The unmanaged object is now owned by the collection.
+            // Set AutoDelete to false to ensure we don't delete our 
+            // unmanaged version of it when the managed wrapper is deleted.
+            Interop.SetAutoDelete(item, false);
+        }
+
+        /// <summary>
+        /// Remove the given object from the collection.
+        /// </summary>
+        public void Remove(MultiViewBlockDisplayRepresentationDefinition item)
+        {
+            int indx = IndexOf(item);
+            // Removing an item that is not in the collection throws instead of being ignored.
+            if (indx == -1)
+                throw new ArgumentException(null, "item");
+            AecBaseMgdInternals.MvBlockDef_removeAt(m_pDefinition.GetImpObj(), indx);
+        }
+
+        /// <summary>
+        /// Remove the object at the specified index from the collection.
+        /// </summary>
+        public void RemoveAt(int index)
+        {
+            int nCount = Count;
+            if (index < 0 || index >= nCount)
+                throw new ArgumentOutOfRangeException("index");
+
+            AecBaseMgdInternals.MvBlockDef_removeAt(m_pDefinition.GetImpObj(), index);
+        }
+
+        /// <summary>
+        /// Remove all the objects from the collection.
+        /// </summary>
+        public void Clear()
+        {
+            // Removes from the end so the indices still to be visited stay valid, and Count is
+            // read only once. Example: with 3 items it removes index 2, then 1, then 0. An empty
+            // collection does nothing.
+            for (int i = Count - 1; i > -1; --i)
+                AecBaseMgdInternals.MvBlockDef_removeAt(m_pDefinition.GetImpObj(), i);
+        }
+    }
+}

@@ -1,0 +1,169 @@
+using Autodesk.AutoCAD.Runtime;
+using System;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Aec.DatabaseServices
+{
+  public sealed partial class MultiViewBlockViewDefinitionCollection : IList
+  {
+    /// <summary>
+    /// Ownership of item passes to the native definition, so auto-delete is switched off only after
+    /// Interop.Check returns; if the check throws, item still frees its own native object.
+    /// </summary>
+    public unsafe void Insert(int index, MultiViewBlockViewDefinition item)
+    {
+      AecMvBlockDispRepDef* impObj = this.m_pDefinition.GetImpObj();
+      AecMvBlockViewDefinition* impObj1 = item.GetImpObj();
+      Interop.Check((int)Module1.gzd(impObj, index, impObj1));
+      Interop.SetAutoDelete((DisposableWrapper)item, false);
+      // Keeps this collection, and with it m_pDefinition, reachable until the native call using
+      // its raw pointer has returned.
+      GC.KeepAlive((object)this);
+    }
+
+    /// <summary>
+    /// A value of any other type fails the cast with InvalidCastException.
+    /// </summary>
+    object IList.this[int A_0]
+    {
+      get
+      {
+        return this[A_0];
+      }
+      set
+      {
+        this[A_0] = (MultiViewBlockViewDefinition)value;
+      }
+    }
+
+    public IEnumerator GetEnumerator()
+    {
+      return (IEnumerator)new MultiViewBlockViewDefinitionCollectionEnumerator(this);
+    }
+
+    public unsafe void RemoveAt(int index)
+    {
+      if (index < 0 || index >= this.Count)
+        throw new ArgumentOutOfRangeException("index");
+      Module1.gza(this.m_pDefinition.GetImpObj(), index);
+      GC.KeepAlive((object)this);
+    }
+
+    /// <summary>
+    /// Removes from the last index down so each index still to be visited stays valid as later
+    /// views shift; an empty collection skips the loop.
+    /// </summary>
+    public unsafe void Clear()
+    {
+      for (int index = this.Count - 1; index > -1; --index)
+        Module1.gza(this.m_pDefinition.GetImpObj(), index);
+      GC.KeepAlive((object)this);
+    }
+
+    internal MultiViewBlockViewDefinitionCollection(
+      MultiViewBlockDisplayRepresentationDefinition pDefinition)
+    {
+      this.m_pDefinition = pDefinition;
+    }
+
+    public void CopyTo(MultiViewBlockViewDefinition[] array, int start)
+    {
+      Array copyTo = (Array)array;
+      int index = start;
+      ((ICollection)this).CopyTo(copyTo, index);
+    }
+
+    [SpecialName]
+    internal object get_SyncRoot()
+    {
+      return (object)null;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    [SpecialName]
+    internal bool get_IsSynchronized()
+    {
+      return false;
+    }
+
+    [SpecialName]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal bool get_IsFixedSize()
+    {
+      return false;
+    }
+
+    [SpecialName]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal bool get_IsReadOnly()
+    {
+      return false;
+    }
+
+    internal int Add(object value)
+    {
+      return this.Add((MultiViewBlockViewDefinition)value);
+    }
+
+    int IList.Add(object value)
+    {
+      return this.Add(value);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal bool Contains(object value)
+    {
+      return this.Contains((MultiViewBlockViewDefinition)value);
+    }
+
+    bool IList.Contains(object value)
+    {
+      return this.Contains(value);
+    }
+
+    internal int IndexOf(object value)
+    {
+      return this.IndexOf((MultiViewBlockViewDefinition)value);
+    }
+
+    int IList.IndexOf(object value)
+    {
+      return this.IndexOf(value);
+    }
+
+    internal void Insert(int index, object value)
+    {
+      this.Insert(index, (MultiViewBlockViewDefinition)value);
+    }
+
+    void IList.Insert(int index, object value)
+    {
+      this.Insert(index, value);
+    }
+
+    /// <summary>
+    /// An item that is not found throws ArgumentException naming item; a found one is removed by
+    /// its position.
+    /// </summary>
+    public unsafe void Remove(MultiViewBlockViewDefinition item)
+    {
+      int index = this.IndexOf(item);
+      if (index == -1)
+        throw new ArgumentException((string)null, nameof(item));
+      Module1.gza(this.m_pDefinition.GetImpObj(), index);
+      GC.KeepAlive((object)this);
+    }
+
+    internal void Remove(object value)
+    {
+      this.Remove((MultiViewBlockViewDefinition)value);
+    }
+
+    void IList.Remove(object value)
+    {
+      this.Remove(value);
+    }
+  }
+}

@@ -1,0 +1,47 @@
+namespace Autodesk.Aec.DatabaseServices
+{
+    [Autodesk.AutoCAD.Runtime.WrapperAttribute("AecNameTranslator")]
+    public class NameTranslator : Autodesk.AutoCAD.Runtime.DisposableWrapper
+    {
+
+        /// <summary>
+        /// Reads the native pointer. KeepAlive stops this wrapper from being finalized, and its
+        /// native object freed, before the pointer is returned.
+        /// </summary>
+        internal unsafe AecNameTranslator* GetImpObj()
+        {
+            void* tmp0_return = ((System.IntPtr)base.UnmanagedObject).ToPointer();
+            System.GC.KeepAlive(this);
+            return (AecNameTranslator*)tmp0_return;
+        }
+
+        protected internal NameTranslator(System.IntPtr unmanagedPointer, bool autoDelete) : 
+                base(unmanagedPointer, autoDelete)
+        {
+        }
+
+        /// <summary>
+        /// Wraps an existing native pointer; autoDelete decides whether disposing this wrapper also
+        /// deletes the native object.
+        /// </summary>
+        public static NameTranslator Create(System.IntPtr unmanagedPointer, bool autoDelete)
+        {
+            NameTranslator tmp0_return = new NameTranslator(unmanagedPointer, autoDelete);
+            return tmp0_return;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public static unsafe bool ManageTranslator(NameTranslator translator)
+        {
+            bool tmp0_return = Module1.ibi(translator.GetImpObj());
+            return tmp0_return;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public static unsafe bool IsTranslatorManaged(NameTranslator translator)
+        {
+            bool tmp0_return = Module1.ibh(translator.GetImpObj());
+            return tmp0_return;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Autodesk.Aec.DatabaseServices
+{
+    /// <summary>
+    /// Plain data pair; ids stays null until the caller sets it.
+    /// </summary>
+    public class NodeInformation
+    {
+
+        public NodeLoopType type;
+
+        public Autodesk.AutoCAD.Geometry.IntegerCollection ids;
+    }
+}

@@ -1,0 +1,195 @@
+using System;
+using System.ComponentModel;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Security;
+using Aec;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+namespace Autodesk.Aec.DatabaseServices
+{
+	internal unsafe partial class Module1
+	{
+		[SuppressUnmanagedCodeSecurity]
+		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?Clear@?$ASIdVector@UAecObjectId@@@@QEAAXXZ")]
+		internal static extern void Clear(std.ad* pThis);
+
+		[SuppressUnmanagedCodeSecurity]
+		[DllImport("acdbmgd.dll", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "??1?$ASIdVector@UAecObjectId@@@@QEAA@XZ")]
+		internal static extern void dtor(std.ad* pThis);
+	}
+
+	/// <summary>
+	///Collection of ObjectId objects.
+	/// </summary>
+	[Wrapper("AecObjectIdVector")]
+	public sealed partial class ObjectIdCollection : DisposableWrapper, IList
+	{
+		internal unsafe std.ad* GetImpObj()
+		{
+			std.ad* result = (std.ad*) UnmanagedObject.ToPointer();
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		internal ObjectIdCollection(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+
+		public void CopyTo(ObjectId[] array, int index)
+		{
+			((ICollection)this).CopyTo((System.Array)array, index);
+		}
+
+		/// <summary>
+		/// Every argument is checked before anything is written. Even an empty collection needs
+		/// index to fall inside the array.
+		/// </summary>
+		void ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new ArgumentNullException("array");
+			}
+			if (array.Rank != 1)
+			{
+				throw new ArgumentException(null, "array");
+			}
+			if (index < 0)
+			{
+				throw new ArgumentOutOfRangeException("index");
+			}
+			if (index >= array.Length)
+			{
+				throw new ArgumentOutOfRangeException("index");
+			}
+			// For example, Count 3, index 2 and array length 4 give 5 > 4, so the copy is refused.
+			if (Count + index > array.Length)
+			{
+				throw new ArgumentException();
+			}
+			for (int i = 0; i < Count; i++)
+			{
+				array.SetValue(this[i], i + index);
+			}
+			GC.KeepAlive(this);
+		}
+
+		object ICollection.SyncRoot
+		{
+			get
+			{
+				// No synchronization object is offered, so callers that share a collection need
+				// their own lock.
+				return null;
+			}
+		}
+
+		bool ICollection.IsSynchronized
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		bool IList.IsFixedSize
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		bool IList.IsReadOnly
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// These casts throw InvalidCastException for values that are not ObjectId, while null
+		/// passes through as null.
+		/// </summary>
+		int IList.Add(object value)
+		{
+			return Add((ObjectId)value);
+		}
+
+		bool IList.Contains(object value)
+		{
+			return Contains((ObjectId)value);
+		}
+
+		int IList.IndexOf(object value)
+		{
+			return IndexOf((ObjectId)value);
+		}
+
+		void IList.Insert(int index, object value)
+		{
+			Insert(index, (ObjectId)value);
+		}
+
+		void IList.Remove(object value)
+		{
+			Remove((ObjectId)value);
+		}
+
+		object IList.this[int index]
+		{
+			get
+			{
+				return this[index];
+			}
+			set
+			{
+				// This forwards to the typed indexer, whose setter always throws, so elements can
+				// never be replaced by index through either interface.
+				this[index] = (ObjectId)value;
+			}
+		}
+
+		[Category("Miscellaneous")]
+		public ObjectId this[int index]
+		{
+			set
+			{
+				throw new InvalidOperationException();
+			}
+		}
+
+		public unsafe void Clear()
+		{
+			std.ad* impObj = GetImpObj();
+			Module1.Clear(impObj);
+			GC.KeepAlive(this);
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			// Each call creates a new enumerator over this collection.
+			return new ObjectIdEnumerator(this);
+		}
+
+		/// <summary>
+		///Deletes the unmanaged ObjectIdCollection.
+		/// </summary>
+		protected sealed override unsafe void DeleteUnmanagedObject()
+		{
+			// Empties the native vector before it is destroyed and freed. The 24 passed to delete
+			// must match the native vector's size.
+			Clear();
+			std.ad* impObj = GetImpObj();
+			if (impObj != null)
+			{
+				Module1.dtor(impObj);
+				Module1.delete(impObj, 24uL);
+			}
+			GC.KeepAlive(this);
+		}
+	}
+}

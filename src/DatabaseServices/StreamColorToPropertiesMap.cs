@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Aec.DatabaseServices
+{
+	[Wrapper("AecStreamColorToPropsMap")]
+	public class StreamColorToPropertiesMap : DisposableWrapper
+	{
+		internal unsafe AecStreamColorToPropsMap* GetImpObj()
+		{
+			IntPtr unmanagedObject = base.UnmanagedObject;
+			AecStreamColorToPropsMap* result = (AecStreamColorToPropsMap*)unmanagedObject.ToPointer();
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		internal static StreamColorToPropertiesMap Create(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+		{
+			return new StreamColorToPropertiesMap(unmanagedPointer, autoDelete);
+		}
+
+		protected internal StreamColorToPropertiesMap(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanagedPointer, autoDelete)
+		{
+		}
+
+		public unsafe void SetAt(int key, DisplayComponentEntity value, [MarshalAs(UnmanagedType.U1)] bool deleteExisting)
+		{
+			// Ownership of the entity passes to the map. The managed wrapper stops auto-deleting,
+			// so it will not free the native object while the map still holds it.
+			Interop.SetAutoDelete((DisposableWrapper)value, false);
+			AecStreamColorToPropsMap* impObj = GetImpObj();
+			AecDispCompEnt* ptr;
+			if (value != null)
+			{
+				IntPtr unmanagedObject = ((DisposableWrapper)value).UnmanagedObject;
+				ptr = (AecDispCompEnt*)unmanagedObject.ToPointer();
+			}
+			else
+			{
+				ptr = null;
+			}
+			// deleteExisting goes to native code, which handles any entity already stored under
+			// key.
+			Module1.iow(impObj, key, ptr, (byte)(deleteExisting ? 1 : 0));
+			GC.KeepAlive(this);
+		}
+
+		public void DeleteAll()
+		{
+		}
+	}
+}

@@ -1,0 +1,88 @@
+namespace Autodesk.Aec.Geometry
+{
+    [Autodesk.AutoCAD.Runtime.WrapperAttribute("AecGeCompCurve2dVertexPtrArray")]
+    public sealed partial class CompoundCurve2dVertexCollection : Autodesk.AutoCAD.Runtime.DisposableWrapper, System.Collections.ICollection
+    {
+
+        /// <summary>
+        /// autoDelete decides whether disposing this wrapper also deletes the native array.
+        /// </summary>
+        internal CompoundCurve2dVertexCollection(System.IntPtr unmanagedPointer, bool autoDelete) : 
+                base(unmanagedPointer, autoDelete)
+        {
+        }
+
+        internal unsafe CompoundCurve2dVertexArray* GetImpObj()
+        {
+            void* tmp0_return = ((System.IntPtr)base.UnmanagedObject).ToPointer();
+            System.GC.KeepAlive(this);
+            return (CompoundCurve2dVertexArray*)tmp0_return;
+        }
+
+        public void CopyTo(CompoundCurve2dVertex[] array, int start)
+        {
+            ((System.Collections.ICollection)this).CopyTo(array, start);
+        }
+
+        void System.Collections.ICollection.CopyTo(System.Array array, int index)
+        {
+            if(null != array)
+            {
+                if(index >= 0)
+                {
+                    // Needs a one-dimensional array with room from index onward. For example,
+                    // Count 3 with index 2 needs Length 5 or more; Length 4 throws.
+                    if((array.Rank == 1) && ((index < array.Length) && (this.Count + index <= array.Length)))
+                    {
+                        for(int tmp0_outer0 = 0;((tmp0_outer0 < this.Count)); tmp0_outer0 = (tmp0_outer0 + 1))
+                        {
+                            // SetValue throws if a vertex can't be stored in the array's element
+                            // type.
+                            array.SetValue(this[tmp0_outer0], tmp0_outer0 + index);
+                        }
+                        System.GC.KeepAlive(this);
+                        return;
+                    }
+                    throw new System.ArgumentException();
+                }
+                throw new System.ArgumentOutOfRangeException("start");
+            }
+            throw new System.ArgumentNullException("array");
+        }
+
+        object System.Collections.ICollection.SyncRoot
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        bool System.Collections.ICollection.IsSynchronized
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+
+        [System.ComponentModel.Category("Miscellaneous")]
+        public CompoundCurve2dVertex this[int index]
+        {
+            // From managed code the collection is read-only: setting an item always throws.
+            set
+            {
+                throw new System.InvalidOperationException();
+            }
+        }
+
+        /// <summary>
+        /// Each call starts a new enumerator, positioned before the first vertex.
+        /// </summary>
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            return new CompoundCurve2dVertexEnumerator(this);
+        }
+    }
+}
