@@ -5,6 +5,11 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static char* gbc(AecImpObj* pThis) => pThis->getDescription();
+	}
+
 	/// <summary>
 	/// Root wrapper. Subclasses cast this same unmanaged pointer to their own native type.
 	/// </summary>

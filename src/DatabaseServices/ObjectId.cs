@@ -11,12 +11,18 @@ namespace Autodesk.Aec.DatabaseServices
 	internal unsafe partial class Module1
 	{
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "??1AecObjectId@@UEAA@XZ")]
-		internal static extern void dtor(AecObjectId* pThis);
+		internal static void dtor(AecObjectId* pThis) => pThis->dtor();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?Equals@AecObjectId@@QEBA_NAEBV1@@Z")]
-		internal static extern byte Equals(AecObjectId* pThis, void* pOther);
+		internal static byte Equals(AecObjectId* pThis, void* pOther) => pThis->Equals(pOther);
+
+		internal static Autodesk.AutoCAD.DatabaseServices.ObjectId GetId(AecObjectId* pThis) => pThis->getId();
+
+		internal static void GetBlockRefPath(AecObjectId* pThis, Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection path) => pThis->getBlockRefPath(path);
+
+		internal static AecObjectId* Clone(AecObjectId* pThis) => pThis->clone();
+
+		internal static void delete(void* p, ulong size) => HostStandIn.NativeHeap.Delete(p);
 	}
 
 	/// <summary>
@@ -39,6 +45,40 @@ namespace Autodesk.Aec.DatabaseServices
 		public static ObjectId Create(IntPtr unmanagedPointer, bool autoDelete)
 		{
 			return new ObjectId(unmanagedPointer, autoDelete);
+		}
+
+		/// <summary>
+		///The host id that this AEC id stands for.
+		/// </summary>
+		public unsafe Autodesk.AutoCAD.DatabaseServices.ObjectId Id
+		{
+			get
+			{
+				Autodesk.AutoCAD.DatabaseServices.ObjectId result = Module1.GetId(GetImpObj());
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		/// <summary>
+		///The block references that lead to the object, outermost first.
+		/// </summary>
+		public unsafe Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection BlockRefPath
+		{
+			get
+			{
+				Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection result = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
+				Module1.GetBlockRefPath(GetImpObj(), result);
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		public unsafe object Clone()
+		{
+			ObjectId result = new ObjectId((IntPtr)Module1.Clone(GetImpObj()), true);
+			GC.KeepAlive(this);
+			return result;
 		}
 
 		public override string ToString()

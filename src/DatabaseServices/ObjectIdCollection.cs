@@ -12,12 +12,20 @@ namespace Autodesk.Aec.DatabaseServices
 	internal unsafe partial class Module1
 	{
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?Clear@?$ASIdVector@UAecObjectId@@@@QEAAXXZ")]
-		internal static extern void Clear(std.ad* pThis);
+		internal static void Clear(std.ad* pThis) => pThis->Clear();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "??1?$ASIdVector@UAecObjectId@@@@QEAA@XZ")]
-		internal static extern void dtor(std.ad* pThis);
+		internal static void dtor(std.ad* pThis) => pThis->dtor();
+
+		internal static int length(std.ad* pThis) => pThis->length();
+
+		internal static AecObjectId* at(std.ad* pThis, int index) => pThis->at(index);
+
+		internal static int insertAt(std.ad* pThis, int index, AecObjectId* id) => pThis->insertAt(index, id);
+
+		internal static int find(std.ad* pThis, AecObjectId* id) => pThis->find(id);
+
+		internal static int removeAt(std.ad* pThis, int index) => pThis->removeAt(index);
 	}
 
 	/// <summary>
@@ -154,12 +162,80 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Miscellaneous")]
-		public ObjectId this[int index]
+		public unsafe int Count
 		{
+			get
+			{
+				int result = Module1.length(GetImpObj());
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		/// <summary>
+		/// The id at index, wrapped without ownership: the collection keeps its copy.
+		/// </summary>
+		[Category("Miscellaneous")]
+		public unsafe ObjectId this[int index]
+		{
+			get
+			{
+				AecObjectId* id = Module1.at(GetImpObj(), index);
+				if (id == null)
+				{
+					throw new ArgumentOutOfRangeException("index");
+				}
+				GC.KeepAlive(this);
+				return new ObjectId((IntPtr)id, false);
+			}
 			set
 			{
 				throw new InvalidOperationException();
 			}
+		}
+
+		/// <summary>
+		/// Appends a copy of value and returns its index.
+		/// </summary>
+		public int Add(ObjectId value)
+		{
+			int index = Count;
+			Insert(index, value);
+			return index;
+		}
+
+		public unsafe void Insert(int index, ObjectId value)
+		{
+			Interop.Check(Module1.insertAt(GetImpObj(), index, value.GetImpObj()));
+			GC.KeepAlive(this);
+		}
+
+		public unsafe int IndexOf(ObjectId value)
+		{
+			int result = Module1.find(GetImpObj(), value.GetImpObj());
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		public bool Contains(ObjectId value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		public void Remove(ObjectId value)
+		{
+			int index = IndexOf(value);
+			if (index < 0)
+			{
+				throw new ArgumentException(null, "value");
+			}
+			RemoveAt(index);
+		}
+
+		public unsafe void RemoveAt(int index)
+		{
+			Interop.Check(Module1.removeAt(GetImpObj(), index));
+			GC.KeepAlive(this);
 		}
 
 		public unsafe void Clear()

@@ -10,48 +10,39 @@ namespace Autodesk.Aec.DatabaseServices
 	internal unsafe partial class Module1
 	{
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetStatus@AecUnitType@@UEBA?AW4ErrorStatus@AecUnit@@XZ")]
-		internal static extern AecUnit.ErrorStatus GetStatus(AecUnitType* pThis);
+		internal static AecUnit.ErrorStatus GetStatus(AecUnitType* pThis) => pThis->GetStatus();
 
 		/// <summary>
 		/// The native bool comes back as one byte, and the wrapper treats any nonzero value as
 		/// true.
 		/// </summary>
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?IsCompatible@AecUnitType@@QEBA_NAEBV1@@Z")]
-		internal static extern byte IsCompatible(AecUnitType* pThis, void* value);
+		internal static byte IsCompatible(AecUnitType* pThis, void* value) => pThis->IsCompatible(value);
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetType@AecUnitType@@QEBA?AW4BuiltinTypes@AecUnit@@XZ")]
-		internal static extern AecUnit.BuiltinTypes GetType(AecUnitType* pThis);
+		internal static AecUnit.BuiltinTypes GetType(AecUnitType* pThis) => pThis->GetType();
 
 		/// <summary>
 		/// These name functions return a null-terminated UTF-16 pointer, which each wrapper copies
 		/// into a managed string before returning.
 		/// </summary>
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetTypeDisplayName@AecUnitType@@QEBAPEBG_N@Z")]
-		internal static extern char* GetTypeDisplayName(AecUnitType* pThis, [MarshalAs(UnmanagedType.U1)] bool getLocalized);
+		internal static char* GetTypeDisplayName(AecUnitType* pThis, [MarshalAs(UnmanagedType.U1)] bool getLocalized) => pThis->GetTypeDisplayName(getLocalized);
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetInternalName@AecUnitType@@UEAAPEBGXZ")]
-		internal static extern char* GetInternalName(AecUnitType* pThis);
+		internal static char* GetInternalName(AecUnitType* pThis) => pThis->GetInternalName();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetSingularName@AecUnitType@@UEBAPEBG_N@Z")]
-		internal static extern char* GetSingularName(AecUnitType* pThis, [MarshalAs(UnmanagedType.U1)] bool getLocalized);
+		internal static char* GetSingularName(AecUnitType* pThis, [MarshalAs(UnmanagedType.U1)] bool getLocalized) => pThis->GetSingularName(getLocalized);
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetPluralName@AecUnitType@@UEBAPEBG_N@Z")]
-		internal static extern char* GetPluralName(AecUnitType* pThis, [MarshalAs(UnmanagedType.U1)] bool getLocalized);
+		internal static char* GetPluralName(AecUnitType* pThis, [MarshalAs(UnmanagedType.U1)] bool getLocalized) => pThis->GetPluralName(getLocalized);
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?IsMetric@AecUnitType@@QEBA_NXZ")]
-		internal static extern byte IsMetric(AecUnitType* pThis);
+		internal static byte IsMetric(AecUnitType* pThis) => pThis->IsMetric();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?IsImperial@AecUnitType@@QEBA_NXZ")]
-		internal static extern byte IsImperial(AecUnitType* pThis);
+		internal static byte IsImperial(AecUnitType* pThis) => pThis->IsImperial();
 	}
 
 	/// <summary>
@@ -204,5 +195,26 @@ namespace Autodesk.Aec.DatabaseServices
 				return result;
 			}
 		}
+	}
+
+	/// <summary>
+	///The status of a unit type; the numbers are those of the native unit status.
+	/// </summary>
+	public enum UnitStatus
+	{
+		Ok = 0,
+		UnknownUnit = 1
+	}
+
+	/// <summary>
+	///The kind of quantity that a unit measures; the numbers are those of the native built-in types.
+	/// </summary>
+	public enum BuiltInType
+	{
+		Unknown = 0,
+		Distance = 1,
+		Area = 2,
+		Volume = 3,
+		Angle = 4
 	}
 }

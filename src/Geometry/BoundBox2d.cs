@@ -10,28 +10,26 @@ namespace Autodesk.Aec.Geometry
 	internal unsafe partial class Module1
 	{
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?IntersectWith@AecGeBoundBox2d@@QEBA_NAEBV1@@Z")]
-		internal static extern byte IntersectWith(AecGeBoundBox2d* pThis, void* boundBox);
+		internal static byte IntersectWith(AecGeBoundBox2d* pThis, void* boundBox) => pThis->IntersectWith(boundBox);
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?Enlarge@AecGeBoundBox2d@@QEAAXN@Z")]
-		internal static extern void Enlarge(AecGeBoundBox2d* pThis, double amount);
+		internal static void Enlarge(AecGeBoundBox2d* pThis, double amount) => pThis->Enlarge(amount);
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetArea@AecGeBoundBox2d@@QEBANXZ")]
-		internal static extern double GetArea(AecGeBoundBox2d* pThis);
+		internal static double GetArea(AecGeBoundBox2d* pThis) => pThis->GetArea();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetWidth@AecGeBoundBox2d@@QEBANXZ")]
-		internal static extern double GetWidth(AecGeBoundBox2d* pThis);
+		internal static double GetWidth(AecGeBoundBox2d* pThis) => pThis->GetWidth();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetDepth@AecGeBoundBox2d@@QEBANXZ")]
-		internal static extern double GetDepth(AecGeBoundBox2d* pThis);
+		internal static double GetDepth(AecGeBoundBox2d* pThis) => pThis->GetDepth();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "??1AecGeBoundBox2d@@UEAA@XZ")]
-		internal static extern void dtor(AecGeBoundBox2d* pThis);
+		internal static void dtor(AecGeBoundBox2d* pThis) => pThis->dtor();
+
+		internal static AecGeBoundBox2d* Clone(AecGeBoundBox2d* pThis) => pThis->clone();
+
+		internal static void delete(void* p, ulong size) => HostStandIn.NativeHeap.Delete(p);
 	}
 
 	/// <summary>
@@ -136,6 +134,13 @@ namespace Autodesk.Aec.Geometry
 				GC.KeepAlive(this);
 				return result;
 			}
+		}
+
+		public unsafe object Clone()
+		{
+			BoundBox2d result = new BoundBox2d((IntPtr)Module1.Clone(GetImpObj()), true);
+			GC.KeepAlive(this);
+			return result;
 		}
 
 		/// <summary>

@@ -10,32 +10,27 @@ namespace Autodesk.Aec.Geometry
 	internal unsafe partial class Module1
 	{
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?Init@AecGeBoundBox3d@@QEAAXXZ")]
-		internal static extern void Init(AecGeBoundBox3d* pThis);
+		internal static void Init(AecGeBoundBox3d* pThis) => pThis->Init();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?IntersectWith@AecGeBoundBox3d@@QEBA_NAEBV1@@Z")]
-		internal static extern byte IntersectWith(AecGeBoundBox3d* pThis, void* boundBox);
+		internal static byte IntersectWith(AecGeBoundBox3d* pThis, void* boundBox) => pThis->IntersectWith(boundBox);
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetVolume@AecGeBoundBox3d@@QEBANXZ")]
-		internal static extern double GetVolume(AecGeBoundBox3d* pThis);
+		internal static double GetVolume(AecGeBoundBox3d* pThis) => pThis->GetVolume();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetWidth@AecGeBoundBox3d@@QEBANXZ")]
-		internal static extern double GetWidth(AecGeBoundBox3d* pThis);
+		internal static double GetWidth(AecGeBoundBox3d* pThis) => pThis->GetWidth();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetDepth@AecGeBoundBox3d@@QEBANXZ")]
-		internal static extern double GetDepth(AecGeBoundBox3d* pThis);
+		internal static double GetDepth(AecGeBoundBox3d* pThis) => pThis->GetDepth();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GetHeight@AecGeBoundBox3d@@QEBANXZ")]
-		internal static extern double GetHeight(AecGeBoundBox3d* pThis);
+		internal static double GetHeight(AecGeBoundBox3d* pThis) => pThis->GetHeight();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "??1AecGeBoundBox3d@@UEAA@XZ")]
-		internal static extern void dtor(AecGeBoundBox3d* pThis);
+		internal static void dtor(AecGeBoundBox3d* pThis) => pThis->dtor();
+
+		internal static AecGeBoundBox3d* Clone(AecGeBoundBox3d* pThis) => pThis->clone();
 	}
 
 	/// <summary>
@@ -155,6 +150,13 @@ namespace Autodesk.Aec.Geometry
 				GC.KeepAlive(this);
 				return result;
 			}
+		}
+
+		public unsafe object Clone()
+		{
+			BoundBox3d result = new BoundBox3d((IntPtr)Module1.Clone(GetImpObj()), true);
+			GC.KeepAlive(this);
+			return result;
 		}
 
 		/// <summary>
