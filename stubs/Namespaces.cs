@@ -6,6 +6,5 @@ namespace Autodesk.AutoCAD.GraphicsInterface { internal static class NamespaceMa
 namespace Autodesk.AutoCAD.GraphicsSystem { internal static class NamespaceMarker { } }
 namespace Autodesk.AutoCAD.PlottingServices { internal static class NamespaceMarker { } }
 namespace Autodesk.AutoCAD.Windows { internal static class NamespaceMarker { } }
-namespace Autodesk.AutoCAD.Geometry { internal static class NamespaceMarker { } }
 namespace Autodesk.AutoCAD.Colors { internal static class NamespaceMarker { } }
 namespace Aec { internal static class NamespaceMarker { } }
