@@ -15,7 +15,7 @@ internal class ClassificationCollectionEnumerator : IEnumerator
 	}
 
 	[Category("Miscellaneous")]
-	public virtual ObjectId Current 
+	public virtual Autodesk.AutoCAD.DatabaseServices.ObjectId Current 
 	{ 
 		get 
 		{

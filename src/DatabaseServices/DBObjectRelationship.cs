@@ -1,0 +1,9 @@
+namespace Autodesk.Aec.DatabaseServices
+{
+    /// <summary>
+    /// A relationship between database objects.
+    /// </summary>
+    public class DBObjectRelationship
+    {
+    }
+}

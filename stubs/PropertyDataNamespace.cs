@@ -1,0 +1,3 @@
+// Stand-in for the host CAD program: the namespace of its property data API, which ListItem.cs
+// imports but uses nothing from; it needs only to exist.
+namespace Autodesk.Aec.PropertyData.DatabaseServices { internal static class ListItemNamespaceMarker { } }
