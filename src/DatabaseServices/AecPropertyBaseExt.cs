@@ -7,6 +7,11 @@ using System.ComponentModel;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+  internal unsafe partial class Module1
+  {
+    internal static int imb(AecPropertyBase* pThis, AecPropertyBase.PropertyDataType value) => pThis->setDataType(value);
+  }
+
   public class NameObjectIdPair
   {
     private string m_name;
@@ -83,5 +88,16 @@ namespace Autodesk.Aec.DatabaseServices
       : base(unmanagedPointer, autoDelete)
     {
     }
+  }
+
+  /// <summary>
+  /// The data type of a property; the numbers are those of the native property data types.
+  /// </summary>
+  public enum PropertyDataType
+  {
+    Integer = 0,
+    Real = 1,
+    Text = 2,
+    Boolean = 3
   }
 }

@@ -6,6 +6,15 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static int fkq(AecDbAnchorLeaderToNode* pThis, int index) => pThis->removeVectorAt(index);
+
+		internal static int fkt(AecDbAnchorLeaderToNode* pThis) => pThis->vectorCount();
+
+		internal static int AnchorLeaderToNodeGetVectorAt(AecDbAnchorLeaderToNode* pThis, int index, Vector2d* vector) => pThis->getVectorAt(index, vector);
+	}
+
 	/// <summary>
 	/// Summary description for AnchorLeaderToNodeVector.
 	/// </summary>
@@ -75,42 +84,45 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public bool Contains(Vector2d value)
 		{
-			return false;
+			return IndexOf(value) != -1;
 		}
 
 		bool System.Collections.IList.Contains(object value)
 		{
-			return false;
+			return Contains((Vector2d)value);
 		}
 
 		public int IndexOf(Vector2d value)
 		{
+			for (int i = 0; i < Count; i++)
+				if (this[i].Equals(value))
+					return i;
 			return -1;
 		}
 
 		int System.Collections.IList.IndexOf(object value)
 		{
-			return -1;
+			return IndexOf((Vector2d)value);
 		}
 
 		public void Remove(Vector2d value)
 		{
-			// IndexOf always returns -1, so this always throws ArgumentException and never reaches
-			// the removal.
+			// A vector that the leader does not hold throws ArgumentException.
 			int i = IndexOf(value);
 			if (i == -1)
 				throw new System.ArgumentException(null,"value");
-			unsafe{Module1.fkq(m_pInstance.GetImpObj(), i);}
+			unsafe{Interop.Check(Module1.fkq(m_pInstance.GetImpObj(), i));}
 		}
 
 		void System.Collections.IList.Remove(object value)
 		{
+			Remove((Vector2d)value);
 		}
 
 		/// <summary>
 		/// Returns the element boxed as object.
 		/// </summary>
-		internal object get_Item(int a)
+		internal object GetItem(int a)
 		{
 			object t = this[a];
 			return t;
@@ -149,6 +161,47 @@ namespace Autodesk.Aec.DatabaseServices
 		public System.Collections.IEnumerator GetEnumerator()
 		{
 			return new AnchorLeaderToNodeVectorEnumerator(this);
+		}
+
+		private AnchorLeaderToNode m_pInstance;
+
+		/// <summary>
+		/// The vector at index, read from the leader.
+		/// </summary>
+		[CategoryAttribute("General")]
+		public Vector2d this[int index]
+		{
+			get
+			{
+				Vector2d v;
+				unsafe{Interop.Check(Module1.AnchorLeaderToNodeGetVectorAt(m_pInstance.GetImpObj(), index, &v));}
+				return v;
+			}
+		}
+
+		/// <summary>
+		/// The collection has no way to add or replace a vector, so these IList members throw.
+		/// </summary>
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				return GetItem(index);
+			}
+			set
+			{
+				throw new System.NotSupportedException();
+			}
+		}
+
+		int System.Collections.IList.Add(object value)
+		{
+			throw new System.NotSupportedException();
+		}
+
+		void System.Collections.IList.Insert(int index, object value)
+		{
+			throw new System.NotSupportedException();
 		}
 
 	}

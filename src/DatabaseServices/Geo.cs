@@ -11,13 +11,13 @@ namespace Autodesk.Aec.DatabaseServices
 	internal unsafe partial class Module1
 	{
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?GeoEcsIsDirty@AecDbGeo@@QEBA_NXZ")]
-		internal static extern byte GeoEcsIsDirty(AecDbGeo* pThis);
+		internal static byte GeoEcsIsDirty(AecDbGeo* pThis) => pThis->GeoEcsIsDirty();
 
 		[SuppressUnmanagedCodeSecurity]
-		[DllImport("acdbmgd.dll", ExactSpelling = true, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, EntryPoint = "?CanBeAnchored@AecDbGeo@@UEBA_NXZ")]
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static extern bool CanBeAnchored(AecDbGeo* pThis);
+		internal static bool CanBeAnchored(AecDbGeo* pThis) => pThis->CanBeAnchored();
+
+		internal static Autodesk.AutoCAD.DatabaseServices.ObjectId GeoGetAnchorId(AecDbGeo* pThis) => pThis->getAnchorId();
 	}
 
 	/// <summary>
@@ -63,6 +63,20 @@ namespace Autodesk.Aec.DatabaseServices
 				// Marshalled directly as a one-byte bool, unlike GeoEcsIsDirty, which compares the
 				// raw byte.
 				bool result = Module1.CanBeAnchored(pThis);
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		/// <summary>
+		///The id of the anchor that holds this AEC feature; ObjectId.Null while it has none.
+		/// </summary>
+		[Category("Ui")]
+		public unsafe Autodesk.AutoCAD.DatabaseServices.ObjectId AnchorId
+		{
+			get
+			{
+				Autodesk.AutoCAD.DatabaseServices.ObjectId result = Module1.GeoGetAnchorId(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}

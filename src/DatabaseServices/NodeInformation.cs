@@ -10,4 +10,11 @@ namespace Autodesk.Aec.DatabaseServices
 
         public Autodesk.AutoCAD.Geometry.IntegerCollection ids;
     }
+
+    /// <summary>
+    /// The kind of a node loop; no file names its values, so none are declared.
+    /// </summary>
+    public enum NodeLoopType
+    {
+    }
 }
