@@ -4,6 +4,20 @@ using System.Collections.Generic;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static int AecBase_Section2d_GetSectionVertexCount(Aec2dSection* pThis) => pThis->GetSectionVertexCount();
+		internal static AecSectionVertex* AecBase_Section2dSectionVertexForIndex(Aec2dSection* pThis, int index) => pThis->GetSectionVertexAt(index);
+		internal static int AecBase_Section2dStyleAppendComponent(Aec2dSectionStyle* pThis, AecLineWorkComponent* component) => pThis->AppendComponent(component);
+		internal static int AecBase_Section2dStyle_GetComponentCount(Aec2dSectionStyle* pThis) => pThis->GetComponentCount();
+		internal static AecLineWorkComponent* AecBase_Section2dStyleComponentForIndex(Aec2dSectionStyle* pThis, int index) => pThis->GetComponentAt(index);
+		internal static int AecBase_Section2dStyleRemoveComponentAt(Aec2dSectionStyle* pThis, int index) => pThis->RemoveComponentAt(index);
+		internal static int AecBase_Section2dStyleAppendRule(Aec2dSectionStyle* pThis, AecLineWorkRule* rule) => pThis->AppendRule(rule);
+		internal static int AecBase_Section2dStyle_GetRuleCount(Aec2dSectionStyle* pThis) => pThis->GetRuleCount();
+		internal static AecLineWorkRule* AecBase_Section2dStyleRuleForIndex(Aec2dSectionStyle* pThis, int index) => pThis->GetRuleAt(index);
+		internal static int AecBase_Section2dStyleRemoveRuleAt(Aec2dSectionStyle* pThis, int index) => pThis->RemoveRuleAt(index);
+	}
+
 	public sealed partial class SectionVertexCollection : System.Collections.IList
 	{
 		/// <summary>
