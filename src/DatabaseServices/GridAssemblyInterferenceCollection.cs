@@ -9,8 +9,15 @@ using AcInt = Autodesk.AutoCAD.Runtime.Interop;
 
 namespace Autodesk.Aec.DatabaseServices
 {
-	public sealed partial class GridAssemblyInterferenceCollection : IList
+	public sealed unsafe partial class GridAssemblyInterferenceCollection : IList
 	{
+		private GridAssembly m_pGa;
+
+		internal static int AecDbGaInterferenceCollAdd(AecDbGridAssembly* pThis, AecGridAssemblyInterference* value) => pThis->interferences()->append(value);
+		internal static int AecDbGaInterferenceCollCount(AecDbGridAssembly* pThis) => pThis->interferences()->length();
+		internal static AecGridAssemblyInterference* AecDbGaInterferenceCollGetAt(AecDbGridAssembly* pThis, int index) => pThis->interferences()->at(index);
+		internal static int AecDbGaInterferenceCollRemoveAt(AecDbGridAssembly* pThis, int index) => pThis->interferences()->removeAt(index);
+
 		/// <summary>
 		/// Only the owning grid assembly builds this view. Every member reaches the native list
 		/// through m_pGa, so nothing is cached here and Count is read afresh on each call.
@@ -161,12 +168,14 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void RemoveAt(int index)
 		{
-			GridAssemblyInterferenceCollection.AecDbGaInterferenceCollRemoveAt(this.m_pGa.GetImpObj(),index);
+			AcInt.Check (GridAssemblyInterferenceCollection.AecDbGaInterferenceCollRemoveAt(this.m_pGa.GetImpObj(),index));
 		}
 
 		public void Clear()
 		{
-			throw new InvalidOperationException ();
+			int num = GridAssemblyInterferenceCollection.AecDbGaInterferenceCollCount(this.m_pGa.GetImpObj()) - 1;
+			while (num >= 0)
+				AcInt.Check (GridAssemblyInterferenceCollection.AecDbGaInterferenceCollRemoveAt(this.m_pGa.GetImpObj(), num--));
 		}
 	}
 }

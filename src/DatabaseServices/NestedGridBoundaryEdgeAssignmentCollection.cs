@@ -9,8 +9,18 @@ using AcInt = Autodesk.AutoCAD.Runtime.Interop;
 
 namespace Autodesk.Aec.DatabaseServices
 {
-	public sealed partial class NestedGridBoundaryEdgeAssignmentCollection : IList
+	public sealed unsafe partial class NestedGridBoundaryEdgeAssignmentCollection : IList
 	{
+		private GridAssemblyDefinition m_pGa;
+
+		internal static int AecDbGgaNgAssignColAdd(AecGridAssemblyDefinition* pThis, AecGeNgEdgeAssignment* value) => pThis->boundaryEdgeAssignments()->append(value);
+		internal static int AecDbGgaNgAssignColCount(AecGridAssemblyDefinition* pThis) => pThis->boundaryEdgeAssignments()->length();
+		internal static AecGeNgEdgeAssignment* AecDbGgaNgAssignColGetAt(AecGridAssemblyDefinition* pThis, int index) => pThis->boundaryEdgeAssignments()->at(index);
+		internal static AecGeNgEdgeAssignment* AecDbGgaNgAssignColGetDefault(AecGridAssemblyDefinition* pThis) => pThis->boundaryEdgeAssignments()->defaultItem();
+		internal static AecGeNgEdgeAssignment* AecDbGgaNgAssignColGetId(AecGridAssemblyDefinition* pThis, ushort id) => pThis->boundaryEdgeAssignments()->getId(id);
+		internal static int AecDbGgaNgAssignColRemoveAt(AecGridAssemblyDefinition* pThis, int index) => pThis->boundaryEdgeAssignments()->removeAt(index);
+		internal static int AecDbGgaNgAssignColSetDefault(AecGridAssemblyDefinition* pThis, AecGeNgEdgeAssignment* value) => pThis->boundaryEdgeAssignments()->setDefault(value);
+
 		/// <summary>
 		/// Unlike the component collections, this one is owned by a grid assembly definition. Every
 		/// member reaches the native list through m_pGa, so nothing is cached.

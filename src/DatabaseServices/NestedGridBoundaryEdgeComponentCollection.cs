@@ -9,8 +9,17 @@ using AcInt = Autodesk.AutoCAD.Runtime.Interop;
 
 namespace Autodesk.Aec.DatabaseServices
 {
-	public sealed partial class NestedGridBoundaryEdgeComponentCollection : IList
+	public sealed unsafe partial class NestedGridBoundaryEdgeComponentCollection : IList
 	{
+		private GridAssemblyComponentSet m_pGa;
+
+		internal static int AecDbGgaNgEdgeCollAdd(AecGridAssemblyComponentSet* pThis, AecGeNestedGridEdgeDef* value) => pThis->boundaryEdges()->append(value);
+		internal static int AecDbGgaNgEdgeCollCount(AecGridAssemblyComponentSet* pThis) => pThis->boundaryEdges()->length();
+		internal static AecGeNestedGridEdgeDef* AecDbGgaNgEdgeCollGetAt(AecGridAssemblyComponentSet* pThis, int index) => pThis->boundaryEdges()->at(index);
+		internal static AecGeNestedGridEdgeDef* AecDbGgaNgEdgeCollGetId(AecGridAssemblyComponentSet* pThis, ushort id) => pThis->boundaryEdges()->getId(id);
+		internal static int AecDbGgaNgEdgeCollRemoveAt(AecGridAssemblyComponentSet* pThis, int index) => pThis->boundaryEdges()->removeAt(index);
+		internal static int AecDbGgaNgEdgeCollRemoveId(AecGridAssemblyComponentSet* pThis, ushort id) => pThis->boundaryEdges()->removeId(id);
+
 		/// <summary>
 		/// Built by the owning component set. Every call goes through m_pGa to the native edge
 		/// list, with no managed copy kept.

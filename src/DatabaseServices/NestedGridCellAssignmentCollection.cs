@@ -13,6 +13,8 @@ namespace Autodesk.Aec.DatabaseServices
     ///
     public sealed partial class NestedGridCellAssignmentCollection : IList
     {
+        private GridAssemblyDefinition m_pGa;
+
         #region Constructors
         /// <summary>
         /// Initializes a new instance of the <see cref="NestedGridCellAssignmentCollection"/> class.
@@ -260,7 +262,7 @@ namespace Autodesk.Aec.DatabaseServices
         /// Retrieve an item in this collection using its 0-based index.
         /// </summary>
         [Category("Miscellaneous")]
-        public NestedGridCellAssignment this[int index]
+        public unsafe NestedGridCellAssignment this[int index]
         {
             get
             {

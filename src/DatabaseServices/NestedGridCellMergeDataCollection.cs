@@ -6,11 +6,27 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static void gph(AecDbGridAssemblyStyle* pThis, int index) => pThis->cellMergeData()->removeAt(index);
+		internal static void gpi(AecDbGridAssembly* pThis, int index) => pThis->cellMergeData()->removeAt(index);
+		internal static int gpj(AecDbGridAssemblyStyle* pThis, AecGeNgCellMergeData* value) => pThis->cellMergeData()->append(value);
+		internal static int gpk(AecDbGridAssembly* pThis, AecGeNgCellMergeData* value) => pThis->cellMergeData()->append(value);
+		internal static AecGeNgCellMergeData* gpl(AecDbGridAssemblyStyle* pThis, int index) => pThis->cellMergeData()->at(index);
+		internal static AecGeNgCellMergeData* gpm(AecDbGridAssembly* pThis, int index) => pThis->cellMergeData()->at(index);
+		internal static int gpn(AecDbGridAssemblyStyle* pThis) => pThis->cellMergeData()->length();
+		internal static int gpo(AecDbGridAssembly* pThis) => pThis->cellMergeData()->length();
+	}
+
 	/// <summary>
 	/// Managed wrapper for AecArrayNgCellMergeData
 	/// </summary>
 	public sealed partial class NestedGridCellMergeDataCollection : System.Collections.IList
 	{
+		private GridAssembly m_pGa;
+
+		private GridAssemblyStyle m_pGaStyle;
+
 		/// <summary>
 		/// used by GridAssemblyStyle
 		/// </summary>

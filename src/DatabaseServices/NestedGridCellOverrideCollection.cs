@@ -13,6 +13,10 @@ namespace Autodesk.Aec.DatabaseServices
     ///
     public sealed partial class NestedGridCellOverrideCollection : IList
     {
+        private GridAssembly m_pGa;
+
+        private GridAssemblyStyle m_pGaStyle;
+
         #region Constructors
         /// <summary>
         /// Initializes a new instance of the <see cref="NestedGridCellOverrideCollection"/> class.

@@ -9,8 +9,18 @@ using AcInt = Autodesk.AutoCAD.Runtime.Interop;
 
 namespace Autodesk.Aec.DatabaseServices
 {
-	public sealed partial class NestedGridDivisionComponentCollection : IList
+	public sealed unsafe partial class NestedGridDivisionComponentCollection : IList
 	{
+		private GridAssemblyComponentSet m_pGa;
+
+		internal static int AecDbGgaNgDivCollAdd(AecGridAssemblyComponentSet* pThis, AecGeNgDivision* value) => pThis->divisions()->append(value);
+		internal static int AecDbGgaNgDivCollCount(AecGridAssemblyComponentSet* pThis) => pThis->divisions()->length();
+		internal static AecGeNgDivision* AecDbGgaNgDivCollGetAt(AecGridAssemblyComponentSet* pThis, int index) => pThis->divisions()->at(index);
+		internal static AecGeNgDivision* AecDbGgaNgDivCollGetId(AecGridAssemblyComponentSet* pThis, ushort id) => pThis->divisions()->getId(id);
+		internal static int AecDbGgaNgDivCollRemoveAt(AecGridAssemblyComponentSet* pThis, int index) => pThis->divisions()->removeAt(index);
+		internal static int AecDbGgaNgDivCollRemoveId(AecGridAssemblyComponentSet* pThis, ushort id) => pThis->divisions()->removeId(id);
+		internal static int AecDbGgaNgDivCollSetAt(AecGridAssemblyComponentSet* pThis, int index, AecGeNgDivision* value) => pThis->divisions()->setAt(index, value);
+
 		/// <summary>
 		/// Built by the owning component set. All reads and writes go straight to the native list
 		/// through m_pGa, so Count is never stale.

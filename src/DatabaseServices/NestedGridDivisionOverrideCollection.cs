@@ -6,11 +6,27 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static void gqx(AecDbGridAssemblyStyle* pThis, int index) => pThis->divisionOverrides()->removeAt(index);
+		internal static void gqy(AecDbGridAssembly* pThis, int index) => pThis->divisionOverrides()->removeAt(index);
+		internal static int gqz(AecDbGridAssemblyStyle* pThis, AecGeNgDivisionOverride* value) => pThis->divisionOverrides()->append(value);
+		internal static int gra(AecDbGridAssembly* pThis, AecGeNgDivisionOverride* value) => pThis->divisionOverrides()->append(value);
+		internal static AecGeNgDivisionOverride* grb(AecDbGridAssemblyStyle* pThis, int index) => pThis->divisionOverrides()->at(index);
+		internal static AecGeNgDivisionOverride* grc(AecDbGridAssembly* pThis, int index) => pThis->divisionOverrides()->at(index);
+		internal static int grd(AecDbGridAssemblyStyle* pThis) => pThis->divisionOverrides()->length();
+		internal static int gre(AecDbGridAssembly* pThis) => pThis->divisionOverrides()->length();
+	}
+
 	/// <summary>
 	/// Managed wrapper for AecArrayNgDivisionOverride
 	/// </summary>
 	public sealed partial class NestedGridDivisionOverrideCollection : System.Collections.IList
 	{
+		private GridAssembly m_pGa;
+
+		private GridAssemblyStyle m_pGaStyle;
+
 		/// <summary>
 		/// used by GridAssemblyStyle
 		/// </summary>

@@ -6,11 +6,27 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static void gst(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeOverrides()->removeAt(index);
+		internal static void gsu(AecDbGridAssembly* pThis, int index) => pThis->edgeOverrides()->removeAt(index);
+		internal static int gsv(AecDbGridAssemblyStyle* pThis, AecGeNgEdgeOverride* value) => pThis->edgeOverrides()->append(value);
+		internal static int gsw(AecDbGridAssembly* pThis, AecGeNgEdgeOverride* value) => pThis->edgeOverrides()->append(value);
+		internal static AecGeNgEdgeOverride* gsx(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeOverrides()->at(index);
+		internal static AecGeNgEdgeOverride* gsy(AecDbGridAssembly* pThis, int index) => pThis->edgeOverrides()->at(index);
+		internal static int gsz(AecDbGridAssemblyStyle* pThis) => pThis->edgeOverrides()->length();
+		internal static int gta(AecDbGridAssembly* pThis) => pThis->edgeOverrides()->length();
+	}
+
 	/// <summary>
 	/// Managed wrapper for AecArrayNgEdgeOverride
 	/// </summary>
 	public sealed partial class NestedGridEdgeOverrideCollection : System.Collections.IList
 	{
+		private GridAssembly m_pGa;
+
+		private GridAssemblyStyle m_pGaStyle;
+
 		/// <summary>
 		/// used by GridAssemblyStyle
 		/// </summary>

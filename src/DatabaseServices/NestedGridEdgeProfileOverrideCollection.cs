@@ -6,11 +6,27 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static void gtb(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeProfileOverrides()->removeAt(index);
+		internal static void gtc(AecDbGridAssembly* pThis, int index) => pThis->edgeProfileOverrides()->removeAt(index);
+		internal static int gtd(AecDbGridAssemblyStyle* pThis, AecGeNgEdgeProfileOverride* value) => pThis->edgeProfileOverrides()->append(value);
+		internal static int gte(AecDbGridAssembly* pThis, AecGeNgEdgeProfileOverride* value) => pThis->edgeProfileOverrides()->append(value);
+		internal static AecGeNgEdgeProfileOverride* gtf(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeProfileOverrides()->at(index);
+		internal static AecGeNgEdgeProfileOverride* gtg(AecDbGridAssembly* pThis, int index) => pThis->edgeProfileOverrides()->at(index);
+		internal static int gth(AecDbGridAssemblyStyle* pThis) => pThis->edgeProfileOverrides()->length();
+		internal static int gti(AecDbGridAssembly* pThis) => pThis->edgeProfileOverrides()->length();
+	}
+
 	/// <summary>
 	/// Managed wrapper for AecArrayNgEdgeProfileOverride
 	/// </summary>
 	public sealed partial class NestedGridEdgeProfileOverrideCollection : System.Collections.IList
 	{
+		private GridAssembly m_pGa;
+
+		private GridAssemblyStyle m_pGaStyle;
+
 		/// <summary>
 		/// used by GridAssemblyStyle
 		/// </summary>

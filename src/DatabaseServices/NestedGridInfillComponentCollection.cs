@@ -9,8 +9,17 @@ using AcInt = Autodesk.AutoCAD.Runtime.Interop;
 
 namespace Autodesk.Aec.DatabaseServices
 {
-	public sealed partial class NestedGridInfillComponentCollection : IList
+	public sealed unsafe partial class NestedGridInfillComponentCollection : IList
 	{
+		private GridAssemblyComponentSet m_pGa;
+
+		internal static int AecDbGgaNgComponentCollAdd(AecGridAssemblyComponentSet* pThis, AecGeNestedGridInfillDef* value) => pThis->infills()->append(value);
+		internal static int AecDbGgaNgComponentCollCount(AecGridAssemblyComponentSet* pThis) => pThis->infills()->length();
+		internal static AecGeNestedGridInfillDef* AecDbGgaNgComponentCollGetAt(AecGridAssemblyComponentSet* pThis, int index) => pThis->infills()->at(index);
+		internal static AecGeNestedGridInfillDef* AecDbGgaNgComponentCollGetId(AecGridAssemblyComponentSet* pThis, ushort id) => pThis->infills()->getId(id);
+		internal static int AecDbGgaNgComponentCollRemoveAt(AecGridAssemblyComponentSet* pThis, int index) => pThis->infills()->removeAt(index);
+		internal static int AecDbGgaNgComponentCollRemoveId(AecGridAssemblyComponentSet* pThis, ushort id) => pThis->infills()->removeId(id);
+
 		/// <summary>
 		/// Built by the owning component set. Each member reads the native list through m_pGa, so
 		/// Count and contents are never held on the managed side.

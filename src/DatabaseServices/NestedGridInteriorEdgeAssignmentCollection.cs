@@ -13,6 +13,8 @@ namespace Autodesk.Aec.DatabaseServices
     ///
     public sealed partial class NestedGridInteriorEdgeAssignmentCollection : IList
     {
+        private GridAssemblyDefinition m_pGa;
+
         #region Constructors
         /// <summary>
         /// Initializes a new instance of the <see cref="NestedGridInteriorEdgeAssignmentCollection"/> class.
@@ -260,7 +262,7 @@ namespace Autodesk.Aec.DatabaseServices
         /// Retrieve an item in this collection using its 0-based index.
         /// </summary>
         [Category("Miscellaneous")]
-        public NestedGridEdgeAssignment this[int index]
+        public unsafe NestedGridEdgeAssignment this[int index]
         {
             get
             {
@@ -295,7 +297,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             // The cast to ushort wraps negative ids, so -1 becomes 65535. A null native pointer
             // returns null.
-            AecGeNgEdgeAssignment* pItem = AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionNestedGridEdgeAssignmentsGetId( m_pGa.GetImpObj(), (ushort)id );
+            AecGeNgEdgeAssignment* pItem = AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsGetId( m_pGa.GetImpObj(), (ushort)id );
 
             if( pItem == null )
                 return null;

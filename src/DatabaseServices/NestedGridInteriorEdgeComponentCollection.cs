@@ -13,6 +13,8 @@ namespace Autodesk.Aec.DatabaseServices
     ///
     public sealed partial class NestedGridInteriorEdgeComponentCollection : IList
     {
+        private GridAssemblyComponentSet m_pGa;
+
         #region Constructors
         /// <summary>
         /// Initializes a new instance of the <see cref="NestedGridInteriorEdgeComponentCollection"/> class.
@@ -262,7 +264,7 @@ namespace Autodesk.Aec.DatabaseServices
         /// Retrieve an item in this collection using its 0-based index.
         /// </summary>
         [Category("Miscellaneous")]
-        public NestedGridEdgeDefinition this[int index]
+        public unsafe NestedGridEdgeDefinition this[int index]
         {
             get
             {
