@@ -9,6 +9,12 @@ namespace Autodesk.Aec.DatabaseServices
 {
   public sealed partial class MultiViewBlockAttributeReferenceCollection : IList
   {
+    /// <summary>
+    /// The collection keeps no items of its own. Every read and write goes through the native
+    /// object of this view instance.
+    /// </summary>
+    private MultiViewBlockViewInstance m_pInstance;
+
     [Category("General")]
     public unsafe int Count
     {
@@ -103,6 +109,45 @@ namespace Autodesk.Aec.DatabaseServices
       Array copyTo = (Array)array;
       int index = start;
       ((ICollection)this).CopyTo(copyTo, index);
+    }
+
+    void ICollection.CopyTo(Array array, int start)
+    {
+      if (null == array)
+        throw new ArgumentNullException("array");
+
+      if (start < 0)
+        throw new ArgumentOutOfRangeException("start");
+
+      // An empty target array always fails the start check, even when there is nothing to
+      // copy. Example: with 3 items and start 2, the array needs a length of at least 5.
+      if (array.Rank != 1 || start >= array.Length
+                || Count + start > array.Length)
+        throw new ArgumentException();
+
+      // Count is read again from the native list on every pass, so the loop follows the list
+      // as it is at that moment.
+      for (int i = 0; i < Count; ++i)
+        array.SetValue(this[i], start + i);
+    }
+    object ICollection.SyncRoot
+    {
+      get {System.Object syncRoot = null; return syncRoot;}
+    }
+    bool ICollection.IsSynchronized
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isSynchronized = false; return isSynchronized;}
+    }
+    bool IList.IsFixedSize
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isFixedSize = false; return isFixedSize;}
+    }
+    bool IList.IsReadOnly
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isReadOnly = false; return isReadOnly;}
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

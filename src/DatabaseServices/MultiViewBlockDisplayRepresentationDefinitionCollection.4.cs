@@ -12,37 +12,12 @@ namespace Autodesk.Aec.DatabaseServices
     /// </summary>
     public unsafe sealed partial class MultiViewBlockDisplayRepresentationDefinitionCollection : IList
     {
-        /// <summary>
-        /// The collection keeps no items of its own. Every read and write goes through the native
-        /// object of this block definition.
-        /// </summary>
-        private MultiViewBlockDefinition m_pDefinition;
-
         internal MultiViewBlockDisplayRepresentationDefinitionCollection(MultiViewBlockDefinition pDefinition)
         {
             m_pDefinition = pDefinition;
         }
 
         #region System.Collections.ICollection interface implementation
-        void ICollection.CopyTo(Array array, int start)
-        {
-            if (null == array)
-                throw new ArgumentNullException("array");
-
-            if (start < 0)
-                throw new ArgumentOutOfRangeException("start");
-
-            // An empty target array always fails the start check, even when there is nothing to
-            // copy. Example: with 2 items and start 3, the array needs a length of at least 5.
-            if (array.Rank != 1 || start >= array.Length
-                                 || Count + start > array.Length)
-                throw new ArgumentException();
-
-            // Count is read again from the native definition on every pass, so the loop follows
-            // the list as it is at that moment.
-            for (int i = 0; i < Count; ++i)
-                array.SetValue(this[i], start + i);
-        }
         object ICollection.SyncRoot
         {
             get {System.Object syncRoot = null; return syncRoot;}

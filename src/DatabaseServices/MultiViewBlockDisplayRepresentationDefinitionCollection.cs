@@ -10,6 +10,12 @@ namespace Autodesk.Aec.DatabaseServices
     #region MultiViewBlockDisplayRepresentationDefinitionCollection
     public sealed partial class MultiViewBlockDisplayRepresentationDefinitionCollection : IList
     {
+        /// <summary>
+        /// The collection keeps no items of its own. Every read and write goes through the native
+        /// object of this block definition.
+        /// </summary>
+        private MultiViewBlockDefinition m_pDefinition;
+
         #region Constructors
         /// <summary>
         /// A live view over the definition's display representations. Nothing is cached; every
@@ -25,6 +31,26 @@ namespace Autodesk.Aec.DatabaseServices
         public void CopyTo(MultiViewBlockDisplayRepresentationDefinition[] array, int start)
         {
             ((ICollection)this).CopyTo(array, start);
+        }
+
+        void ICollection.CopyTo(Array array, int start)
+        {
+            if (null == array)
+                throw new ArgumentNullException("array");
+
+            if (start < 0)
+                throw new ArgumentOutOfRangeException("start");
+
+            // An empty target array always fails the start check, even when there is nothing to
+            // copy. Example: with 2 items and start 3, the array needs a length of at least 5.
+            if (array.Rank != 1 || start >= array.Length
+                                 || Count + start > array.Length)
+                throw new ArgumentException();
+
+            // Count is read again from the native definition on every pass, so the loop follows
+            // the list as it is at that moment.
+            for (int i = 0; i < Count; ++i)
+                array.SetValue(this[i], start + i);
         }
 
         unsafe object ICollection.SyncRoot

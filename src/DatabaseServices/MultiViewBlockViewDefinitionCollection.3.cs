@@ -124,18 +124,6 @@ namespace Autodesk.Aec.DatabaseServices
             return (System.Collections.IEnumerator)(new Autodesk.Aec.DatabaseServices.MultiViewBlockViewDefinitionCollectionEnumerator(this));
         }
 
-        [System.ComponentModel.Category("General")]
-        public unsafe System.Int32 Count
-        {
-            get
-            {
-                // Reads an int directly at byte offset 52 of the native object (52 / sizeof(Byte)
-                // is 52) instead of making a native call, so it depends on that object's memory
-                // layout.
-                return *(int *)(((System.Byte *)m_pDefinition.GetImpObj()) + 52 / sizeof(System.Byte));
-            }
-        }
-
         public unsafe void RemoveAt(System.Int32 index)
         {
             System.Int32 count;

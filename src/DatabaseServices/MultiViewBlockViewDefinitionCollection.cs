@@ -9,6 +9,12 @@ namespace Autodesk.Aec.DatabaseServices
   public sealed partial class MultiViewBlockViewDefinitionCollection : IList
   {
     /// <summary>
+    /// The collection keeps no items of its own. Every read and write goes through the native
+    /// object of this display representation definition.
+    /// </summary>
+    private MultiViewBlockDisplayRepresentationDefinition m_pDefinition;
+
+    /// <summary>
     /// Ownership of item passes to the native definition, so auto-delete is switched off only after
     /// Interop.Check returns; if the check throws, item still frees its own native object.
     /// </summary>
@@ -73,6 +79,57 @@ namespace Autodesk.Aec.DatabaseServices
       Array copyTo = (Array)array;
       int index = start;
       ((ICollection)this).CopyTo(copyTo, index);
+    }
+
+    void ICollection.CopyTo(Array array, int start)
+    {
+      if (null == array)
+        throw new ArgumentNullException("array");
+
+      if (start < 0)
+        throw new ArgumentOutOfRangeException("start");
+
+      // An empty target array always fails the start check, even when there is nothing to
+      // copy. Example: with 4 items and start 1, the array needs a length of at least 5.
+      if (array.Rank != 1 || start >= array.Length
+                || Count + start > array.Length)
+        throw new ArgumentException();
+
+      // Count is read again from native memory on every pass, so the loop follows the array
+      // as it is at that moment.
+      for (int i = 0; i < Count; ++i)
+        array.SetValue(this[i], start + i);
+    }
+    object ICollection.SyncRoot
+    {
+      get {System.Object syncRoot = null; return syncRoot;}
+    }
+    bool ICollection.IsSynchronized
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isSynchronized = false; return isSynchronized;}
+    }
+    bool IList.IsFixedSize
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isFixedSize = false; return isFixedSize;}
+    }
+    bool IList.IsReadOnly
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isReadOnly = false; return isReadOnly;}
+    }
+
+    [System.ComponentModel.Category("General")]
+    public unsafe System.Int32 Count
+    {
+      get
+      {
+        // Reads an int directly at byte offset 52 of the native object (52 / sizeof(Byte)
+        // is 52) instead of making a native call, so it depends on that object's memory
+        // layout.
+        return *(int *)(((System.Byte *)m_pDefinition.GetImpObj()) + 52 / sizeof(System.Byte));
+      }
     }
 
     [SpecialName]
