@@ -7,6 +7,8 @@ using System.Runtime.InteropServices;
 
 internal partial class MultiViewBlockDisplayRepresentationDefinitionCollectionEnumerator : IEnumerator
 {
+    private MultiViewBlockDisplayRepresentationDefinitionCollection m_col;
+
     private int m_i;
 
     public MultiViewBlockDisplayRepresentationDefinitionCollectionEnumerator(MultiViewBlockDisplayRepresentationDefinitionCollection col)

@@ -7,6 +7,17 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+  internal unsafe partial class Module1
+  {
+    internal static int had(AecMvBlockViewInstance* pThis) => pThis->numAttributes();
+
+    internal static AecMvBlockAttribute* hac(AecMvBlockViewInstance* pThis, int index) => pThis->attributeAt(index);
+
+    internal static int hab(AecMvBlockViewInstance* pThis, int index, AecMvBlockAttribute* attribute) => pThis->insertAttribute(index, attribute);
+
+    internal static void gzx(AecMvBlockViewInstance* pThis, int index) => pThis->removeAttributeAt(index);
+  }
+
   public sealed partial class MultiViewBlockAttributeReferenceCollection : IList
   {
     /// <summary>
@@ -47,6 +58,11 @@ namespace Autodesk.Aec.DatabaseServices
         MultiViewBlockAttributeReference reference = new MultiViewBlockAttributeReference((IntPtr)(void*)attribute, false);
         GC.KeepAlive((object)this);
         return reference;
+      }
+      set
+      {
+        this.RemoveAt(index);
+        this.Insert(index, value);
       }
     }
 
@@ -178,6 +194,23 @@ namespace Autodesk.Aec.DatabaseServices
     internal object get_SyncRoot()
     {
       return (object)null;
+    }
+
+    public int Add(MultiViewBlockAttributeReference item)
+    {
+      int index = this.Count;
+      this.Insert(index, item);
+      return index;
+    }
+
+    public bool Contains(MultiViewBlockAttributeReference item)
+    {
+      return this.IndexOf(item) != -1;
+    }
+
+    public int IndexOf(MultiViewBlockAttributeReference item)
+    {
+      return MultiViewBlockItems.IndexOf(this, item);
     }
 
     internal int Add(object value)

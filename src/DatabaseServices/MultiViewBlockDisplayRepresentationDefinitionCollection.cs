@@ -111,6 +111,23 @@ namespace Autodesk.Aec.DatabaseServices
             Interop.SetAutoDelete(item, false);
         }
 
+        public int Add(MultiViewBlockDisplayRepresentationDefinition item)
+        {
+            int index = this.Count;
+            this.Insert(index, item);
+            return index;
+        }
+
+        public bool Contains(MultiViewBlockDisplayRepresentationDefinition item)
+        {
+            return this.IndexOf(item) != -1;
+        }
+
+        public int IndexOf(MultiViewBlockDisplayRepresentationDefinition item)
+        {
+            return MultiViewBlockItems.IndexOf(this, item);
+        }
+
         void IList.Insert(int index, object value)
         {
             this.Insert(index, (MultiViewBlockDisplayRepresentationDefinition)value);
@@ -202,6 +219,11 @@ namespace Autodesk.Aec.DatabaseServices
                 {
                     throw new ArgumentOutOfRangeException("index");
                 }
+            }
+            set
+            {
+                this.RemoveAt(index);
+                this.Insert(index, value);
             }
         }
 

@@ -8,6 +8,7 @@ namespace Autodesk.Aec.DatabaseServices
 {
     internal partial class MultiViewBlockViewDefinitionCollectionEnumerator : IEnumerator
     {
+        private MultiViewBlockViewDefinitionCollection m_col;
         private int m_i;
         public MultiViewBlockViewDefinitionCollectionEnumerator(MultiViewBlockViewDefinitionCollection col)
         {
@@ -28,6 +29,7 @@ namespace Autodesk.Aec.DatabaseServices
     }
     internal partial class MultiViewBlockAttributeReferenceCollectionEnumerator : IEnumerator
     {
+        private MultiViewBlockAttributeReferenceCollection m_col;
         private int m_i;
         public MultiViewBlockAttributeReferenceCollectionEnumerator(MultiViewBlockAttributeReferenceCollection col)
         {

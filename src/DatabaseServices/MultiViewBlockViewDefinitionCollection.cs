@@ -6,6 +6,15 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+  internal unsafe partial class Module1
+  {
+    internal static int gzd(AecMvBlockDispRepDef* pThis, int index, AecMvBlockViewDefinition* view) => pThis->insertViewDefinition(index, view);
+
+    internal static AecMvBlockViewDefinition* mvBlockDispRepDefViewDefinitionAt(AecMvBlockDispRepDef* pThis, int index) => pThis->viewDefinitionAt(index);
+
+    internal static void gza(AecMvBlockDispRepDef* pThis, int index) => pThis->removeViewDefinitionAt(index);
+  }
+
   public sealed partial class MultiViewBlockViewDefinitionCollection : IList
   {
     /// <summary>
@@ -41,6 +50,28 @@ namespace Autodesk.Aec.DatabaseServices
       set
       {
         this[A_0] = (MultiViewBlockViewDefinition)value;
+      }
+    }
+
+    /// <summary>
+    /// Reads the view without taking ownership (a null native view yields null); setting
+    /// replaces the view at index: RemoveAt, then Insert at the same index.
+    /// </summary>
+    public unsafe MultiViewBlockViewDefinition this[int index]
+    {
+      get
+      {
+        if (index < 0 || index >= this.Count)
+          throw new ArgumentOutOfRangeException("index");
+        AecMvBlockViewDefinition* view = Module1.mvBlockDispRepDefViewDefinitionAt(this.m_pDefinition.GetImpObj(), index);
+        MultiViewBlockViewDefinition definition = (MultiViewBlockViewDefinition)RXObject.Create((IntPtr)view, false);
+        GC.KeepAlive((object)this);
+        return definition;
+      }
+      set
+      {
+        this.RemoveAt(index);
+        this.Insert(index, value);
       }
     }
 
@@ -157,6 +188,23 @@ namespace Autodesk.Aec.DatabaseServices
     internal bool get_IsReadOnly()
     {
       return false;
+    }
+
+    public int Add(MultiViewBlockViewDefinition item)
+    {
+      int index = this.Count;
+      this.Insert(index, item);
+      return index;
+    }
+
+    public bool Contains(MultiViewBlockViewDefinition item)
+    {
+      return this.IndexOf(item) != -1;
+    }
+
+    public int IndexOf(MultiViewBlockViewDefinition item)
+    {
+      return MultiViewBlockItems.IndexOf(this, item);
     }
 
     internal int Add(object value)
