@@ -7,8 +7,25 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+  internal unsafe partial class Module1
+  {
+    internal static int had(AecMvBlockViewInstance* pThis) => pThis->numAttributes();
+
+    internal static AecMvBlockAttribute* hac(AecMvBlockViewInstance* pThis, int index) => pThis->attributeAt(index);
+
+    internal static int hab(AecMvBlockViewInstance* pThis, int index, AecMvBlockAttribute* attribute) => pThis->insertAttribute(index, attribute);
+
+    internal static void gzx(AecMvBlockViewInstance* pThis, int index) => pThis->removeAttributeAt(index);
+  }
+
   public sealed partial class MultiViewBlockAttributeReferenceCollection : IList
   {
+    /// <summary>
+    /// The collection keeps no items of its own. Every read and write goes through the native
+    /// object of this view instance.
+    /// </summary>
+    private MultiViewBlockViewInstance m_pInstance;
+
     [Category("General")]
     public unsafe int Count
     {
@@ -41,6 +58,11 @@ namespace Autodesk.Aec.DatabaseServices
         MultiViewBlockAttributeReference reference = new MultiViewBlockAttributeReference((IntPtr)(void*)attribute, false);
         GC.KeepAlive((object)this);
         return reference;
+      }
+      set
+      {
+        this.RemoveAt(index);
+        this.Insert(index, value);
       }
     }
 
@@ -105,6 +127,45 @@ namespace Autodesk.Aec.DatabaseServices
       ((ICollection)this).CopyTo(copyTo, index);
     }
 
+    void ICollection.CopyTo(Array array, int start)
+    {
+      if (null == array)
+        throw new ArgumentNullException("array");
+
+      if (start < 0)
+        throw new ArgumentOutOfRangeException("start");
+
+      // An empty target array always fails the start check, even when there is nothing to
+      // copy. Example: with 3 items and start 2, the array needs a length of at least 5.
+      if (array.Rank != 1 || start >= array.Length
+                || Count + start > array.Length)
+        throw new ArgumentException();
+
+      // Count is read again from the native list on every pass, so the loop follows the list
+      // as it is at that moment.
+      for (int i = 0; i < Count; ++i)
+        array.SetValue(this[i], start + i);
+    }
+    object ICollection.SyncRoot
+    {
+      get {System.Object syncRoot = null; return syncRoot;}
+    }
+    bool ICollection.IsSynchronized
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isSynchronized = false; return isSynchronized;}
+    }
+    bool IList.IsFixedSize
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isFixedSize = false; return isFixedSize;}
+    }
+    bool IList.IsReadOnly
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {System.Boolean isReadOnly = false; return isReadOnly;}
+    }
+
     [return: MarshalAs(UnmanagedType.U1)]
     [SpecialName]
     internal bool get_IsReadOnly()
@@ -133,6 +194,23 @@ namespace Autodesk.Aec.DatabaseServices
     internal object get_SyncRoot()
     {
       return (object)null;
+    }
+
+    public int Add(MultiViewBlockAttributeReference item)
+    {
+      int index = this.Count;
+      this.Insert(index, item);
+      return index;
+    }
+
+    public bool Contains(MultiViewBlockAttributeReference item)
+    {
+      return this.IndexOf(item) != -1;
+    }
+
+    public int IndexOf(MultiViewBlockAttributeReference item)
+    {
+      return MultiViewBlockItems.IndexOf(this, item);
     }
 
     internal int Add(object value)
