@@ -5,6 +5,100 @@ using Autodesk.AutoCAD.DatabaseServices;
 using System.ComponentModel;
 using Autodesk.Aec.DatabaseServices;
 
+namespace Autodesk.Aec.DatabaseServices
+{
+    internal unsafe partial class Module1
+    {
+        internal static bool ftw(AecDbVarsDwgSetup* pThis) => pThis->getGeometrySharingEnabled();
+        internal static void ftx(AecDbVarsDwgSetup* pThis, bool value) => pThis->setGeometrySharingEnabled(value);
+        internal static int fuc(AecDbVarsDwgSetup* pThis, bool value) => pThis->setBlockBasedLayerOffBehavior(value);
+        internal static bool fud(AecDbVarsDwgSetup* pThis) => pThis->getBlockBasedLayerOffBehavior();
+        internal static bool fue(AecDbVarsDwgSetup* pThis) => pThis->getXrefOverlaysUseOwnDisplayConfig();
+        internal static void fuf(AecDbVarsDwgSetup* pThis, bool value) => pThis->setXrefOverlaysUseOwnDisplayConfig(value);
+        internal static bool fug(AecDbVarsDwgSetup* pThis) => pThis->getCreateDimOverride();
+        internal static void fuh(AecDbVarsDwgSetup* pThis, bool value) => pThis->setCreateDimOverride(value);
+        internal static int fui(AecDbVarsDwgSetup* pThis) => pThis->saveAsDefault();
+        internal static int fuj(AecDbVarsDwgSetup* pThis, bool value) => pThis->setAlwaysUpdateLayerKeyStyle(value);
+        internal static bool fuk(AecDbVarsDwgSetup* pThis) => pThis->getAlwaysUpdateLayerKeyStyle();
+        internal static long ful(AecDbVarsDwgSetup* pThis) => pThis->getLastLayerStyleUpdate();
+        internal static int fum(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setCurrentDimUnit(value);
+        internal static AecUnit.BuiltinUnits fun(AecDbVarsDwgSetup* pThis) => pThis->getCurrentDimUnit();
+        internal static int fuo(AecDbVarsDwgSetup* pThis, bool value) => pThis->setElevationLabelPlusMinus(value);
+        internal static bool fup(AecDbVarsDwgSetup* pThis) => pThis->getElevationLabelPlusMinus();
+        internal static int fuq(AecDbVarsDwgSetup* pThis, bool value) => pThis->setElevationLabelPlus(value);
+        internal static bool fur(AecDbVarsDwgSetup* pThis) => pThis->getElevationLabelPlus();
+        internal static int fus(AecDbVarsDwgSetup* pThis, bool value) => pThis->setSuperScriptZeroSupression(value);
+        internal static bool fut(AecDbVarsDwgSetup* pThis) => pThis->getSuperScriptZeroSupression();
+        internal static int fuu(AecDbVarsDwgSetup* pThis, bool value) => pThis->setSuperScript(value);
+        internal static bool fuv(AecDbVarsDwgSetup* pThis) => pThis->getSuperScript();
+        internal static char* fux(AecDbVarsDwgSetup* pThis) => pThis->getLayerFile();
+        internal static int fuy(AecDbVarsDwgSetup* pThis, ushort value) => pThis->setMaxFacetsOnCircle(value);
+        internal static ushort fuz(AecDbVarsDwgSetup* pThis) => pThis->getMaxFacetsOnCircle();
+        internal static int fva(AecDbVarsDwgSetup* pThis, double value) => pThis->setFacetDeviation(value);
+        internal static double fvb(AecDbVarsDwgSetup* pThis) => pThis->getFacetDeviation();
+        internal static bool fvc(AecDbVarsDwgSetup* pThis) => pThis->isMetric();
+        internal static char* fvd(AecDbVarsDwgSetup* pThis) => pThis->getLayerStandardLegacy();
+        internal static char* fvf(AecDbVarsDwgSetup* pThis) => pThis->getLayerStandard();
+        internal static char* fvh(AecDbVarsDwgSetup* pThis) => pThis->getProjectName();
+        internal static int fvi(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimaltf(value);
+        internal static double fvj(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimaltf();
+        internal static int fvk(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimscale(value);
+        internal static double fvl(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimscale();
+        internal static int fvm(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimexo(value);
+        internal static double fvn(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimexo();
+        internal static char* fvp(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimapost();
+        internal static char* fvr(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimpost();
+        internal static char* fvt(AecDbVarsDwgSetup* pThis) => pThis->getCivilTextStyle();
+        internal static int fvu(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilDimaltd(value);
+        internal static int fvv(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimaltd();
+        internal static int fvw(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag3(value);
+        internal static int fvx(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag3();
+        internal static int fvy(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag2(value);
+        internal static int fvz(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag2();
+        internal static int fwa(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag1(value);
+        internal static int fwb(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag1();
+        internal static char* fwd(AecDbVarsDwgSetup* pThis) => pThis->getVolumeSuffix();
+        internal static int fwe(AecDbVarsDwgSetup* pThis, int value) => pThis->setVolumePrecision(value);
+        internal static int fwf(AecDbVarsDwgSetup* pThis) => pThis->getVolumePrecision();
+        internal static double fwg(AecDbVarsDwgSetup* pThis, double volume) => pThis->convertToCurrentVolumeDisplay(volume);
+        internal static int fwh(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setVolumeDisplayUnit(value);
+        internal static AecUnit.BuiltinUnits fwi(AecDbVarsDwgSetup* pThis) => pThis->getVolumeDisplayUnit();
+        internal static char* fwk(AecDbVarsDwgSetup* pThis) => pThis->getAreaSuffix();
+        internal static int fwl(AecDbVarsDwgSetup* pThis, int value) => pThis->setAreaPrecision(value);
+        internal static int fwm(AecDbVarsDwgSetup* pThis) => pThis->getAreaPrecision();
+        internal static double fwn(AecDbVarsDwgSetup* pThis, double area) => pThis->convertToCurrentAreaDisplay(area);
+        internal static int fwo(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setAreaDisplayUnit(value);
+        internal static AecUnit.BuiltinUnits fwp(AecDbVarsDwgSetup* pThis) => pThis->getAreaDisplayUnit();
+        internal static int fwq(AecDbVarsDwgSetup* pThis, double value) => pThis->setTextHeight(value);
+        internal static double fwr(AecDbVarsDwgSetup* pThis) => pThis->getTextHeight();
+        internal static int fws(AecDbVarsDwgSetup* pThis, double value) => pThis->setVerticalScale(value);
+        internal static double fwt(AecDbVarsDwgSetup* pThis) => pThis->getVerticalScale();
+        internal static int fwu(AecDbVarsDwgSetup* pThis, double value) => pThis->setDwgScale(value);
+        internal static double fwv(AecDbVarsDwgSetup* pThis) => pThis->getDwgScale();
+        internal static int fww(AecDbVarsDwgSetup* pThis, double value) => pThis->setAecNorthRotation(value);
+        internal static double fwx(AecDbVarsDwgSetup* pThis) => pThis->getAecNorthRotation();
+        internal static int fxc(AecDbVarsDwgSetup* pThis, int value) => pThis->setCoordinatePrecision(value);
+        internal static int fxd(AecDbVarsDwgSetup* pThis) => pThis->getCoordinatePrecision();
+        internal static int fxe(AecDbVarsDwgSetup* pThis, int value) => pThis->setElevationPrecision(value);
+        internal static int fxf(AecDbVarsDwgSetup* pThis) => pThis->getElevationPrecision();
+        internal static int fxg(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularPrecision(value);
+        internal static int fxh(AecDbVarsDwgSetup* pThis) => pThis->getAngularPrecision();
+        internal static int fxi(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularAzimuth(value);
+        internal static int fxj(AecDbVarsDwgSetup* pThis) => pThis->getAngularAzimuth();
+        internal static int fxk(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularDisplayFormat(value);
+        internal static int fxl(AecDbVarsDwgSetup* pThis) => pThis->getAngularDisplayFormat();
+        internal static int fxm(AecDbVarsDwgSetup* pThis, int value) => pThis->setLinearPrecision(value);
+        internal static int fxn(AecDbVarsDwgSetup* pThis) => pThis->getLinearPrecision();
+        internal static int fxo(AecDbVarsDwgSetup* pThis, int value) => pThis->setLinearDisplayFormat(value);
+        internal static int fxp(AecDbVarsDwgSetup* pThis) => pThis->getLinearDisplayFormat();
+        internal static int fxq(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setLinearUnit(value);
+        internal static AecUnit.BuiltinUnits fxr(AecDbVarsDwgSetup* pThis) => pThis->getLinearUnit();
+        internal static int fxs(AecDbVarsDwgSetup* pThis, bool value) => pThis->setScaleOnInsert(value);
+        internal static bool fxt(AecDbVarsDwgSetup* pThis) => pThis->getScaleOnInsert();
+        internal static MeasurementValue fxu(AecDbVarsDwgSetup* pThis) => pThis->measurement();
+    }
+}
+
 namespace Autodesk.Aec.ApplicationServices
 {
     /// <summary>
@@ -414,7 +508,7 @@ namespace Autodesk.Aec.ApplicationServices
         public unsafe string LayerStandard => new string(Module1.fvf(GetImpObj()));
 
         [Category("Miscellaneous")]
-        public unsafe string LayerStandardLegacy => new string(Module1.fve(GetImpObj()));
+        public unsafe string LayerStandardLegacy => new string(Module1.fvd(GetImpObj()));
 
         [Category("Units")]
         public unsafe bool IsMetric => Module1.fvc(GetImpObj());

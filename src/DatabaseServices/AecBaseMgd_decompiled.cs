@@ -68,11 +68,9 @@ namespace Autodesk.Aec.DatabaseServices
         }
 
         [Category("Miscellaneous")]
-        public bool CloningMixedVersionOfObjects
+        public unsafe bool CloningMixedVersionOfObjects
         {
-        // Always false here; no native state is consulted, so setting flags elsewhere never
-        // changes this value.
-        get { return false; }
+        get { bool tmp = AecDatabaseDataAecBase.CloningMixedVersionOfObjects(GetImpObj()); GC.KeepAlive(this); return tmp; }
         }
 
         [Category("Miscellaneous")]
@@ -157,16 +155,16 @@ namespace Autodesk.Aec.DatabaseServices
         [Category("Miscellaneous")]
         public unsafe Autodesk.AutoCAD.DatabaseServices.DBObjectCollection PostProcessDictionaryMergeInfo
         {
-            // The returned collection is always a new, empty managed collection; the native call's
-            // result is not copied into it, so callers get no merge entries through this getter.
+            // The returned collection is a new one that the native call fills with the merge entries.
             get
             {
                 Autodesk.AutoCAD.DatabaseServices.DBObjectCollection info = new Autodesk.AutoCAD.DatabaseServices.DBObjectCollection();
+                void* ptr = null;
                 if (info != null)
                 {
-                    (info.UnmanagedObject).ToPointer();
+                    ptr = (info.UnmanagedObject).ToPointer();
                 }
-                AecDatabaseDataAecBase.PostProcessDictionaryMergeInfo(GetImpObj());
+                AecDatabaseDataAecBase.PostProcessDictionaryMergeInfo(GetImpObj(), ptr);
                 GC.KeepAlive(this);
                 return info;
             }

@@ -4,7 +4,6 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.Runtime.Interop;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.GraphicsInterface;
 using Autodesk.AutoCAD.GraphicsSystem;
@@ -29,6 +28,19 @@ namespace Autodesk.Aec.DatabaseServices
 		protected internal DatabaseData(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)
 		{
+		}
+
+		/// <summary>
+		/// The database that this data belongs to, wrapped without taking it over.
+		/// </summary>
+		public unsafe Autodesk.AutoCAD.DatabaseServices.Database Database
+		{
+			get
+			{
+				AcDbDatabase* database = GetImpObj()->database();
+				GC.KeepAlive(this);
+				return (Autodesk.AutoCAD.DatabaseServices.Database)RXObject.Create((IntPtr)database, false);
+			}
 		}
 	}
 }

@@ -1,5 +1,12 @@
 namespace Autodesk.Aec.DatabaseServices
 {
+    internal unsafe partial class Module1
+    {
+        internal static bool ibh(AecNameTranslator* pThis) => pThis->isTranslatorManaged();
+
+        internal static bool ibi(AecNameTranslator* pThis) => pThis->manageTranslator();
+    }
+
     [Autodesk.AutoCAD.Runtime.WrapperAttribute("AecNameTranslator")]
     public class NameTranslator : Autodesk.AutoCAD.Runtime.DisposableWrapper
     {
