@@ -8,6 +8,27 @@ using System.ComponentModel;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static char* ijy() => AecDictDispRepSet.standardModelHighDetailName();
+
+		internal static char* ijz() => AecDictDispRepSet.standardModelLowDetailName();
+
+		internal static char* ika() => AecDictDispRepSet.standardPlanHighDetailName();
+
+		internal static char* ikb() => AecDictDispRepSet.standardPlanLowDetailName();
+
+		internal static char* ikc() => AecDictDispRepSet.standardSectionElevName();
+
+		internal static char* ikd() => AecDictDispRepSet.standardReflectedName();
+
+		internal static char* ike() => AecDictDispRepSet.standardModelName();
+
+		internal static char* ikf() => AecDictDispRepSet.standardPlanName();
+
+		internal static char* ikg() => AecDictDispRepSet.dictionaryName();
+	}
+
 	/// <summary>
 	/// Display set dictionary wrapper; the static properties expose native name strings for the
 	/// dictionary and the standard display sets.

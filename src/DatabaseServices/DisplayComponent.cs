@@ -6,6 +6,19 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static void icb(AecDispComp* pThis) => pThis->reset();
+
+		internal static void icc(AecDispComp* pThis, byte value) => pThis->setIsInherited(value);
+
+		internal static bool icd(AecDispComp* pThis) => pThis->isInherited();
+
+		internal static void ice(AecDispComp* pThis, byte value) => pThis->setIsApplicable(value);
+
+		internal static bool icf(AecDispComp* pThis) => pThis->isApplicable();
+	}
+
 	/// <summary>
 	/// GetImpObj depends on the unmanaged pointer really being an AecDispComp. The Wrapper
 	/// attribute ties this class to that native type.

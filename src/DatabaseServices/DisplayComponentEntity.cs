@@ -8,6 +8,37 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static void ich(AecDispCompEnt* pThis, byte value) => pThis->setByMaterial(value);
+
+		internal static bool ici(AecDispCompEnt* pThis) => pThis->byMaterial();
+
+		internal static void icj(AecDispCompEnt* pThis, byte value) => pThis->setAllowByMaterial(value);
+
+		internal static bool ick(AecDispCompEnt* pThis) => pThis->allowByMaterial();
+
+		internal static void icl(AecDispCompEnt* pThis) => pThis->resetEnt();
+
+		internal static int ico(AecDispCompEnt* pThis, double value) => pThis->setLinetypeScale(value);
+
+		internal static double icp(AecDispCompEnt* pThis) => pThis->linetypeScale();
+
+		internal static int icq(AecDispCompEnt* pThis, AcDb.LineWeight value) => pThis->setLineWeight(value);
+
+		internal static AcDb.LineWeight icr(AecDispCompEnt* pThis) => pThis->lineWeight();
+
+		internal static int icu(AecDispCompEnt* pThis, ushort value) => pThis->setColorIndex(value);
+
+		internal static ushort icv(AecDispCompEnt* pThis) => pThis->colorIndex();
+
+		internal static int icw(AecDispCompEnt* pThis, AcCmColor* color) => pThis->setColor(color);
+
+		internal static void ida(AecDispCompEnt* pThis, byte value) => pThis->setIsVisible(value);
+
+		internal static bool idb(AecDispCompEnt* pThis) => pThis->isVisible();
+	}
+
 	/// <summary>
 	/// This GetImpObj reinterprets the base pointer without checking it. A wrapper built over any
 	/// other native type would misread it.
@@ -60,7 +91,7 @@ namespace Autodesk.Aec.DatabaseServices
 				{
 					ptr = null;
 				}
-				Interop.Check(Module1.icv(impObj, ptr));
+				Interop.Check(Module1.icw(impObj, ptr));
 				GC.KeepAlive(this);
 			}
 		}
@@ -72,7 +103,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// The native index is unsigned and the casts only reinterpret bits. Setting -1
 				// sends 65535, and a native 65535 reads back as -1.
-				short result = (short)Module1.icw(GetImpObj());
+				short result = (short)Module1.icv(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -102,7 +133,7 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Layer/Color/Linetype")]
-		[UnitType(UnitType.Unitless)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Unitless)]
 		public unsafe double LinetypeScale
 		{
 			get

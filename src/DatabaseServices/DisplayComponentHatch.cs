@@ -6,6 +6,47 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static void idd(AecDispCompHatch* pThis) => pThis->resetHatch();
+
+		internal static int idf(AecDispCompHatch* pThis, AcDbHatch* hatch, double angleOfObject, double ucsXAngleOffset) => pThis->setHatchParams(hatch, angleOfObject, ucsXAngleOffset);
+
+		internal static void idg(AecDispCompHatch* pThis, byte value) => pThis->setIsDoubleHatch(value);
+
+		internal static bool idh(AecDispCompHatch* pThis) => pThis->isDoubleHatch();
+
+		internal static int idi(AecDispCompHatch* pThis, double value) => pThis->setVOffset(value);
+
+		internal static double idj(AecDispCompHatch* pThis) => pThis->vOffset();
+
+		internal static int idk(AecDispCompHatch* pThis, double value) => pThis->setUOffset(value);
+
+		internal static double idl(AecDispCompHatch* pThis) => pThis->uOffset();
+
+		internal static int idm(AecDispCompHatch* pThis, double value) => pThis->setSpacing(value);
+
+		internal static double idn(AecDispCompHatch* pThis) => pThis->spacing();
+
+		internal static void ido(AecDispCompHatch* pThis, byte value) => pThis->setUseAngleOfObject(value);
+
+		internal static bool idp(AecDispCompHatch* pThis) => pThis->useAngleOfObject();
+
+		internal static int idq(AecDispCompHatch* pThis, double value) => pThis->setAngle(value);
+
+		internal static double idr(AecDispCompHatch* pThis) => pThis->angle();
+
+		internal static int idt(AecDispCompHatch* pThis, double value) => pThis->setScale(value);
+
+		internal static double idu(AecDispCompHatch* pThis) => pThis->scale();
+
+		internal static char* idw(AecDispCompHatch* pThis) => pThis->patternName();
+
+		internal static int idx(AecDispCompHatch* pThis, AecDispCompHatch.HatchType value) => pThis->setHatchType(value);
+
+		internal static AecDispCompHatch.HatchType idy(AecDispCompHatch* pThis) => pThis->hatchType();
+	}
+
 	/// <summary>
 	/// Hatch-level display component. Its enum and double setters go through Interop.Check.
 	/// </summary>
@@ -53,7 +94,7 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Hatching")]
-		[UnitType(UnitType.Unitless)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Unitless)]
 		public unsafe double Scale
 		{
 			get
@@ -70,7 +111,7 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Hatching")]
-		[UnitType(UnitType.Angle)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Angle)]
 		public unsafe double Angle
 		{
 			get
@@ -105,7 +146,7 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Hatching")]
-		[UnitType(UnitType.Distance)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Distance)]
 		public unsafe double Spacing
 		{
 			get
@@ -122,7 +163,7 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Hatching")]
-		[UnitType(UnitType.Unitless)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Unitless)]
 		public unsafe double UOffset
 		{
 			get
@@ -139,7 +180,7 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Hatching")]
-		[UnitType(UnitType.Unitless)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Unitless)]
 		public unsafe double VOffset
 		{
 			get

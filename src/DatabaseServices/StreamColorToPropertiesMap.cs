@@ -4,6 +4,13 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static void iow(AecStreamColorToPropsMap* pThis, int key, AecDispCompEnt* value, byte deleteExisting) => pThis->setAt(key, value, deleteExisting);
+
+		internal static void deleteAll(AecStreamColorToPropsMap* pThis) => pThis->deleteAll();
+	}
+
 	[Wrapper("AecStreamColorToPropsMap")]
 	public class StreamColorToPropertiesMap : DisposableWrapper
 	{
@@ -47,8 +54,10 @@ namespace Autodesk.Aec.DatabaseServices
 			GC.KeepAlive(this);
 		}
 
-		public void DeleteAll()
+		public unsafe void DeleteAll()
 		{
+			Module1.deleteAll(GetImpObj());
+			GC.KeepAlive(this);
 		}
 	}
 }
