@@ -9,6 +9,45 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.DatabaseServices
 {
+	internal unsafe partial class Module1
+	{
+		internal static int ihd(AecDbDispRepConfig* pThis) => pThis->detachDisplayTheme();
+
+		internal static double ihg(AecDbDispRepConfig* pThis) => pThis->cutPlaneBelowRange();
+
+		internal static int ihh(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneBelowRange(value);
+
+		internal static double ihi(AecDbDispRepConfig* pThis) => pThis->cutPlaneAboveRange();
+
+		internal static int ihj(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneAboveRange(value);
+
+		internal static double ihk(AecDbDispRepConfig* pThis) => pThis->cutPlaneOffsetFromWcsZero();
+
+		internal static int ihl(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneOffsetFromWcsZero(value);
+
+		internal static AecDbDispRepConfig.ImageIndex ihn(AecDbDispRepConfig* pThis) => pThis->imageIndex();
+
+		internal static int ihp(AecDbDispRepConfig* pThis, global::Aec.ViewDirection value) => pThis->setHardViewDirection(value);
+
+		internal static global::Aec.ViewDirection ihq(AecDbDispRepConfig* pThis) => pThis->hardViewDirection();
+
+		internal static int iht(AecDbDispRepConfig* pThis, byte value) => pThis->setUseViewportViewDirection(value);
+
+		internal static bool ihu(AecDbDispRepConfig* pThis) => pThis->useViewportViewDirection();
+
+		internal static int iia(AecDbDispRepConfig* pThis, byte value) => pThis->setIsViewDependent(value);
+
+		internal static bool iib(AecDbDispRepConfig* pThis) => pThis->isViewDependent();
+
+		internal static void iie(AecDbDispRepConfig* pThis, int index) => pThis->removeViewDependentCombinationAt(index);
+
+		internal static int iig(AecDbDispRepConfig* pThis) => pThis->viewDependentCombinationCount();
+
+		internal static int insertViewDependentCombinationAt(AecDbDispRepConfig* pThis, int index, global::Aec.ViewDirection viewDirection, Autodesk.AutoCAD.DatabaseServices.ObjectId displaySetId) => pThis->insertViewDependentCombinationAt(index, viewDirection, displaySetId);
+
+		internal static int getViewDependentCombinationAt(AecDbDispRepConfig* pThis, int index, out global::Aec.ViewDirection viewDirection, out Autodesk.AutoCAD.DatabaseServices.ObjectId displaySetId) => pThis->getViewDependentCombinationAt(index, out viewDirection, out displaySetId);
+	}
+
 	/// <summary>
 	/// Each member fetches the native pointer on every call and ends with GC.KeepAlive, so the
 	/// wrapper cannot be finalized while native code is still using that pointer.
@@ -85,6 +124,41 @@ namespace Autodesk.Aec.DatabaseServices
 		int IViewDependentCombinationOperation.GetCount()
 		{
 			return GetCount();
+		}
+
+		internal virtual int Add(ViewDependentCombination item)
+		{
+			int index = GetCount();
+			Insert(index, item);
+			return index;
+		}
+
+		int IViewDependentCombinationOperation.Add(ViewDependentCombination item)
+		{
+			return Add(item);
+		}
+
+		internal virtual unsafe ViewDependentCombination GetAt(int index)
+		{
+			Interop.Check(Module1.getViewDependentCombinationAt(GetImpObj(), index, out global::Aec.ViewDirection viewDirection, out Autodesk.AutoCAD.DatabaseServices.ObjectId displaySetId));
+			GC.KeepAlive(this);
+			return new ViewDependentCombination((ViewDirection)viewDirection, displaySetId);
+		}
+
+		ViewDependentCombination IViewDependentCombinationOperation.GetAt(int index)
+		{
+			return GetAt(index);
+		}
+
+		internal virtual unsafe void Insert(int index, ViewDependentCombination item)
+		{
+			Interop.Check(Module1.insertViewDependentCombinationAt(GetImpObj(), index, (global::Aec.ViewDirection)(int)item.ViewDirection, item.DisplaySetId));
+			GC.KeepAlive(this);
+		}
+
+		void IViewDependentCombinationOperation.Insert(int index, ViewDependentCombination item)
+		{
+			Insert(index, item);
 		}
 
 		protected internal DisplayConfiguration(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
@@ -173,7 +247,7 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Cut Plane Heights")]
-		[UnitType(UnitType.Distance)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Distance)]
 		public unsafe double CutPlaneOffsetFromWcsZero
 		{
 			get
@@ -184,13 +258,13 @@ namespace Autodesk.Aec.DatabaseServices
 			}
 			set
 			{
-				Module1.ihl(GetImpObj(), value);
+				Interop.Check(Module1.ihl(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
 
 		[Category("Cut Plane Heights")]
-		[UnitType(UnitType.Distance)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Distance)]
 		public unsafe double CutPlaneAboveRange
 		{
 			get
@@ -209,7 +283,7 @@ namespace Autodesk.Aec.DatabaseServices
 		}
 
 		[Category("Cut Plane Heights")]
-		[UnitType(UnitType.Distance)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Distance)]
 		public unsafe double CutPlaneBelowRange
 		{
 			get

@@ -1,7 +1,7 @@
 // Stand-in for the host CAD program: its native display system (display components of entities
 // and hatches, by-material display properties, the names of the display sets, the color-to-
-// properties map of a stream, the draw data of an entity) and the native color, hatch and string
-// objects that these use.
+// properties map of a stream, the draw data of an entity, display configurations) and the native
+// color, hatch and string objects that these use.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -471,4 +471,100 @@ public unsafe partial struct AecGsEntityDrawData
 	}
 
 	public static void Delete(IntPtr p) => Marshal.FreeHGlobal(p);
+}
+
+/// <summary>
+/// A display configuration: its view-dependent combinations (a view direction with a display
+/// set), its hard view direction, its cut plane heights and the display theme attached to it.
+/// </summary>
+public unsafe partial struct AecDbDispRepConfig
+{
+	public enum ImageIndex
+	{
+		kFixed = 0,
+		kViewDependent = 1
+	}
+
+	public static IntPtr Create(Autodesk.AutoCAD.DatabaseServices.ObjectId displayTheme)
+	{
+		IntPtr p = NativeHeap.New("AecDbDispRepConfig");
+		NativeObject obj = NativeHeap.Of(p);
+		obj.Set("DisplayTheme", displayTheme);
+		obj.Set("UseViewportViewDirection", true);
+		obj.Set("Combinations", new List<(Aec.ViewDirection, Autodesk.AutoCAD.DatabaseServices.ObjectId)>());
+		return p;
+	}
+
+	private NativeObject Obj => NativeHeap.Of(Handle);
+
+	private List<(Aec.ViewDirection ViewDirection, Autodesk.AutoCAD.DatabaseServices.ObjectId DisplaySet)> Combinations => Obj.Get<List<(Aec.ViewDirection, Autodesk.AutoCAD.DatabaseServices.ObjectId)>>("Combinations");
+
+	public int viewDependentCombinationCount() => Combinations.Count;
+
+	public void removeViewDependentCombinationAt(int index) => Combinations.RemoveAt(index);
+
+	public int insertViewDependentCombinationAt(int index, Aec.ViewDirection viewDirection, Autodesk.AutoCAD.DatabaseServices.ObjectId displaySet)
+	{
+		if (index < 0 || index > Combinations.Count)
+		{
+			return (int)ErrorStatus.InvalidIndex;
+		}
+		Combinations.Insert(index, (viewDirection, displaySet));
+		return (int)ErrorStatus.OK;
+	}
+
+	public int getViewDependentCombinationAt(int index, out Aec.ViewDirection viewDirection, out Autodesk.AutoCAD.DatabaseServices.ObjectId displaySet)
+	{
+		bool valid = index >= 0 && index < Combinations.Count;
+		(viewDirection, displaySet) = valid ? Combinations[index] : default;
+		return valid ? (int)ErrorStatus.OK : (int)ErrorStatus.InvalidIndex;
+	}
+
+	private int Keep(string key, object value, bool valid)
+	{
+		if (!valid)
+		{
+			return (int)ErrorStatus.InvalidInput;
+		}
+		Obj.Set(key, value);
+		return (int)ErrorStatus.OK;
+	}
+
+	public bool isViewDependent() => Obj.Get<bool>("IsViewDependent");
+
+	public int setIsViewDependent(byte value) => Keep("IsViewDependent", value != 0, true);
+
+	public bool useViewportViewDirection() => Obj.Get<bool>("UseViewportViewDirection");
+
+	public int setUseViewportViewDirection(byte value) => Keep("UseViewportViewDirection", value != 0, true);
+
+	public Aec.ViewDirection hardViewDirection() => Obj.Get<Aec.ViewDirection>("HardViewDirection");
+
+	public int setHardViewDirection(Aec.ViewDirection value) => Keep("HardViewDirection", value, Enum.IsDefined(value));
+
+	public ImageIndex imageIndex() => isViewDependent() ? ImageIndex.kViewDependent : ImageIndex.kFixed;
+
+	public double cutPlaneOffsetFromWcsZero() => Obj.Get<double>("CutPlaneOffset");
+
+	public int setCutPlaneOffsetFromWcsZero(double value) => Keep("CutPlaneOffset", value, double.IsFinite(value));
+
+	/// <summary>The ranges above and below the cut plane are distances, so none is negative.</summary>
+	public double cutPlaneAboveRange() => Obj.Get<double>("CutPlaneAboveRange");
+
+	public int setCutPlaneAboveRange(double value) => Keep("CutPlaneAboveRange", value, value >= 0 && double.IsFinite(value));
+
+	public double cutPlaneBelowRange() => Obj.Get<double>("CutPlaneBelowRange");
+
+	public int setCutPlaneBelowRange(double value) => Keep("CutPlaneBelowRange", value, value >= 0 && double.IsFinite(value));
+
+	/// <summary>Detaching needs a display theme attached.</summary>
+	public int detachDisplayTheme()
+	{
+		if (Obj.Get<Autodesk.AutoCAD.DatabaseServices.ObjectId>("DisplayTheme").IsNull)
+		{
+			return (int)ErrorStatus.NotApplicable;
+		}
+		Obj.Set("DisplayTheme", Autodesk.AutoCAD.DatabaseServices.ObjectId.Null);
+		return (int)ErrorStatus.OK;
+	}
 }

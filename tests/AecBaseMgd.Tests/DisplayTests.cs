@@ -8,6 +8,7 @@ using Autodesk.AutoCAD.Runtime;
 using HostStandIn;
 using Xunit;
 using HostException = Autodesk.AutoCAD.Runtime.Exception;
+using ObjectId = Autodesk.AutoCAD.DatabaseServices.ObjectId;
 
 public class DisplayComponentTests
 {
@@ -240,5 +241,75 @@ public class DisplaySystemTests
 		Assert.IsType<Hatch>(drawn);
 		Assert.Equal(hatch, drawn.UnmanagedObject);
 		AecGsEntityDrawData.Delete(drawData);
+	}
+}
+
+public class DisplayConfigurationTests
+{
+	private static DisplayConfiguration Configuration() => (DisplayConfiguration)RXObject.Create(AecDbDispRepConfig.Create(new ObjectId((IntPtr)9)), true);
+
+	private static ViewDependentCombination Combination(ViewDirection direction, long displaySet) => new ViewDependentCombination(direction, new ObjectId((IntPtr)displaySet));
+
+	private static void Refused(ErrorStatus status, Action act) => Assert.Equal(status, Assert.Throws<HostException>(act).ErrorStatus);
+
+	[Fact]
+	public void CombinationsAddInsertReadRemoveAndClear()
+	{
+		ViewDependentCombinationCollection combinations = Configuration().ViewDependentCombinations;
+		Assert.Equal(0, combinations.Add(Combination(ViewDirection.Top, 1)));
+		Assert.Equal(1, combinations.Add(Combination(ViewDirection.Front, 2)));
+		combinations.Insert(1, Combination(ViewDirection.Left, 3));
+		Assert.Equal(3, combinations.Count);
+		Assert.Equal(ViewDirection.Left, combinations[1].ViewDirection);
+		Assert.Equal(new ObjectId((IntPtr)3), combinations[1].DisplaySetId);
+		Assert.Equal(2, combinations.IndexOf(Combination(ViewDirection.Front, 2)));
+		combinations.Remove(Combination(ViewDirection.Top, 1));
+		combinations.RemoveAt(0);
+		combinations[0] = Combination(ViewDirection.Back, 4);
+		Assert.True(combinations[0] == Combination(ViewDirection.Back, 4));
+		combinations.Add(Combination(ViewDirection.Right, 5));
+		combinations.Clear();
+		Assert.Empty(combinations);
+	}
+
+	[Fact]
+	public void BadCombinationIndexesThrow()
+	{
+		ViewDependentCombinationCollection combinations = Configuration().ViewDependentCombinations;
+		combinations.Add(Combination(ViewDirection.Top, 1));
+		Assert.Throws<ArgumentOutOfRangeException>(() => combinations.RemoveAt(1));
+		Assert.Throws<ArgumentOutOfRangeException>(() => combinations.Remove(Combination(ViewDirection.Top, 2)));
+		Refused(ErrorStatus.InvalidIndex, () => _ = combinations[1]);
+		Refused(ErrorStatus.InvalidIndex, () => combinations.Insert(2, Combination(ViewDirection.Top, 2)));
+	}
+
+	[Fact]
+	public void ViewDirectionImageIndexAndCutPlaneReadBack()
+	{
+		DisplayConfiguration configuration = Configuration();
+		Assert.Equal(DisplayConfigurationImageIndex.Fixed, configuration.StateImageIndex);
+		configuration.IsViewDependent = true;
+		configuration.UseViewportViewDirection = false;
+		configuration.HardViewDirectionType = ViewDirection.Right;
+		configuration.CutPlaneOffsetFromWcsZero = -2;
+		configuration.CutPlaneAboveRange = 3;
+		configuration.CutPlaneBelowRange = 1;
+		Assert.True(configuration.IsViewDependent);
+		Assert.Equal(DisplayConfigurationImageIndex.ViewDependent, configuration.StateImageIndex);
+		Assert.False(configuration.UseViewportViewDirection);
+		Assert.Equal(ViewDirection.Right, configuration.HardViewDirectionType);
+		Assert.Equal(new[] { -2.0, 3, 1 }, new[] { configuration.CutPlaneOffsetFromWcsZero, configuration.CutPlaneAboveRange, configuration.CutPlaneBelowRange });
+		configuration.DetachDisplayTheme();
+		Refused(ErrorStatus.NotApplicable, configuration.DetachDisplayTheme);
+	}
+
+	[Fact]
+	public void RefusedConfigurationValuesThrow()
+	{
+		DisplayConfiguration configuration = Configuration();
+		Refused(ErrorStatus.InvalidInput, () => configuration.HardViewDirectionType = (ViewDirection)9);
+		Refused(ErrorStatus.InvalidInput, () => configuration.CutPlaneOffsetFromWcsZero = double.NaN);
+		Refused(ErrorStatus.InvalidInput, () => configuration.CutPlaneAboveRange = -1);
+		Refused(ErrorStatus.InvalidInput, () => configuration.CutPlaneBelowRange = -1);
 	}
 }
