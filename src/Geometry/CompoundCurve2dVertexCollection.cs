@@ -1,5 +1,12 @@
 namespace Autodesk.Aec.Geometry
 {
+    internal unsafe partial class Module1
+    {
+        internal static int length(CompoundCurve2dVertexArray* pThis) => pThis->length();
+
+        internal static AecGeCompCurve2dVertex* at(CompoundCurve2dVertexArray* pThis, int index) => pThis->at(index);
+    }
+
     [Autodesk.AutoCAD.Runtime.WrapperAttribute("AecGeCompCurve2dVertexPtrArray")]
     public sealed partial class CompoundCurve2dVertexCollection : Autodesk.AutoCAD.Runtime.DisposableWrapper, System.Collections.ICollection
     {
@@ -68,8 +75,30 @@ namespace Autodesk.Aec.Geometry
         }
 
         [System.ComponentModel.Category("Miscellaneous")]
-        public CompoundCurve2dVertex this[int index]
+        public unsafe int Count
         {
+            get
+            {
+                int result = Module1.length(this.GetImpObj());
+                System.GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        [System.ComponentModel.Category("Miscellaneous")]
+        public unsafe CompoundCurve2dVertex this[int index]
+        {
+            // The vertex at index, wrapped without ownership: the array keeps it.
+            get
+            {
+                AecGeCompCurve2dVertex* vertex = Module1.at(this.GetImpObj(), index);
+                if (vertex == null)
+                {
+                    throw new System.ArgumentOutOfRangeException("index");
+                }
+                System.GC.KeepAlive(this);
+                return new CompoundCurve2dVertex((System.IntPtr)vertex, false);
+            }
             // From managed code the collection is read-only: setting an item always throws.
             set
             {
