@@ -180,7 +180,7 @@ namespace Autodesk.Aec.Geometry
 			
 		}
 
-		[UnitType(UnitType.Distance)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Distance)]
 		[Category("Dimensions")]
 		unsafe public double Length
 		{

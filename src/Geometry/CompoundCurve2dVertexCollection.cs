@@ -86,18 +86,21 @@ namespace Autodesk.Aec.Geometry
         }
 
         [System.ComponentModel.Category("Miscellaneous")]
-        public unsafe CompoundCurve2dVertex this[int index]
+        public CompoundCurve2dVertex this[int index]
         {
             // The vertex at index, wrapped without ownership: the array keeps it.
             get
             {
-                AecGeCompCurve2dVertex* vertex = Module1.at(this.GetImpObj(), index);
-                if (vertex == null)
+                unsafe
                 {
-                    throw new System.ArgumentOutOfRangeException("index");
+                    AecGeCompCurve2dVertex* vertex = Module1.at(this.GetImpObj(), index);
+                    if (vertex == null)
+                    {
+                        throw new System.ArgumentOutOfRangeException("index");
+                    }
+                    System.GC.KeepAlive(this);
+                    return new CompoundCurve2dVertex((System.IntPtr)vertex, false);
                 }
-                System.GC.KeepAlive(this);
-                return new CompoundCurve2dVertex((System.IntPtr)vertex, false);
             }
             // From managed code the collection is read-only: setting an item always throws.
             set

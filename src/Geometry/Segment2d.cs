@@ -98,7 +98,7 @@ namespace Autodesk.Aec.Geometry
 			
 		}
 
-		[UnitType(UnitType.Unitless)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Unitless)]
 		[Category("General")]
 		unsafe public double StartParameter
 		{
@@ -112,7 +112,7 @@ namespace Autodesk.Aec.Geometry
 		}
 
 		[Category("General")]
-		[UnitType(UnitType.Unitless)]
+		[UnitType(Autodesk.AutoCAD.DatabaseServices.UnitType.Unitless)]
 		unsafe public double EndParameter
 		{
 			get

@@ -1,5 +1,5 @@
 // Stand-in for the host CAD program: native UV grids with their nodes and the cells between
-// them, layout grids and the other layout tools, and the AECGEMGD functions that work on them.
+// them, the grids of layout grids, and the AECGEMGD functions that work on them.
 using System;
 using System.Collections.Generic;
 using Autodesk.AutoCAD.Runtime;
@@ -36,26 +36,6 @@ public unsafe partial struct AecGeGridUVRect
 public unsafe partial struct AecGeCustomGrid
 {
 	public static IntPtr Create() => NativeHeap.New("AecGeCustomGrid");
-}
-
-public unsafe partial struct AecDbLayoutGrid2d
-{
-	public static IntPtr Create() => NativeHeap.New("AecDbLayoutGrid2d");
-}
-
-public unsafe partial struct AecDbLayoutTool
-{
-	public static IntPtr Create() => NativeHeap.New("AecDbLayoutTool");
-}
-
-public unsafe partial struct AecDbCellLayoutTool
-{
-	public static IntPtr Create() => NativeHeap.New("AecDbCellLayoutTool");
-}
-
-public unsafe partial struct AecDbVolumeLayoutTool
-{
-	public static IntPtr Create() => NativeHeap.New("AecDbVolumeLayoutTool");
 }
 
 /// <summary>The native AEC geometry functions: UV grids and layout grids.</summary>
