@@ -1,116 +1,68 @@
 using Autodesk.Aec.DatabaseServices;
-using System;
-using System.Collections;
-using System.ComponentModel;
-using System.Runtime.InteropServices;
 
-/// <summary>
-/// Steps by index over one of the grid assembly collections; the index starts before the first
-/// item, so MoveNext must run before Current. Each collection's enumerator below is this one.
-/// </summary>
-internal class GridAssemblyCollectionEnumerator : IEnumerator
-{
-    private IList m_col;
+// The enumerators of the grid assembly collections: each steps by index over its collection.
 
-    private int m_i;
-
-    public GridAssemblyCollectionEnumerator(IList col)
-    {
-        m_col = col;
-        m_i = -1;
-    }
-
-    [Category("Miscellaneous")]
-    public virtual object Current
-    {
-        get
-        {
-            if (m_i >= 0 && m_i < m_col.Count)
-            {
-                object result = m_col[m_i];
-                GC.KeepAlive(this);
-                return result;
-            }
-            throw new InvalidOperationException();
-        }
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    public virtual bool MoveNext()
-    {
-        m_i++;
-        bool result = m_i < m_col.Count;
-        GC.KeepAlive(this);
-        return result;
-    }
-
-    public virtual void Reset()
-    {
-        m_i = -1;
-    }
-}
-
-internal class GridAssemblyInterferenceCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class GridAssemblyInterferenceCollectionEnumerator : CollectionIndexEnumerator<GridAssemblyInterference>
 {
     public GridAssemblyInterferenceCollectionEnumerator(GridAssemblyInterferenceCollection col) : base(col) { }
 }
 
-internal class NestedGridBoundaryEdgeAssignmentCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridBoundaryEdgeAssignmentCollectionEnumerator : CollectionIndexEnumerator<NestedGridEdgeAssignment>
 {
     public NestedGridBoundaryEdgeAssignmentCollectionEnumerator(NestedGridBoundaryEdgeAssignmentCollection col) : base(col) { }
 }
 
-internal class NestedGridBoundaryEdgeComponentCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridBoundaryEdgeComponentCollectionEnumerator : CollectionIndexEnumerator<NestedGridEdgeDefinition>
 {
     public NestedGridBoundaryEdgeComponentCollectionEnumerator(NestedGridBoundaryEdgeComponentCollection col) : base(col) { }
 }
 
-internal class NestedGridCellAssignmentCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridCellAssignmentCollectionEnumerator : CollectionIndexEnumerator<NestedGridCellAssignment>
 {
     public NestedGridCellAssignmentCollectionEnumerator(NestedGridCellAssignmentCollection col) : base(col) { }
 }
 
-internal class NestedGridCellMergeDataCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridCellMergeDataCollectionEnumerator : CollectionIndexEnumerator<NestedGridCellMergeData>
 {
     public NestedGridCellMergeDataCollectionEnumerator(NestedGridCellMergeDataCollection col) : base(col) { }
 }
 
-internal class NestedGridCellOverrideCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridCellOverrideCollectionEnumerator : CollectionIndexEnumerator<NestedGridCellOverride>
 {
     public NestedGridCellOverrideCollectionEnumerator(NestedGridCellOverrideCollection col) : base(col) { }
 }
 
-internal class NestedGridDivisionComponentCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridDivisionComponentCollectionEnumerator : CollectionIndexEnumerator<NestedGridDivision>
 {
     public NestedGridDivisionComponentCollectionEnumerator(NestedGridDivisionComponentCollection col) : base(col) { }
 }
 
-internal class NestedGridDivisionOverrideCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridDivisionOverrideCollectionEnumerator : CollectionIndexEnumerator<NestedGridDivisionOverride>
 {
     public NestedGridDivisionOverrideCollectionEnumerator(NestedGridDivisionOverrideCollection col) : base(col) { }
 }
 
-internal class NestedGridEdgeOverrideCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridEdgeOverrideCollectionEnumerator : CollectionIndexEnumerator<NestedGridEdgeOverride>
 {
     public NestedGridEdgeOverrideCollectionEnumerator(NestedGridEdgeOverrideCollection col) : base(col) { }
 }
 
-internal class NestedGridEdgeProfileOverrideCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridEdgeProfileOverrideCollectionEnumerator : CollectionIndexEnumerator<NestedGridEdgeProfileOverride>
 {
     public NestedGridEdgeProfileOverrideCollectionEnumerator(NestedGridEdgeProfileOverrideCollection col) : base(col) { }
 }
 
-internal class NestedGridInfillComponentCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridInfillComponentCollectionEnumerator : CollectionIndexEnumerator<NestedGridInfillDefinition>
 {
     public NestedGridInfillComponentCollectionEnumerator(NestedGridInfillComponentCollection col) : base(col) { }
 }
 
-internal class NestedGridInteriorEdgeAssignmentCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridInteriorEdgeAssignmentCollectionEnumerator : CollectionIndexEnumerator<NestedGridEdgeAssignment>
 {
     public NestedGridInteriorEdgeAssignmentCollectionEnumerator(NestedGridInteriorEdgeAssignmentCollection col) : base(col) { }
 }
 
-internal class NestedGridInteriorEdgeComponentCollectionEnumerator : GridAssemblyCollectionEnumerator
+internal class NestedGridInteriorEdgeComponentCollectionEnumerator : CollectionIndexEnumerator<NestedGridEdgeDefinition>
 {
     public NestedGridInteriorEdgeComponentCollectionEnumerator(NestedGridInteriorEdgeComponentCollection col) : base(col) { }
 }
