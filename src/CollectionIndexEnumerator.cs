@@ -1,4 +1,3 @@
-using Autodesk.Aec.DatabaseServices;
 using System;
 using System.Collections;
 using System.ComponentModel;
