@@ -78,6 +78,37 @@ namespace HostStandIn
 		}
 	}
 
+	/// <summary>A native object's list of child pointers, read and edited by index.</summary>
+	public static unsafe class NativeList
+	{
+		public static void* At(List<IntPtr> children, int index)
+		{
+			return index < 0 || index >= children.Count ? null : (void*)children[index];
+		}
+
+		public static int Insert(List<IntPtr> children, int index, void* child)
+		{
+			if (index < 0 || index > children.Count)
+			{
+				return (int)ErrorStatus.InvalidIndex;
+			}
+			children.Insert(index, (IntPtr)child);
+			return 0;
+		}
+
+		/// <summary>Takes the child out of the list and deletes it, since the owner owns it.</summary>
+		public static int RemoveOwnedAt(List<IntPtr> children, int index)
+		{
+			if (index < 0 || index >= children.Count)
+			{
+				return (int)ErrorStatus.InvalidIndex;
+			}
+			NativeHeap.Delete(children[index]);
+			children.RemoveAt(index);
+			return 0;
+		}
+	}
+
 	public static unsafe class NativeHeap
 	{
 		private static readonly HashSet<IntPtr> s_live = new HashSet<IntPtr>();

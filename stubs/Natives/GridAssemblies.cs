@@ -46,7 +46,7 @@ public unsafe partial struct AecArrayNg<T> where T : unmanaged
 
 	public int length() => Items.Count;
 
-	public T* at(int index) => index < 0 || index >= Items.Count ? null : (T*)Items[index];
+	public T* at(int index) => (T*)NativeList.At(Items, index);
 
 	public int append(T* item)
 	{
@@ -73,16 +73,7 @@ public unsafe partial struct AecArrayNg<T> where T : unmanaged
 		return 0;
 	}
 
-	public int removeAt(int index)
-	{
-		if (index < 0 || index >= Items.Count)
-		{
-			return (int)ErrorStatus.InvalidIndex;
-		}
-		NativeHeap.Delete(Items[index]);
-		Items.RemoveAt(index);
-		return 0;
-	}
+	public int removeAt(int index) => NativeList.RemoveOwnedAt(Items, index);
 
 	public T* getId(ushort id)
 	{

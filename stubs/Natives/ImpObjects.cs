@@ -30,17 +30,9 @@ public unsafe partial struct NativeImpObject
 
 	public int length() => Items.Count;
 
-	public AecImpObj* at(int index) => index < 0 || index >= Items.Count ? null : (AecImpObj*)Items[index];
+	public AecImpObj* at(int index) => (AecImpObj*)NativeList.At(Items, index);
 
-	public int insertAt(int index, AecImpObj* item)
-	{
-		if (index < 0 || index > Items.Count)
-		{
-			return (int)ErrorStatus.InvalidIndex;
-		}
-		Items.Insert(index, (IntPtr)item);
-		return 0;
-	}
+	public int insertAt(int index, AecImpObj* item) => NativeList.Insert(Items, index, item);
 
 	public int setAt(int index, AecImpObj* item)
 	{

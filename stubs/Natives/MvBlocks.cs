@@ -7,34 +7,6 @@ using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.Runtime;
 using HostStandIn;
 
-/// <summary>The child lists of the native owners: an owner deletes the children it removes.</summary>
-internal static unsafe class AecMvBlockChildren
-{
-	internal static int Insert(List<IntPtr> children, int index, void* child)
-	{
-		if (index < 0 || index > children.Count)
-		{
-			return (int)ErrorStatus.InvalidIndex;
-		}
-		children.Insert(index, (IntPtr)child);
-		return 0;
-	}
-
-	internal static void* At(List<IntPtr> children, int index)
-	{
-		return index < 0 || index >= children.Count ? null : (void*)children[index];
-	}
-
-	internal static void RemoveAt(List<IntPtr> children, int index)
-	{
-		if (index >= 0 && index < children.Count)
-		{
-			NativeHeap.Delete(children[index]);
-			children.RemoveAt(index);
-		}
-	}
-}
-
 public unsafe partial struct AecDbMvBlockDef
 {
 	public static IntPtr Create() => NativeHeap.New("AecDbMvBlockDef");
@@ -56,16 +28,16 @@ public unsafe partial struct AecMvBlockDispRepDef
 
 	public int insertViewDefinition(int index, AecMvBlockViewDefinition* view)
 	{
-		int status = AecMvBlockChildren.Insert(Views, index, view);
+		int status = NativeList.Insert(Views, index, view);
 		KeepViewCount();
 		return status;
 	}
 
-	public AecMvBlockViewDefinition* viewDefinitionAt(int index) => (AecMvBlockViewDefinition*)AecMvBlockChildren.At(Views, index);
+	public AecMvBlockViewDefinition* viewDefinitionAt(int index) => (AecMvBlockViewDefinition*)NativeList.At(Views, index);
 
 	public void removeViewDefinitionAt(int index)
 	{
-		AecMvBlockChildren.RemoveAt(Views, index);
+		NativeList.RemoveOwnedAt(Views, index);
 		KeepViewCount();
 	}
 }
@@ -88,11 +60,11 @@ public unsafe partial struct AecMvBlockViewInstance
 
 	public int numAttributes() => Attributes.Count;
 
-	public AecMvBlockAttribute* attributeAt(int index) => (AecMvBlockAttribute*)AecMvBlockChildren.At(Attributes, index);
+	public AecMvBlockAttribute* attributeAt(int index) => (AecMvBlockAttribute*)NativeList.At(Attributes, index);
 
-	public int insertAttribute(int index, AecMvBlockAttribute* attribute) => AecMvBlockChildren.Insert(Attributes, index, attribute);
+	public int insertAttribute(int index, AecMvBlockAttribute* attribute) => NativeList.Insert(Attributes, index, attribute);
 
-	public void removeAttributeAt(int index) => AecMvBlockChildren.RemoveAt(Attributes, index);
+	public void removeAttributeAt(int index) => NativeList.RemoveOwnedAt(Attributes, index);
 }
 
 /// <summary>The view instances of a multi-view block, in order.</summary>
@@ -111,7 +83,7 @@ public unsafe partial struct AecMvBlockViewInstanceArray
 
 	public int length() => Items.Count;
 
-	public AecMvBlockViewInstance* at(int index) => (AecMvBlockViewInstance*)AecMvBlockChildren.At(Items, index);
+	public AecMvBlockViewInstance* at(int index) => (AecMvBlockViewInstance*)NativeList.At(Items, index);
 }
 
 namespace Autodesk.Aec.DatabaseServices
@@ -119,12 +91,12 @@ namespace Autodesk.Aec.DatabaseServices
 	/// <summary>The host's functions over the display representation definitions of a block definition.</summary>
 	public static unsafe class DefinitionInterop
 	{
-		public static int aecMvBlkDefAddDispRep(AecDbMvBlockDef* pDef, int index, AecMvBlockDispRepDef* pDispRep) => AecMvBlockChildren.Insert(pDef->DispReps, index, pDispRep);
+		public static int aecMvBlkDefAddDispRep(AecDbMvBlockDef* pDef, int index, AecMvBlockDispRepDef* pDispRep) => NativeList.Insert(pDef->DispReps, index, pDispRep);
 
-		public static AecMvBlockDispRepDef* aecMvBlkDefDispRepAt(AecDbMvBlockDef* pDef, int index) => (AecMvBlockDispRepDef*)AecMvBlockChildren.At(pDef->DispReps, index);
+		public static AecMvBlockDispRepDef* aecMvBlkDefDispRepAt(AecDbMvBlockDef* pDef, int index) => (AecMvBlockDispRepDef*)NativeList.At(pDef->DispReps, index);
 
 		public static int aecMvBlkDefNumDispRep(AecDbMvBlockDef* pDef) => pDef->DispReps.Count;
 
-		public static void aecMvBlkDefRemoveDispRep(AecDbMvBlockDef* pDef, int index) => AecMvBlockChildren.RemoveAt(pDef->DispReps, index);
+		public static void aecMvBlkDefRemoveDispRep(AecDbMvBlockDef* pDef, int index) => NativeList.RemoveOwnedAt(pDef->DispReps, index);
 	}
 }

@@ -61,10 +61,7 @@ namespace std
 
 		public int length() => Items.Count;
 
-		public AecObjectId* at(int index)
-		{
-			return index < 0 || index >= Items.Count ? null : (AecObjectId*)Items[index];
-		}
+		public AecObjectId* at(int index) => (AecObjectId*)NativeList.At(Items, index);
 
 		public int insertAt(int index, AecObjectId* id)
 		{
@@ -88,16 +85,7 @@ namespace std
 			return -1;
 		}
 
-		public int removeAt(int index)
-		{
-			if (index < 0 || index >= Items.Count)
-			{
-				return (int)ErrorStatus.InvalidIndex;
-			}
-			NativeHeap.Delete(Items[index]);
-			Items.RemoveAt(index);
-			return 0;
-		}
+		public int removeAt(int index) => NativeList.RemoveOwnedAt(Items, index);
 
 		public void Clear()
 		{

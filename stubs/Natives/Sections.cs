@@ -14,11 +14,7 @@ internal static unsafe class SectionChildList
 
 	internal static int Count(GCHandle owner, string key) => Of(owner, key).Count;
 
-	internal static void* At(GCHandle owner, string key, int index)
-	{
-		List<IntPtr> list = Of(owner, key);
-		return index >= 0 && index < list.Count ? (void*)list[index] : null;
-	}
+	internal static void* At(GCHandle owner, string key, int index) => NativeList.At(Of(owner, key), index);
 
 	internal static int Append(GCHandle owner, string key, void* child)
 	{
@@ -26,18 +22,7 @@ internal static unsafe class SectionChildList
 		return (int)ErrorStatus.OK;
 	}
 
-	/// <summary>Takes the child out of the list and deletes it, since the owner owns it.</summary>
-	internal static int RemoveAt(GCHandle owner, string key, int index)
-	{
-		List<IntPtr> list = Of(owner, key);
-		if (index < 0 || index >= list.Count)
-		{
-			return (int)ErrorStatus.InvalidIndex;
-		}
-		NativeHeap.Delete(list[index]);
-		list.RemoveAt(index);
-		return (int)ErrorStatus.OK;
-	}
+	internal static int RemoveAt(GCHandle owner, string key, int index) => NativeList.RemoveOwnedAt(Of(owner, key), index);
 
 	internal static IntPtr New(string className, string key, IntPtr[] children)
 	{
