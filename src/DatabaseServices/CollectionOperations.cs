@@ -51,13 +51,6 @@ namespace Autodesk.Aec.DatabaseServices
 	{
 	}
 
-	/// <summary>
-	/// A combination of a display configuration that applies to one view direction.
-	/// </summary>
-	public partial class ViewDependentCombination
-	{
-	}
-
 	/// <summary>The storage behind an ImpTreeCollection.</summary>
 	public interface IImpTreeOperation
 	{

@@ -1,5 +1,6 @@
 namespace Autodesk.Aec.DatabaseServices
 {
+    using System.Collections;
     using System.Reflection;
     using System.Collections.Generic;
 
@@ -7,10 +8,15 @@ namespace Autodesk.Aec.DatabaseServices
     /// Plain list of name and object id pairs; DefaultMember marks Item as the indexer.
     /// </summary>
     [DefaultMember("Item")]
-    public class NameObjectIdPairCollection : List<NameObjectIdPair>
+    public class NameObjectIdPairCollection : List<NameObjectIdPair>, IEnumerable
     {
         public NameObjectIdPairCollection()
         {
+        }
+
+        public new IEnumerator GetEnumerator()
+        {
+            return new NameObjectIdPairCollectionEnumerator(this);
         }
     }
 }

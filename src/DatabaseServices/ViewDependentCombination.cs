@@ -6,7 +6,7 @@ namespace Autodesk.Aec.DatabaseServices
 	/// A view direction with the display set that a view-dependent display configuration uses for
 	/// it; two combinations are equal when both parts are.
 	/// </summary>
-	public partial class ViewDependentCombination
+	public class ViewDependentCombination
 	{
 		public ViewDependentCombination(ViewDirection viewDirection, HostDb.ObjectId displaySetId)
 		{

@@ -193,10 +193,9 @@ public class PropertyBaseTests
 		pairs.Add(new NameObjectIdPair("first", ObjectIdTests.Id(1)));
 		pairs.Add(new NameObjectIdPair("second", ObjectIdTests.Id(2)));
 		List<string> seen = new List<string>();
-		NameObjectIdPairCollectionEnumerator e = new NameObjectIdPairCollectionEnumerator(pairs);
-		while (e.MoveNext())
+		foreach (NameObjectIdPair pair in pairs)
 		{
-			seen.Add(e.Current.Name + e.Current.ObjectId);
+			seen.Add(pair.Name + pair.ObjectId);
 		}
 		Assert.Equal(new[] { "first(1)", "second(2)" }, seen);
 	}
