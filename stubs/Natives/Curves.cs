@@ -314,10 +314,7 @@ public unsafe partial struct CompoundCurve2dVertexArray
 
 	public int length() => Items.Count;
 
-	public AecGeCompCurve2dVertex* at(int index)
-	{
-		return index < 0 || index >= Items.Count ? null : (AecGeCompCurve2dVertex*)Items[index];
-	}
+	public AecGeCompCurve2dVertex* at(int index) => (AecGeCompCurve2dVertex*)NativeList.At(Items, index);
 }
 
 /// <summary>The native AEC geometry functions: compound curves, polylines and segments.</summary>
@@ -336,16 +333,7 @@ public static unsafe partial class AECGEMGD
 
 	public static int AecGeCompCurve2d_addSegmentAt(AecGeCompCurve2d* pThis, int index, AecGeSegment2d* segment)
 	{
-		if (segment == null)
-		{
-			return (int)ErrorStatus.NullObjectPointer;
-		}
-		if (index < 0 || index > Segments(pThis).Count)
-		{
-			return (int)ErrorStatus.InvalidIndex;
-		}
-		Segments(pThis).Insert(index, (IntPtr)segment);
-		return 0;
+		return segment == null ? (int)ErrorStatus.NullObjectPointer : NativeList.Insert(Segments(pThis), index, segment);
 	}
 
 	public static int AecGeCompCurve2d_addSegmentsFrom(AecGeCompCurve2d* pThis, AcDbPolyline* polyline, bool appendAtEnd)
@@ -400,11 +388,7 @@ public static unsafe partial class AECGEMGD
 	/// <summary>Has no status to give back: a bad index removes nothing.</summary>
 	public static void AecGeCompCurve2d_removeSegmentAt(AecGeCompCurve2d* pThis, int index)
 	{
-		if (index >= 0 && index < Segments(pThis).Count)
-		{
-			NativeHeap.Delete(Segments(pThis)[index]);
-			Segments(pThis).RemoveAt(index);
-		}
+		NativeList.RemoveOwnedAt(Segments(pThis), index);
 	}
 
 	/// <summary>Puts withThis in the place of the segment at index and hands that one back; null for a bad index.</summary>

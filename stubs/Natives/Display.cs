@@ -49,6 +49,22 @@ namespace ATL
 		}
 
 		internal char* GetBuffer() => (char*)NativeHeap.Of(Handle).Get<IntPtr>("Buffer");
+
+		private static readonly Dictionary<string, IntPtr> s_lasting = new Dictionary<string, IntPtr>();
+
+		/// <summary>The one string of this text that lives as long as the program, made on first use.</summary>
+		internal static CStringW* Lasting(string text)
+		{
+			lock (s_lasting)
+			{
+				if (!s_lasting.TryGetValue(text, out IntPtr name))
+				{
+					name = Create(text);
+					s_lasting[text] = name;
+				}
+				return (CStringW*)name;
+			}
+		}
 	}
 }
 
@@ -304,8 +320,6 @@ public unsafe partial struct AecDbDispPropsMaterial
 
 	private static readonly string[] s_names = { "Body", "Linework", "Outside Body", "Sectioned Boundary", "Section Elevation Linework", "Plan Hatch", "Section Hatch", "Surface Hatch" };
 
-	private static readonly Dictionary<int, IntPtr> s_nameStrings = new Dictionary<int, IntPtr>();
-
 	public static IntPtr Create()
 	{
 		IntPtr p = NativeHeap.New("AecDbDispPropsMaterial");
@@ -330,15 +344,7 @@ public unsafe partial struct AecDbDispPropsMaterial
 	/// <summary>The name of a component type; an unknown type has an empty name.</summary>
 	public static ATL.CStringW* getDisplayComponentName(ByMaterialDisplayComponentType type)
 	{
-		lock (s_nameStrings)
-		{
-			if (!s_nameStrings.TryGetValue((int)type, out IntPtr name))
-			{
-				name = ATL.CStringW.Create((int)type >= 0 && (int)type < s_names.Length ? s_names[(int)type] : "");
-				s_nameStrings[(int)type] = name;
-			}
-			return (ATL.CStringW*)name;
-		}
+		return ATL.CStringW.Lasting((int)type >= 0 && (int)type < s_names.Length ? s_names[(int)type] : "");
 	}
 
 	public static AecDispCompEnt* getBodyProperties(AecDbDispPropsMaterial* p) => getDisplayComponent(p, ByMaterialDisplayComponentType.kBody);
@@ -390,20 +396,7 @@ public unsafe partial struct AecDbDispPropsMaterial
 /// <summary>The display-set dictionary: the names of the dictionary and of the standard display sets.</summary>
 public unsafe partial struct AecDictDispRepSet
 {
-	private static readonly Dictionary<string, IntPtr> s_names = new Dictionary<string, IntPtr>();
-
-	private static char* Name(string text)
-	{
-		lock (s_names)
-		{
-			if (!s_names.TryGetValue(text, out IntPtr name))
-			{
-				name = ATL.CStringW.Create(text);
-				s_names[text] = name;
-			}
-			return ((ATL.CStringW*)name)->GetBuffer();
-		}
-	}
+	private static char* Name(string text) => ATL.CStringW.Lasting(text)->GetBuffer();
 
 	public static char* dictionaryName() => Name("Display Sets");
 

@@ -31,21 +31,7 @@ public unsafe partial struct AecUnit
 /// </summary>
 public unsafe partial struct AecDbVarsDwgSetup
 {
-	/// <summary>Per built-in unit: its kind, its size in meters (squared or cubed by kind), whether it is metric.</summary>
-	private static readonly (AecUnit.BuiltinTypes Type, double Size, bool Metric)[] s_units =
-	{
-		(AecUnit.BuiltinTypes.kUnknown, 0, false),
-		(AecUnit.BuiltinTypes.kDistance, 0.001, true),
-		(AecUnit.BuiltinTypes.kDistance, 1, true),
-		(AecUnit.BuiltinTypes.kDistance, 0.0254, false),
-		(AecUnit.BuiltinTypes.kDistance, 0.3048, false),
-		(AecUnit.BuiltinTypes.kArea, 1, true),
-		(AecUnit.BuiltinTypes.kArea, 0.09290304, false),
-		(AecUnit.BuiltinTypes.kVolume, 1, true),
-		(AecUnit.BuiltinTypes.kVolume, 0.028316846592, false),
-		(AecUnit.BuiltinTypes.kAngle, Math.PI / 180, false),
-		(AecUnit.BuiltinTypes.kAngle, 1, false),
-	};
+	private static readonly object s_lock = new object();
 
 	private static Dictionary<string, object> s_defaults = new Dictionary<string, object>();
 
@@ -54,7 +40,7 @@ public unsafe partial struct AecDbVarsDwgSetup
 	{
 		IntPtr p = NativeHeap.New("AecDbVarsDwgSetup");
 		Dictionary<string, object> values;
-		lock (s_units)
+		lock (s_lock)
 		{
 			values = new Dictionary<string, object>(s_defaults);
 		}
@@ -86,14 +72,14 @@ public unsafe partial struct AecDbVarsDwgSetup
 
 	private int PutUnit(string name, AecUnit.BuiltinUnits value, AecUnit.BuiltinTypes type)
 	{
-		return (uint)value < s_units.Length && s_units[(int)value].Type == type ? Put(name, value) : (int)ErrorStatus.InvalidInput;
+		return AecUnitType.Of(value).Type == type ? Put(name, value) : (int)ErrorStatus.InvalidInput;
 	}
 
-	private double Size(string unit) => s_units[(int)Get<AecUnit.BuiltinUnits>(unit)].Size;
+	private double Size(string unit) => AecUnitType.Of(Get<AecUnit.BuiltinUnits>(unit)).Size;
 
 	public MeasurementValue measurement() => isMetric() ? MeasurementValue.Metric : MeasurementValue.Imperial;
 
-	public bool isMetric() => s_units[(int)getLinearUnit()].Metric;
+	public bool isMetric() => AecUnitType.Of(getLinearUnit()).Metric;
 
 	public bool getScaleOnInsert() => Get<bool>("ScaleOnInsert");
 	public int setScaleOnInsert(bool value) => Put("ScaleOnInsert", value);
@@ -195,7 +181,7 @@ public unsafe partial struct AecDbVarsDwgSetup
 	/// <summary>Saves the current settings as the defaults of the setups made from now on.</summary>
 	public int saveAsDefault()
 	{
-		lock (s_units)
+		lock (s_lock)
 		{
 			s_defaults = new Dictionary<string, object>(Settings);
 		}

@@ -99,14 +99,14 @@ public static unsafe partial class AECGEMGD
 
 	public static AecLayoutGrid2dNode* AecGeGridUV_nodeAt(AecGeGridUV* pThis, int index)
 	{
-		return index < 0 || index >= pThis->Nodes.Count ? null : (AecLayoutGrid2dNode*)pThis->Nodes[index];
+		return (AecLayoutGrid2dNode*)NativeList.At(pThis->Nodes, index);
 	}
 
 	public static int AecGeGridUV_cellCount(AecGeGridUV* pThis) => pThis->Cells.Count;
 
 	public static AecLayoutGrid2dCell* AecGeGridUV_cellAt(AecGeGridUV* pThis, int index)
 	{
-		return index < 0 || index >= pThis->Cells.Count ? null : (AecLayoutGrid2dCell*)pThis->Cells[index];
+		return (AecLayoutGrid2dCell*)NativeList.At(pThis->Cells, index);
 	}
 
 	public static AecGeGridUV.LayoutMode AecGeGridUV_getULayoutMode(AecGeGridUV* pThis)

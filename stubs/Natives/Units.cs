@@ -23,26 +23,34 @@ public unsafe partial struct AecUnit
 
 public unsafe partial struct AecUnitType
 {
-	private sealed class Unit
+	internal sealed class Unit
 	{
 		public string Name, Singular, Plural;
 		public AecUnit.BuiltinTypes Type;
+		public double Size;
 		public bool Metric, Imperial;
 	}
 
+	/// <summary>
+	/// The built-in units in the order of AecUnit.BuiltinUnits from kMillimeters; Size is in meters
+	/// (squared or cubed by kind), an angle's in radians.
+	/// </summary>
 	private static readonly Unit[] s_units =
 	{
-		new Unit { Name = "Millimeters", Singular = "Millimeter", Plural = "Millimeters", Type = AecUnit.BuiltinTypes.kDistance, Metric = true },
-		new Unit { Name = "Meters", Singular = "Meter", Plural = "Meters", Type = AecUnit.BuiltinTypes.kDistance, Metric = true },
-		new Unit { Name = "Inches", Singular = "Inch", Plural = "Inches", Type = AecUnit.BuiltinTypes.kDistance, Imperial = true },
-		new Unit { Name = "Feet", Singular = "Foot", Plural = "Feet", Type = AecUnit.BuiltinTypes.kDistance, Imperial = true },
-		new Unit { Name = "SquareMeters", Singular = "Square Meter", Plural = "Square Meters", Type = AecUnit.BuiltinTypes.kArea, Metric = true },
-		new Unit { Name = "SquareFeet", Singular = "Square Foot", Plural = "Square Feet", Type = AecUnit.BuiltinTypes.kArea, Imperial = true },
-		new Unit { Name = "CubicMeters", Singular = "Cubic Meter", Plural = "Cubic Meters", Type = AecUnit.BuiltinTypes.kVolume, Metric = true },
-		new Unit { Name = "CubicFeet", Singular = "Cubic Foot", Plural = "Cubic Feet", Type = AecUnit.BuiltinTypes.kVolume, Imperial = true },
-		new Unit { Name = "Degrees", Singular = "Degree", Plural = "Degrees", Type = AecUnit.BuiltinTypes.kAngle },
-		new Unit { Name = "Radians", Singular = "Radian", Plural = "Radians", Type = AecUnit.BuiltinTypes.kAngle },
+		new Unit { Name = "Millimeters", Singular = "Millimeter", Plural = "Millimeters", Type = AecUnit.BuiltinTypes.kDistance, Size = 0.001, Metric = true },
+		new Unit { Name = "Meters", Singular = "Meter", Plural = "Meters", Type = AecUnit.BuiltinTypes.kDistance, Size = 1, Metric = true },
+		new Unit { Name = "Inches", Singular = "Inch", Plural = "Inches", Type = AecUnit.BuiltinTypes.kDistance, Size = 0.0254, Imperial = true },
+		new Unit { Name = "Feet", Singular = "Foot", Plural = "Feet", Type = AecUnit.BuiltinTypes.kDistance, Size = 0.3048, Imperial = true },
+		new Unit { Name = "SquareMeters", Singular = "Square Meter", Plural = "Square Meters", Type = AecUnit.BuiltinTypes.kArea, Size = 1, Metric = true },
+		new Unit { Name = "SquareFeet", Singular = "Square Foot", Plural = "Square Feet", Type = AecUnit.BuiltinTypes.kArea, Size = 0.09290304, Imperial = true },
+		new Unit { Name = "CubicMeters", Singular = "Cubic Meter", Plural = "Cubic Meters", Type = AecUnit.BuiltinTypes.kVolume, Size = 1, Metric = true },
+		new Unit { Name = "CubicFeet", Singular = "Cubic Foot", Plural = "Cubic Feet", Type = AecUnit.BuiltinTypes.kVolume, Size = 0.028316846592, Imperial = true },
+		new Unit { Name = "Degrees", Singular = "Degree", Plural = "Degrees", Type = AecUnit.BuiltinTypes.kAngle, Size = Math.PI / 180 },
+		new Unit { Name = "Radians", Singular = "Radian", Plural = "Radians", Type = AecUnit.BuiltinTypes.kAngle, Size = 1 },
 	};
+
+	/// <summary>The built-in unit of that number; kUnknownUnit, or a number that names none, gives a unit of unknown kind and no size.</summary>
+	internal static Unit Of(AecUnit.BuiltinUnits unit) => (uint)((int)unit - 1) < s_units.Length ? s_units[(int)unit - 1] : new Unit();
 
 	/// <summary>Makes the native unit type of the built-in unit with that internal name; an unknown name gives a unit in error.</summary>
 	public static IntPtr Create(string internalName)
