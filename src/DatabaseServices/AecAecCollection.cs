@@ -144,7 +144,10 @@ public partial class ImpTreeCollection : IList
 	}
 	public void Remove(ImpTree value)
 	{
-		RemoveAt(IndexOf(value));
+		// A tree that the collection does not hold, or null, is left alone.
+		int index = IndexOf(value);
+		if (index != -1)
+			RemoveAt(index);
 	}
 	void IList.Remove(object value)
 	{

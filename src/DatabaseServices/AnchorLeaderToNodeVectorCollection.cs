@@ -42,7 +42,7 @@ namespace Autodesk.Aec.DatabaseServices
 			if (index < 0)
 				throw new System.ArgumentOutOfRangeException("start");
 			// With Count 2 and an array of length 3, index 2 is refused because 2 + 2 > 3.
-			if (1 != array.Rank || index >= array.Length || Count + index > array.Length)
+			if (1 != array.Rank || Count + index > array.Length)
 				throw new System.ArgumentException();
 
 			for( int i=0; i<Count; i++ )

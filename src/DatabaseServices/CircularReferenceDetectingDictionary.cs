@@ -779,9 +779,10 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void Remove(DisplayThemeRuleBase value)
 		{
-			// The item is located through IndexOf, so the position removed is whatever that method
-			// reports.
-			RemoveAt(IndexOf(value));
+			// The item is located through IndexOf; one that it does not find is left alone.
+			int index = IndexOf(value);
+			if (index != -1)
+				RemoveAt(index);
 		}
 
 		void System.Collections.IList.Remove(Object value)
@@ -968,7 +969,9 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void Remove(DisplayThemeComponentBase value)
 		{
-			RemoveAt(IndexOf(value));
+			int index = IndexOf(value);
+			if (index != -1)
+				RemoveAt(index);
 		}
 
 		void System.Collections.IList.Remove(Object value)

@@ -297,6 +297,7 @@ public class OperationTests
 		Assert.Equal(1, list.IndexOf(a));
 		Assert.True(list.Contains(b));
 		Assert.False(list.Contains(c));
+		list.Remove(c);
 		list[0] = c;
 		Assert.Equal(new[] { c, a }, SectionCollectionTests.Enumerate(items));
 		Assert.Equal(new[] { c, a }, SectionCollectionTests.Enumerate(list));
