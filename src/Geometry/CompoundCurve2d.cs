@@ -63,9 +63,8 @@ namespace Autodesk.Aec.Geometry
 			AecGeCompCurve2d* pThis = this.GetImpObj();
 			// A null polyline is not rejected here; it is passed on as a null pointer.
 			AcDbPolyline* pAcDbPolyline1 = (polyline != null) ? (AcDbPolyline*)polyline.UnmanagedObject.ToPointer() : (AcDbPolyline*)0;
-			Interop.Check(AECGEMGD.AecGeCompCurve2d_addSegmentsFrom (pThis, pAcDbPolyline1, appendAtEnd));
-			// After a successful call, the polyline wrapper no longer deletes its native object.
-			Interop.SetAutoDelete(polyline, false);GC.KeepAlive(this);
+			// The segments are copied, so the polyline wrapper keeps its native object.
+			Interop.Check(AECGEMGD.AecGeCompCurve2d_addSegmentsFrom (pThis, pAcDbPolyline1, appendAtEnd));GC.KeepAlive(this);
 		}
 
 		unsafe public void AddSegmentsFrom (CompoundCurve2d compoundCurve, bool appendAtEnd)
@@ -73,13 +72,12 @@ namespace Autodesk.Aec.Geometry
 			AecGeCompCurve2d* pThis = this.GetImpObj();
 			// compoundCurve must not be null, because GetImpObj is called on it directly.
 			AecGeCompCurve2d* pAecGeCompCurve2d1 = compoundCurve.GetImpObj();
-			Interop.Check(AECGEMGD.AecGeCompCurve2d_addSegmentsFrom (pThis, pAecGeCompCurve2d1, appendAtEnd));
-			// After a successful call, the source wrapper no longer deletes its native object.
-			Interop.SetAutoDelete(compoundCurve, false);GC.KeepAlive(this);
+			// The segments are copied, so the source wrapper keeps its native object.
+			Interop.Check(AECGEMGD.AecGeCompCurve2d_addSegmentsFrom (pThis, pAecGeCompCurve2d1, appendAtEnd));GC.KeepAlive(this);
 		}
 
 		/// <summary>
-		/// Unlike AddSegmentsFrom, this leaves the source wrapper's auto-delete setting unchanged.
+		/// Like AddSegmentsFrom, this leaves the source wrapper's auto-delete setting unchanged.
 		/// </summary>
 		unsafe public void TransferSegmentsFrom (CompoundCurve2d compoundCurve, bool appendAtEnd)
 		{

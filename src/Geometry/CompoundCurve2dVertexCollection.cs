@@ -39,7 +39,7 @@ namespace Autodesk.Aec.Geometry
                 {
                     // Needs a one-dimensional array with room from index onward. For example,
                     // Count 3 with index 2 needs Length 5 or more; Length 4 throws.
-                    if((array.Rank == 1) && ((index < array.Length) && (this.Count + index <= array.Length)))
+                    if((array.Rank == 1) && (this.Count + index <= array.Length))
                     {
                         for(int tmp0_outer0 = 0;((tmp0_outer0 < this.Count)); tmp0_outer0 = (tmp0_outer0 + 1))
                         {

@@ -132,11 +132,12 @@ public class CompoundCurveTests
 		CompoundCurve2d curve = Path();
 		Polyline polyline = (Polyline)RXObject.Create(AcDbPolyline.Create(false, 0, 0, 0, 3, 0, 0, 3, 4, 0), true);
 		curve.AddSegmentsFrom(polyline, true);
-		Assert.False(polyline.AutoDelete);
+		Assert.True(polyline.AutoDelete);
 		CompoundCurve2d other = Path(-3, 4, 0, 0);
 		curve.AddSegmentsFrom(other, false);
 		Assert.Equal("-3,4 0,0 3,0 3,4", Points(curve));
 		Assert.Equal(5, other.Length);
+		Assert.True(other.AutoDelete);
 		CompoundCurve2d circle = Path();
 		circle.AddSegmentsFrom((Polyline)RXObject.Create(AcDbPolyline.Create(true, 0, 0, 1, 2, 0, 1), true), true);
 		Assert.Equal(2 * Math.PI, circle.Length, 9);
