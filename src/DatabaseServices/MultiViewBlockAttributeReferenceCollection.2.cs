@@ -172,6 +172,11 @@ namespace Autodesk.Aec.DatabaseServices
                     throw new ArgumentOutOfRangeException("index");
                 }
             }
+            set
+            {
+                this.RemoveAt(index);
+                this.Insert(index, value);
+            }
         }
 
         unsafe public void RemoveAt(int index)

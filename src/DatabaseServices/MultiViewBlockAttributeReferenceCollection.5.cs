@@ -120,6 +120,11 @@ namespace Autodesk.Aec.DatabaseServices
                 else
                     return null;
             }
+            set
+            {
+                this.RemoveAt(index);
+                this.Insert(index, value);
+            }
         }
 
         /// <summary>

@@ -191,6 +191,11 @@ namespace Autodesk.Aec.DatabaseServices
 
 				return result;
 			}
+			set
+			{
+				this.RemoveAt(index);
+				this.Insert(index, value);
+			}
 		}
 
 		public void RemoveAt(int index)

@@ -140,6 +140,11 @@ namespace Autodesk.Aec.DatabaseServices
                 else
                     return null;
             }
+            set
+            {
+                this.RemoveAt(index);
+                this.Insert(index, value);
+            }
         }
 
         /// <summary>
