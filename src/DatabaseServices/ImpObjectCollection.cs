@@ -1,129 +1,141 @@
 using System;
-using System.ComponentModel;
+using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.Runtime;
+using System.Collections;
+using Autodesk.AutoCAD.DatabaseServices;
 
-namespace Autodesk.Aec.DatabaseServices
-{
-	internal unsafe partial class Module1
-	{
-		internal static int length(NativeImpObject* pThis) => pThis->length();
+namespace Autodesk.Aec.DatabaseServices {
+  public sealed partial class ImpObjectCollection : DisposableWrapper, IList {
+    private ArrayList m_wrappers;
+    internal unsafe NativeImpObject* GetImpObj() {
+      IntPtr ptr = UnmanagedObject;
+      void* arg = ptr.ToPointer();
+      // Keeps this wrapper alive until the raw pointer is read, so the finalizer cannot free the
+      // native object first.
+      GC.KeepAlive( this );
+      return ( NativeImpObject* )arg;
+    }
 
-		internal static AecImpObj* at(NativeImpObject* pThis, int index) => pThis->at(index);
+    internal ImpObjectCollection( IntPtr unmanagedPointer, [ MarshalAs( UnmanagedType.U1 ) ] bool autoDelete ) 
+      : base( unmanagedPointer,  autoDelete ) {
+      // If creating the list throws, the native object is released at once instead of waiting for
+      // finalization.
+      bool succeeded = false;
+      try {
+        m_wrappers = new ArrayList();
+        succeeded = true;
+      }
+      finally {
+        if ( !succeeded ) {
+          Dispose( true );
+        }
+      }
+    }
+ 
+    private void InsertWrapper( int index, ImpObject value ) {
+      // When index is past the end, the list is padded with nulls so the insert lands at that
+      // exact position; for example, Count 2 and index 5 adds three nulls, then inserts at 5.
+      if ( index > m_wrappers.Count ) {
+        do {
+          m_wrappers.Add( null );
+        }
+        while ( index > m_wrappers.Count);
+      }
+      m_wrappers.Insert( index, value );
+      GC.KeepAlive( this );
+    }
 
-		internal static int insertAt(NativeImpObject* pThis, int index, AecImpObj* item) => pThis->insertAt(index, item);
+    public void CopyTo( ImpObject[] arr, int index ) {
+      ( ( ICollection )this ).CopyTo( arr, index );
+    }
 
-		internal static int setAt(NativeImpObject* pThis, int index, AecImpObj* item) => pThis->setAt(index, item);
+    void ICollection.CopyTo( Array arr, int index ) {
+      if ( null == arr ) {
+        throw new ArgumentNullException( "array" );
+      }
+      if ( index < 0 ) {
+        throw new ArgumentOutOfRangeException( "start" );
+      }
+      // Accepts only a one-dimensional target with room for every element from index onward; for
+      // example, with Count 3 and index 2 the array needs at least 5 slots. The index < arr.Length
+      // test also rejects an empty collection copied at the array's end.
+      if ( arr.Rank == 1 && index < arr.Length && Count + index <= arr.Length ) {
+        for ( int i = 0; i < Count; i++ )
+          ( ( IList )arr )[ i + index ] = this[ i ];
+        GC.KeepAlive( this );
+      }
+      else {
+        throw new ArgumentException();
+      }
+    }
 
-		internal static int find(NativeImpObject* pThis, AecImpObj* item) => pThis->find(item);
+    object ICollection.SyncRoot {
+      get {
+        // No synchronization object is offered; callers must lock on something else.
+        return null;
+      }
+    }
 
-		internal static int removeAt(NativeImpObject* pThis, int index) => pThis->removeAt(index);
+    bool ICollection.IsSynchronized {
+      [ return: MarshalAsAttribute( UnmanagedType.U1 ) ]
+      get {
+        return false;
+      }
+    }
 
-		internal static void removeAll(NativeImpObject* pThis) => pThis->removeAll();
-	}
+    bool IList.IsFixedSize {
+      [ return: MarshalAsAttribute( UnmanagedType.U1 ) ]
+      get {
+        return false;
+      }
+    }
 
-	/// <summary>
-	/// Collection of AEC objects. The native list holds the objects; the wrappers put in are kept
-	/// at the same indices, so reading an item gives back the wrapper that was put there.
-	/// </summary>
-	[Wrapper("NativeImpObject")]
-	public sealed partial class ImpObjectCollection
-	{
-		[Category("Miscellaneous")]
-		public unsafe int Count
-		{
-			get
-			{
-				int result = Module1.length(GetImpObj());
-				GC.KeepAlive(this);
-				return result;
-			}
-		}
+    bool IList.IsReadOnly {
+      [ return: MarshalAsAttribute( UnmanagedType.U1 ) ]
+      get {
+        return false;
+      }
+    }
 
-		/// <summary>
-		/// An object that the native list held before it was wrapped here is wrapped without
-		/// ownership when it is read.
-		/// </summary>
-		[Category("Miscellaneous")]
-		public unsafe ImpObject this[int index]
-		{
-			get
-			{
-				AecImpObj* item = Module1.at(GetImpObj(), index);
-				if (item == null)
-				{
-					throw new ArgumentOutOfRangeException("index");
-				}
-				ImpObject wrapper = index < m_wrappers.Count ? (ImpObject)m_wrappers[index] : null;
-				GC.KeepAlive(this);
-				return wrapper ?? (ImpObject)RXObject.Create((IntPtr)item, false);
-			}
-			set
-			{
-				Interop.Check(Module1.setAt(GetImpObj(), index, value.GetImpObj()));
-				if (index < m_wrappers.Count)
-				{
-					m_wrappers[index] = value;
-				}
-				else
-				{
-					InsertWrapper(index, value);
-				}
-			}
-		}
+    /// <summary>
+    /// A value that is not an ImpObject throws InvalidCastException here.
+    /// </summary>
+    int IList.Add( object value ) {
+      return Add( ( ImpObject )value );
+    }
 
-		/// <summary>
-		/// Appends value and returns its index.
-		/// </summary>
-		public int Add(ImpObject value)
-		{
-			int index = Count;
-			Insert(index, value);
-			return index;
-		}
+    [ return: MarshalAsAttribute( UnmanagedType.U1 ) ]
+    bool IList.Contains( object value ) {
+      return Contains( ( ImpObject )value );
+    }
 
-		public unsafe void Insert(int index, ImpObject value)
-		{
-			Interop.Check(Module1.insertAt(GetImpObj(), index, value.GetImpObj()));
-			InsertWrapper(index, value);
-		}
+    int IList.IndexOf( object value ) {
+      return IndexOf( ( ImpObject )value );
+    }
+    
+    void IList.Insert( int index, object value ) {
+      Insert( index, ( ImpObject )value );
+    }
 
-		public unsafe int IndexOf(ImpObject value)
-		{
-			int result = Module1.find(GetImpObj(), value.GetImpObj());
-			GC.KeepAlive(this);
-			return result;
-		}
+    void IList.Remove( object value ) {
 
-		public bool Contains(ImpObject value)
-		{
-			return IndexOf(value) >= 0;
-		}
+      Remove( ( ImpObject )value );
+    }
 
-		public void Remove(ImpObject value)
-		{
-			int index = IndexOf(value);
-			if (index < 0)
-			{
-				throw new ArgumentException(null, "value");
-			}
-			RemoveAt(index);
-		}
+    object IList.this[ int index ] {
+      get {
+        return this[ index ];
+      }
+      set {
+        this[ index ] = ( ImpObject )value;
+      }
+    }
 
-		public unsafe void RemoveAt(int index)
-		{
-			Interop.Check(Module1.removeAt(GetImpObj(), index));
-			if (index < m_wrappers.Count)
-			{
-				m_wrappers.RemoveAt(index);
-			}
-			GC.KeepAlive(this);
-		}
+    public IEnumerator GetEnumerator() {
 
-		public unsafe void Clear()
-		{
-			Module1.removeAll(GetImpObj());
-			m_wrappers.Clear();
-			GC.KeepAlive(this);
-		}
-	}
+      return new ImpObjectEnumerator( this );
+    }
+
+  }
+
 }
