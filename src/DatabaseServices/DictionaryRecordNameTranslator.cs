@@ -10,9 +10,9 @@ namespace Autodesk.Aec.DatabaseServices
         /// </summary>
         internal unsafe AecNameTranslatorDictRecordName* GetImpObj()
         {
-            void* tmp0_return = ((System.IntPtr)base.UnmanagedObject).ToPointer();
+            void* result = base.UnmanagedObject.ToPointer();
             System.GC.KeepAlive(this);
-            return (AecNameTranslatorDictRecordName*)tmp0_return;
+            return (AecNameTranslatorDictRecordName*)result;
         }
 
         protected internal DictionaryRecordNameTranslator(System.IntPtr unmanagedPointer, bool autoDelete) : 
@@ -25,8 +25,7 @@ namespace Autodesk.Aec.DatabaseServices
         /// </summary>
         public static DictionaryRecordNameTranslator Create(System.IntPtr unmanagedPointer, bool autoDelete)
         {
-            DictionaryRecordNameTranslator tmp0_return = new DictionaryRecordNameTranslator(unmanagedPointer, autoDelete);
-            return tmp0_return;
+            return new DictionaryRecordNameTranslator(unmanagedPointer, autoDelete);
         }
     }
 }

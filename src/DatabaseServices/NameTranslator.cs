@@ -2,9 +2,9 @@ namespace Autodesk.Aec.DatabaseServices
 {
     internal unsafe partial class Module1
     {
-        internal static bool ibh(AecNameTranslator* pThis) => pThis->isTranslatorManaged();
+        internal static bool isTranslatorManaged(AecNameTranslator* pThis) => pThis->isTranslatorManaged();
 
-        internal static bool ibi(AecNameTranslator* pThis) => pThis->manageTranslator();
+        internal static bool manageTranslator(AecNameTranslator* pThis) => pThis->manageTranslator();
     }
 
     [Autodesk.AutoCAD.Runtime.WrapperAttribute("AecNameTranslator")]
@@ -17,9 +17,9 @@ namespace Autodesk.Aec.DatabaseServices
         /// </summary>
         internal unsafe AecNameTranslator* GetImpObj()
         {
-            void* tmp0_return = ((System.IntPtr)base.UnmanagedObject).ToPointer();
+            void* result = base.UnmanagedObject.ToPointer();
             System.GC.KeepAlive(this);
-            return (AecNameTranslator*)tmp0_return;
+            return (AecNameTranslator*)result;
         }
 
         protected internal NameTranslator(System.IntPtr unmanagedPointer, bool autoDelete) : 
@@ -33,22 +33,19 @@ namespace Autodesk.Aec.DatabaseServices
         /// </summary>
         public static NameTranslator Create(System.IntPtr unmanagedPointer, bool autoDelete)
         {
-            NameTranslator tmp0_return = new NameTranslator(unmanagedPointer, autoDelete);
-            return tmp0_return;
+            return new NameTranslator(unmanagedPointer, autoDelete);
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static unsafe bool ManageTranslator(NameTranslator translator)
         {
-            bool tmp0_return = Module1.ibi(translator.GetImpObj());
-            return tmp0_return;
+            return Module1.manageTranslator(translator.GetImpObj());
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static unsafe bool IsTranslatorManaged(NameTranslator translator)
         {
-            bool tmp0_return = Module1.ibh(translator.GetImpObj());
-            return tmp0_return;
+            return Module1.isTranslatorManaged(translator.GetImpObj());
         }
     }
 }
