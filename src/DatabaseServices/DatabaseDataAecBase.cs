@@ -24,8 +24,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             // The pointer is read while this wrapper is reachable; KeepAlive stops the finalizer
             // from freeing the native object between reading the handle and converting it.
-            var p = UnmanagedObject;
-            void* ptr = p.ToPointer();
+            void* ptr = UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecDatabaseDataAecBase*)ptr;
         }
@@ -59,8 +58,7 @@ namespace Autodesk.Aec.DatabaseServices
 
         public unsafe void LayoutCopyDoPostPurge()
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.LayoutCopyDoPostPurge(obj);
+            AecDatabaseDataAecBase.LayoutCopyDoPostPurge(GetImpObj());
             // Keeps this wrapper alive until the native call returns; without it the GC could
             // collect the wrapper mid-call once the pointer has been taken and free the native
             // object under it.
@@ -70,7 +68,7 @@ namespace Autodesk.Aec.DatabaseServices
         [Category("Miscellaneous")]
         public unsafe bool CloningMixedVersionOfObjects
         {
-        get { bool tmp = AecDatabaseDataAecBase.CloningMixedVersionOfObjects(GetImpObj()); GC.KeepAlive(this); return tmp; }
+        get { bool result = AecDatabaseDataAecBase.CloningMixedVersionOfObjects(GetImpObj()); GC.KeepAlive(this); return result; }
         }
 
         [Category("Miscellaneous")]
@@ -78,32 +76,26 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                bool tmp;
-                // The native result is turned into a managed bool explicitly before KeepAlive, so
+                // The native result is held in a local before KeepAlive, so
                 // the wrapper stays alive for the whole native call.
-                if (!AecDatabaseDataAecBase.IsRecoverActive(GetImpObj()))
-                    tmp = false;
-                else
-                    tmp = true;
+                bool result = AecDatabaseDataAecBase.IsRecoverActive(GetImpObj());
                 GC.KeepAlive(this);
-                return tmp;
+                return result;
             }
         }
 
         public unsafe void ResetAuditFlags()
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.ResetAuditFlags(obj);
+            AecDatabaseDataAecBase.ResetAuditFlags(GetImpObj());
             GC.KeepAlive(this);
         }
 
         public unsafe void DoDictionaryAuditHack(Autodesk.AutoCAD.DatabaseServices.AuditInfo info)
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
             // A null AuditInfo is passed through as a null native pointer instead of throwing, so
             // the native side decides what a missing audit record means.
-            AcDbAuditInfo* ptr = (info != null ? (AcDbAuditInfo*)((IntPtr)info.UnmanagedObject).ToPointer() : null);
-            AecDatabaseDataAecBase.DoDictionaryAuditHack(obj, ptr);
+            AcDbAuditInfo* auditInfo = (info != null ? (AcDbAuditInfo*)info.UnmanagedObject.ToPointer() : null);
+            AecDatabaseDataAecBase.DoDictionaryAuditHack(GetImpObj(), auditInfo);
             GC.KeepAlive(this);
         }
 
@@ -112,13 +104,9 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                bool tmp;
-                if (!AecDatabaseDataAecBase.DxfInFieldsTriggered(GetImpObj()))
-                    tmp = false;
-                else
-                    tmp = true;
+                bool result = AecDatabaseDataAecBase.DxfInFieldsTriggered(GetImpObj());
                 GC.KeepAlive(this);
-                return tmp;
+                return result;
             }
         }
 
@@ -127,13 +115,9 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                bool tmp;
-                if (!AecDatabaseDataAecBase.DwgInFieldsTriggered(GetImpObj()))
-                    tmp = false;
-                else
-                    tmp = true;
+                bool result = AecDatabaseDataAecBase.DwgInFieldsTriggered(GetImpObj());
                 GC.KeepAlive(this);
-                return tmp;
+                return result;
             }
         }
 
@@ -142,13 +126,9 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                bool tmp;
-                if (!AecDatabaseDataAecBase.InitDwgCalled(GetImpObj()))
-                    tmp = false;
-                else
-                    tmp = true;
+                bool result = AecDatabaseDataAecBase.InitDwgCalled(GetImpObj());
                 GC.KeepAlive(this);
-                return tmp;
+                return result;
             }
         }
 
@@ -172,8 +152,7 @@ namespace Autodesk.Aec.DatabaseServices
 
         public unsafe void ResetPostProcessDictionaryMergeInfo()
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.ResetPostProcessDictionaryMergeInfo(obj);
+            AecDatabaseDataAecBase.ResetPostProcessDictionaryMergeInfo(GetImpObj());
             GC.KeepAlive(this);
         }
 
@@ -182,13 +161,9 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                bool tmp;
-                if (!AecDatabaseDataAecBase.StyleManagerCloningActive(GetImpObj()))
-                    tmp = false;
-                else
-                    tmp = true;
+                bool result = AecDatabaseDataAecBase.StyleManagerCloningActive(GetImpObj());
                 GC.KeepAlive(this);
-                return tmp;
+                return result;
             }
             set
             {
@@ -204,29 +179,25 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                IntPtr result;
                 AecInplaceEditorMap* imp = AecDatabaseDataAecBase.InplaceEditorMap(GetImpObj());
-                result = new IntPtr(imp);
                 // Wraps the native map with autoDelete false, so disposing the returned wrapper
                 // never frees the map; the native object keeps ownership and the wrapper must not
                 // outlive this database data.
-                InplaceEditorMap tmp = Autodesk.Aec.DatabaseServices.InplaceEditorMap.Create(result, false);
+                InplaceEditorMap map = Autodesk.Aec.DatabaseServices.InplaceEditorMap.Create(new IntPtr(imp), false);
                 GC.KeepAlive(this);
-                return tmp;
+                return map;
             }
         }
 
         public unsafe void ResetEndDeepCloneMvBlockProcessingArray()
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.ResetEndDeepCloneMvBlockProcessingArray(obj);
+            AecDatabaseDataAecBase.ResetEndDeepCloneMvBlockProcessingArray(GetImpObj());
             GC.KeepAlive(this);
         }
 
         public unsafe void ResetEndDeepCloneUpdateViewBlockArray()
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.ResetEndDeepCloneUpdateViewBlockArray(obj);
+            AecDatabaseDataAecBase.ResetEndDeepCloneUpdateViewBlockArray(GetImpObj());
             GC.KeepAlive(this);
         }
 
@@ -271,8 +242,7 @@ namespace Autodesk.Aec.DatabaseServices
 
         public unsafe void RemoveAllKyotoSectionElevationLinesRequiringUpdate()
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.RemoveAllKyotoSectionElevationLinesRequiringUpdate(obj);
+            AecDatabaseDataAecBase.RemoveAllKyotoSectionElevationLinesRequiringUpdate(GetImpObj());
             GC.KeepAlive(this);
         }
 
@@ -281,13 +251,9 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                bool tmp;
-                if (!AecDatabaseDataAecBase.IsGsMarkerHighlightingEnabled(GetImpObj()))
-                    tmp = false;
-                else
-                    tmp = true;
+                bool result = AecDatabaseDataAecBase.IsGsMarkerHighlightingEnabled(GetImpObj());
                 GC.KeepAlive(this);
-                return tmp;
+                return result;
             }
         }
 
@@ -296,13 +262,9 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                bool tmp;
-                if (!AecDatabaseDataAecBase.IsGsMarkerUnhighlightingEnabled(GetImpObj()))
-                    tmp = false;
-                else
-                    tmp = true;
+                bool result = AecDatabaseDataAecBase.IsGsMarkerUnhighlightingEnabled(GetImpObj());
                 GC.KeepAlive(this);
-                return tmp;
+                return result;
             }
         }
 
@@ -311,13 +273,9 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                bool tmp;
-                if (!AecDatabaseDataAecBase.IsGsMarkerComponentSelectionActive(GetImpObj()))
-                    tmp = false;
-                else
-                    tmp = true;
+                bool result = AecDatabaseDataAecBase.IsGsMarkerComponentSelectionActive(GetImpObj());
                 GC.KeepAlive(this);
-                return tmp;
+                return result;
             }
         }
 
@@ -327,36 +285,31 @@ namespace Autodesk.Aec.DatabaseServices
         /// </summary>
         public unsafe void SetGsMarkerHighlightingEnabled(bool enableHighlighting)
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.SetGsMarkerHighlightingEnabled(obj, enableHighlighting);
+            AecDatabaseDataAecBase.SetGsMarkerHighlightingEnabled(GetImpObj(), enableHighlighting);
             GC.KeepAlive(this);
         }
 
         public unsafe void SetGsMarkerUnhighlightingEnabled(bool enableUnhighlighting)
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.SetGsMarkerUnhighlightingEnabled(obj, enableUnhighlighting);
+            AecDatabaseDataAecBase.SetGsMarkerUnhighlightingEnabled(GetImpObj(), enableUnhighlighting);
             GC.KeepAlive(this);
         }
 
         public unsafe void SetGsMarkerComponentSelectionActive(bool componentSelectionActive)
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.SetGsMarkerComponentSelectionActive(obj, componentSelectionActive);
+            AecDatabaseDataAecBase.SetGsMarkerComponentSelectionActive(GetImpObj(), componentSelectionActive);
             GC.KeepAlive(this);
         }
 
         public unsafe void PopAnnotationScaleFromStream()
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.PopAnnotationScaleFromStream(obj);
+            AecDatabaseDataAecBase.PopAnnotationScaleFromStream(GetImpObj());
             GC.KeepAlive(this);
         }
 
         public unsafe void NotifySpatialTreeMessageObject()
         {
-            AecDatabaseDataAecBase* obj = GetImpObj();
-            AecDatabaseDataAecBase.NotifySpatialTreeMessageObject(obj);
+            AecDatabaseDataAecBase.NotifySpatialTreeMessageObject(GetImpObj());
             GC.KeepAlive(this);
         }
     }
@@ -369,8 +322,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
         internal unsafe AecEntityCollectorData* GetImpObj()
         {
-            var p = UnmanagedObject;
-            void* ptr = p.ToPointer();
+            void* ptr = UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecEntityCollectorData*)ptr;
         }
@@ -398,8 +350,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
         internal unsafe AecEntityCollectorFilter* GetImpObj()
         {
-            var p = UnmanagedObject;
-            void* ptr = p.ToPointer();
+            void* ptr = UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecEntityCollectorFilter*)ptr;
         }
@@ -427,8 +378,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
         internal unsafe AecNameTranslatorDictRecordAlternateName* GetImpObj()
         {
-            var p = UnmanagedObject;
-            void* ptr = p.ToPointer();
+            void* ptr = UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecNameTranslatorDictRecordAlternateName*)ptr;
         }
