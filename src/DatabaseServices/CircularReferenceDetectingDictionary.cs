@@ -187,7 +187,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// Count is read from the native section on every access, so it reflects edits made
 				// elsewhere.
-				int rv = (int)Module1.AecBase_Section2d_GetSectionVertexCount(m_pSection2d.GetImpObj());
+				int rv = Module1.AecBase_Section2d_GetSectionVertexCount(m_pSection2d.GetImpObj());
 				return rv;
 			}
 		}
@@ -316,7 +316,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public unsafe int Add(LineWorkComponent value)
 		{
-			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecBase_Section2dStyleAppendComponent(m_pSection2dStyle.GetImpObj(), value.GetImpObj()));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.AecBase_Section2dStyleAppendComponent(m_pSection2dStyle.GetImpObj(), value.GetImpObj()));
 			// Runs only after Check has accepted the append status. From here on the style owns
 			// the native component, so the managed wrapper must not delete it when disposed. If
 			// the append fails, Check throws first and value stays owned by the caller.
@@ -403,7 +403,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// Count is read natively on each call. Add relies on this to compute the new
 				// index.
-				int rv = (int)Module1.AecBase_Section2dStyle_GetComponentCount(m_pSection2dStyle.GetImpObj());
+				int rv = Module1.AecBase_Section2dStyle_GetComponentCount(m_pSection2dStyle.GetImpObj());
 				return rv;
 			}
 		}
@@ -441,7 +441,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			// There is no managed bounds check. The index goes straight to the native call, and
 			// Check turns a non-OK status into an exception.
-			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecBase_Section2dStyleRemoveComponentAt(m_pSection2dStyle.GetImpObj(), index));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.AecBase_Section2dStyleRemoveComponentAt(m_pSection2dStyle.GetImpObj(), index));
 		}
 
 		public void Clear()
@@ -529,7 +529,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public unsafe int Add(LineWorkRule value)
 		{
-			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecBase_Section2dStyleAppendRule(m_pSection2dStyle.GetImpObj(), value.GetImpObj()));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.AecBase_Section2dStyleAppendRule(m_pSection2dStyle.GetImpObj(), value.GetImpObj()));
 			// Same ownership handover as for components: the style owns the native rule once the
 			// append succeeds, and a failed append throws before this line.
 			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
@@ -609,7 +609,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				int rv = (int)Module1.AecBase_Section2dStyle_GetRuleCount(m_pSection2dStyle.GetImpObj());
+				int rv = Module1.AecBase_Section2dStyle_GetRuleCount(m_pSection2dStyle.GetImpObj());
 				return rv;
 			}
 		}
@@ -645,7 +645,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public unsafe void RemoveAt(int index)
 		{
-			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecBase_Section2dStyleRemoveRuleAt(m_pSection2dStyle.GetImpObj(), index));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.AecBase_Section2dStyleRemoveRuleAt(m_pSection2dStyle.GetImpObj(), index));
 		}
 
 		public void Clear()
@@ -1003,7 +1003,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				DisplayThemeComponentBase rv = (m_pOperation.GetAt(index));
+				DisplayThemeComponentBase rv = m_pOperation.GetAt(index);
 				return rv;
 			}
 			set
@@ -1195,7 +1195,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = (object)this[index];
+				object rv = this[index];
 				return rv;
 			}
 			set
@@ -1391,7 +1391,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = (object)this[index];
+				object rv = this[index];
 				return rv;
 			}
 			set
