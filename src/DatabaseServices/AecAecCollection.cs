@@ -93,20 +93,18 @@ public partial class ImpTreeCollection : IList
 	{
 		// The IList overloads cast directly, so an element of another type throws
 		// InvalidCastException.
-		int ret = Add((ImpTree)value);
-		return ret;
+		return Add((ImpTree)value);
 	}
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Contains(ImpTree value)
 	{
 		// True exactly when IndexOf finds the same native object.
-		return IndexOf(value) >= 0 ? true : false;
+		return IndexOf(value) >= 0;
 	}
     [return: MarshalAs(UnmanagedType.U1)]
     bool IList.Contains(object value)
 	{
-		bool ret = Contains((ImpTree)value);
-		return ret;
+		return Contains((ImpTree)value);
 	}
 	public unsafe int IndexOf(ImpTree value)
 	{
@@ -129,8 +127,7 @@ public partial class ImpTreeCollection : IList
 	}
 	int IList.IndexOf(object value)
 	{
-		int ret = IndexOf((ImpTree)value);
-		return ret;
+		return IndexOf((ImpTree)value);
 	}
 	public void Insert(int index, ImpTree value)
 	{
@@ -288,8 +285,7 @@ public partial class ExtendedStringCollection : IList
 	}
 	int IList.Add(object value)
 	{
-		int ret = Add((String)value);
-		return ret;
+		return Add((String)value);
 	}
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Contains(String value)
@@ -299,8 +295,7 @@ public partial class ExtendedStringCollection : IList
     [return: MarshalAs(UnmanagedType.U1)]
     bool IList.Contains(object value)
 	{
-		bool ret = Contains((String)value);
-		return ret;
+		return Contains((String)value);
 	}
 	public int IndexOf(String value)
 	{
@@ -308,8 +303,7 @@ public partial class ExtendedStringCollection : IList
 	}
 	int IList.IndexOf(object value)
 	{
-		int ret = IndexOf((String)value);
-		return ret;
+		return IndexOf((String)value);
 	}
 	public void Insert(int index, String value)
 	{
@@ -463,27 +457,25 @@ public partial class StringPairCollection : IList
 	}
 	int IList.Add(object value)
 	{
-		int ret = Add((StringPair)value);
-		return ret;
+		return Add((StringPair)value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Contains(String strLeft)
 	{
-		return m_pOperation.Contains(strLeft) ? true : false;
+		return m_pOperation.Contains(strLeft);
 	}
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Contains(StringPair value)
 	{
 		// Only the Left string is compared; Right is ignored. A pair with the same Left and any
 		// Right counts as contained.
-		return m_pOperation.Contains(value.Left) ? true : false;
+		return m_pOperation.Contains(value.Left);
 	}
     [return: MarshalAs(UnmanagedType.U1)]
     bool IList.Contains(object value)
 	{
-		bool ret = Contains((StringPair)value);
-		return ret;
+		return Contains((StringPair)value);
 	}
 	public int IndexOf(StringPair value)
 	{
@@ -491,8 +483,7 @@ public partial class StringPairCollection : IList
 	}
 	int IList.IndexOf(object value)
 	{
-		int ret = IndexOf((StringPair)value);
-		return ret;
+		return IndexOf((StringPair)value);
 	}
 	public void Insert(int index, StringPair value)
 	{
@@ -570,8 +561,7 @@ public partial class StringPairCollection : IList
 	/// </summary>
 	public String Get(String strLeft)
 	{
-		String ret = m_pOperation.Get(strLeft);
-		return ret;
+		return m_pOperation.Get(strLeft);
 	}
 }
 public sealed partial class Section2dHatchRegionCollection : IList
@@ -639,8 +629,7 @@ public sealed partial class Section2dHatchRegionCollection : IList
 	}
 	int IList.Add(object value)
 	{
-		int ret = Add((Section2dHatchRegion)value);
-		return ret;
+		return Add((Section2dHatchRegion)value);
 	}
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Contains(Section2dHatchRegion value)
@@ -652,8 +641,7 @@ public sealed partial class Section2dHatchRegionCollection : IList
     [return: MarshalAs(UnmanagedType.U1)]
     bool IList.Contains(object value)
 	{
-		bool ret = Contains((Section2dHatchRegion)value);
-		return ret;
+		return Contains((Section2dHatchRegion)value);
 	}
 	public int IndexOf(Section2dHatchRegion value)
 	{
@@ -661,8 +649,7 @@ public sealed partial class Section2dHatchRegionCollection : IList
 	}
 	int IList.IndexOf(object value)
 	{
-		int ret = IndexOf((Section2dHatchRegion)value);
-		return ret;
+		return IndexOf((Section2dHatchRegion)value);
 	}
 	public void Insert(int index, Section2dHatchRegion value)
 	{
@@ -802,8 +789,7 @@ public sealed partial class Section2dSegmentGroupCollection : IList
 	}
 	int IList.Add(object value)
 	{
-		int ret = Add((Section2dSegmentGroup)value);
-		return ret;
+		return Add((Section2dSegmentGroup)value);
 	}
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Contains(Section2dSegmentGroup value)
@@ -813,8 +799,7 @@ public sealed partial class Section2dSegmentGroupCollection : IList
     [return: MarshalAs(UnmanagedType.U1)]
     bool IList.Contains(object value)
 	{
-		bool ret = Contains((Section2dSegmentGroup)value);
-		return ret;
+		return Contains((Section2dSegmentGroup)value);
 	}
 	public int IndexOf(Section2dSegmentGroup value)
 	{
@@ -822,8 +807,7 @@ public sealed partial class Section2dSegmentGroupCollection : IList
 	}
 	int IList.IndexOf(object value)
 	{
-		int ret = IndexOf((Section2dSegmentGroup)value);
-		return ret;
+		return IndexOf((Section2dSegmentGroup)value);
 	}
 	public void Insert(int index, Section2dSegmentGroup value)
 	{
@@ -972,8 +956,7 @@ public sealed partial class SectionSegmentCollection : IList
 	}
 	int IList.Add(object value)
 	{
-		int ret = Add((SectionSegment)value);
-		return ret;
+		return Add((SectionSegment)value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -984,8 +967,7 @@ public sealed partial class SectionSegmentCollection : IList
     [return: MarshalAs(UnmanagedType.U1)]
     bool IList.Contains(object value)
 	{
-		bool ret = Contains((SectionSegment)value);
-		return ret;
+		return Contains((SectionSegment)value);
 	}
 	public int IndexOf(SectionSegment value)
 	{
@@ -993,8 +975,7 @@ public sealed partial class SectionSegmentCollection : IList
 	}
 	int IList.IndexOf(object value)
 	{
-		int ret = IndexOf((SectionSegment)value);
-		return ret;
+		return IndexOf((SectionSegment)value);
 	}
 	public void Insert(int index, SectionSegment value)
 	{
