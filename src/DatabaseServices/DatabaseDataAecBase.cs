@@ -142,7 +142,7 @@ namespace Autodesk.Aec.DatabaseServices
                 void* ptr = null;
                 if (info != null)
                 {
-                    ptr = (info.UnmanagedObject).ToPointer();
+                    ptr = info.UnmanagedObject.ToPointer();
                 }
                 AecDatabaseDataAecBase.PostProcessDictionaryMergeInfo(GetImpObj(), ptr);
                 GC.KeepAlive(this);
