@@ -8,14 +8,14 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static void gph(AecDbGridAssemblyStyle* pThis, int index) => pThis->cellMergeData()->removeAt(index);
-		internal static void gpi(AecDbGridAssembly* pThis, int index) => pThis->cellMergeData()->removeAt(index);
-		internal static int gpj(AecDbGridAssemblyStyle* pThis, AecGeNgCellMergeData* value) => pThis->cellMergeData()->append(value);
-		internal static int gpk(AecDbGridAssembly* pThis, AecGeNgCellMergeData* value) => pThis->cellMergeData()->append(value);
-		internal static AecGeNgCellMergeData* gpl(AecDbGridAssemblyStyle* pThis, int index) => pThis->cellMergeData()->at(index);
-		internal static AecGeNgCellMergeData* gpm(AecDbGridAssembly* pThis, int index) => pThis->cellMergeData()->at(index);
-		internal static int gpn(AecDbGridAssemblyStyle* pThis) => pThis->cellMergeData()->length();
-		internal static int gpo(AecDbGridAssembly* pThis) => pThis->cellMergeData()->length();
+		internal static void cellMergeData_removeAt(AecDbGridAssemblyStyle* pThis, int index) => pThis->cellMergeData()->removeAt(index);
+		internal static void cellMergeData_removeAt(AecDbGridAssembly* pThis, int index) => pThis->cellMergeData()->removeAt(index);
+		internal static int cellMergeData_append(AecDbGridAssemblyStyle* pThis, AecGeNgCellMergeData* value) => pThis->cellMergeData()->append(value);
+		internal static int cellMergeData_append(AecDbGridAssembly* pThis, AecGeNgCellMergeData* value) => pThis->cellMergeData()->append(value);
+		internal static AecGeNgCellMergeData* cellMergeData_at(AecDbGridAssemblyStyle* pThis, int index) => pThis->cellMergeData()->at(index);
+		internal static AecGeNgCellMergeData* cellMergeData_at(AecDbGridAssembly* pThis, int index) => pThis->cellMergeData()->at(index);
+		internal static int cellMergeData_length(AecDbGridAssemblyStyle* pThis) => pThis->cellMergeData()->length();
+		internal static int cellMergeData_length(AecDbGridAssembly* pThis) => pThis->cellMergeData()->length();
 	}
 
 	/// <summary>
@@ -116,9 +116,9 @@ namespace Autodesk.Aec.DatabaseServices
 		public unsafe int Add(NestedGridCellMergeData value)
 		{
 			if (m_pGa != null)
-				Interop.Check(Module1.gpk(m_pGa.GetImpObj(), value.GetImpObj()));
+				Interop.Check(Module1.cellMergeData_append(m_pGa.GetImpObj(), value.GetImpObj()));
 			else
-				Interop.Check(Module1.gpj(m_pGaStyle.GetImpObj(), value.GetImpObj()));
+				Interop.Check(Module1.cellMergeData_append(m_pGaStyle.GetImpObj(), value.GetImpObj()));
 			// Reached only after Interop.Check accepted the add, so a failed add leaves
 			// auto-delete on the value unchanged.
 			Interop.SetAutoDelete(value, false);
@@ -226,8 +226,8 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				if (m_pGa != null)
-					return Module1.gpo(m_pGa.GetImpObj());
-				return Module1.gpn(m_pGaStyle.GetImpObj());
+					return Module1.cellMergeData_length(m_pGa.GetImpObj());
+				return Module1.cellMergeData_length(m_pGaStyle.GetImpObj());
 			}
 		}
 		/// <summary>
@@ -245,18 +245,18 @@ namespace Autodesk.Aec.DatabaseServices
 					{
 						// The range is validated against the native count of the backing list,
 						// either the assembly's or the style's.
-						if (index < 0 || index >= Module1.gpo(m_pGa.GetImpObj()))
+						if (index < 0 || index >= Module1.cellMergeData_length(m_pGa.GetImpObj()))
 							throw new System.ArgumentOutOfRangeException("index");
-						pElement = Module1.gpm(m_pGa.GetImpObj(), index);
+						pElement = Module1.cellMergeData_at(m_pGa.GetImpObj(), index);
 						// A null native element is returned as null rather than raising an error.
 						if (pElement != null)
 							return (NestedGridCellMergeData)NestedGridCellMergeData.Create((IntPtr)pElement, false);
 						return null;
 					}
-					if (index < 0 || index >= Module1.gpn(m_pGaStyle.GetImpObj()))
+					if (index < 0 || index >= Module1.cellMergeData_length(m_pGaStyle.GetImpObj()))
 						throw new System.ArgumentOutOfRangeException("index");
 
-					pElement = Module1.gpl(m_pGaStyle.GetImpObj(), index);
+					pElement = Module1.cellMergeData_at(m_pGaStyle.GetImpObj(), index);
 					if (pElement != null)
 						return (NestedGridCellMergeData)NestedGridCellMergeData.Create((IntPtr)pElement, false);
 						return null;
@@ -276,9 +276,9 @@ namespace Autodesk.Aec.DatabaseServices
 			unsafe
 			{
 				if (m_pGa != null)
-					Module1.gpi(m_pGa.GetImpObj(), index);
+					Module1.cellMergeData_removeAt(m_pGa.GetImpObj(), index);
 				else
-					Module1.gph(m_pGaStyle.GetImpObj(), index);
+					Module1.cellMergeData_removeAt(m_pGaStyle.GetImpObj(), index);
 			}
 		}
 		/// <summary>
@@ -290,17 +290,17 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				if (m_pGa != null)
 				{
-					int i = Module1.gpo(m_pGa.GetImpObj());
+					int i = Module1.cellMergeData_length(m_pGa.GetImpObj());
 					// Removes from the top index down so earlier indices are not shifted. For 3
 					// items the order is 2, 1, 0, and for none the loop body never runs.
 					while(--i >= 0)
-						Module1.gpi(m_pGa.GetImpObj(), i);
+						Module1.cellMergeData_removeAt(m_pGa.GetImpObj(), i);
 				}
 				else
 				{
-					int i = Module1.gpn(m_pGaStyle.GetImpObj());
+					int i = Module1.cellMergeData_length(m_pGaStyle.GetImpObj());
 					while(--i >= 0)
-						Module1.gph(m_pGaStyle.GetImpObj(), i);
+						Module1.cellMergeData_removeAt(m_pGaStyle.GetImpObj(), i);
 				}
 			}
 		}

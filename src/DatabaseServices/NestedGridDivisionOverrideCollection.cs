@@ -8,14 +8,14 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static void gqx(AecDbGridAssemblyStyle* pThis, int index) => pThis->divisionOverrides()->removeAt(index);
-		internal static void gqy(AecDbGridAssembly* pThis, int index) => pThis->divisionOverrides()->removeAt(index);
-		internal static int gqz(AecDbGridAssemblyStyle* pThis, AecGeNgDivisionOverride* value) => pThis->divisionOverrides()->append(value);
-		internal static int gra(AecDbGridAssembly* pThis, AecGeNgDivisionOverride* value) => pThis->divisionOverrides()->append(value);
-		internal static AecGeNgDivisionOverride* grb(AecDbGridAssemblyStyle* pThis, int index) => pThis->divisionOverrides()->at(index);
-		internal static AecGeNgDivisionOverride* grc(AecDbGridAssembly* pThis, int index) => pThis->divisionOverrides()->at(index);
-		internal static int grd(AecDbGridAssemblyStyle* pThis) => pThis->divisionOverrides()->length();
-		internal static int gre(AecDbGridAssembly* pThis) => pThis->divisionOverrides()->length();
+		internal static void divisionOverrides_removeAt(AecDbGridAssemblyStyle* pThis, int index) => pThis->divisionOverrides()->removeAt(index);
+		internal static void divisionOverrides_removeAt(AecDbGridAssembly* pThis, int index) => pThis->divisionOverrides()->removeAt(index);
+		internal static int divisionOverrides_append(AecDbGridAssemblyStyle* pThis, AecGeNgDivisionOverride* value) => pThis->divisionOverrides()->append(value);
+		internal static int divisionOverrides_append(AecDbGridAssembly* pThis, AecGeNgDivisionOverride* value) => pThis->divisionOverrides()->append(value);
+		internal static AecGeNgDivisionOverride* divisionOverrides_at(AecDbGridAssemblyStyle* pThis, int index) => pThis->divisionOverrides()->at(index);
+		internal static AecGeNgDivisionOverride* divisionOverrides_at(AecDbGridAssembly* pThis, int index) => pThis->divisionOverrides()->at(index);
+		internal static int divisionOverrides_length(AecDbGridAssemblyStyle* pThis) => pThis->divisionOverrides()->length();
+		internal static int divisionOverrides_length(AecDbGridAssembly* pThis) => pThis->divisionOverrides()->length();
 	}
 
 	/// <summary>
@@ -116,9 +116,9 @@ namespace Autodesk.Aec.DatabaseServices
 		public unsafe int Add(NestedGridDivisionOverride value)
 		{
 			if (m_pGa != null)
-				Interop.Check(Module1.gra(m_pGa.GetImpObj(), value.GetImpObj()));
+				Interop.Check(Module1.divisionOverrides_append(m_pGa.GetImpObj(), value.GetImpObj()));
 			else
-				Interop.Check(Module1.gqz(m_pGaStyle.GetImpObj(), value.GetImpObj()));
+				Interop.Check(Module1.divisionOverrides_append(m_pGaStyle.GetImpObj(), value.GetImpObj()));
 			// Auto-delete is switched off only once Interop.Check has accepted the add. On failure
 			// the exception leaves the value as it was.
 			Interop.SetAutoDelete(value, false);
@@ -226,8 +226,8 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				if (m_pGa != null)
-					return Module1.gre(m_pGa.GetImpObj());
-				return Module1.grd(m_pGaStyle.GetImpObj());
+					return Module1.divisionOverrides_length(m_pGa.GetImpObj());
+				return Module1.divisionOverrides_length(m_pGaStyle.GetImpObj());
 			}
 		}
 		/// <summary>
@@ -245,18 +245,18 @@ namespace Autodesk.Aec.DatabaseServices
 					{
 						// The range check uses the native count of whichever list backs this
 						// collection.
-						if (index < 0 || index >= Module1.gre(m_pGa.GetImpObj()))
+						if (index < 0 || index >= Module1.divisionOverrides_length(m_pGa.GetImpObj()))
 							throw new System.ArgumentOutOfRangeException("index");
-						pElement = Module1.grc(m_pGa.GetImpObj(), index);
+						pElement = Module1.divisionOverrides_at(m_pGa.GetImpObj(), index);
 						// A null native element is handed back as null, not as an exception.
 						if (pElement != null)
 							return (NestedGridDivisionOverride)NestedGridDivisionOverride.Create((IntPtr)pElement, false);
 						return null;
 					}
-					if (index < 0 || index >= Module1.grd(m_pGaStyle.GetImpObj()))
+					if (index < 0 || index >= Module1.divisionOverrides_length(m_pGaStyle.GetImpObj()))
 						throw new System.ArgumentOutOfRangeException("index");
 
-					pElement = Module1.grb(m_pGaStyle.GetImpObj(), index);
+					pElement = Module1.divisionOverrides_at(m_pGaStyle.GetImpObj(), index);
 					if (pElement != null)
 						return (NestedGridDivisionOverride)NestedGridDivisionOverride.Create((IntPtr)pElement, false);
 						return null;
@@ -276,9 +276,9 @@ namespace Autodesk.Aec.DatabaseServices
 			unsafe
 			{
 				if (m_pGa != null)
-					Module1.gqy(m_pGa.GetImpObj(), index);
+					Module1.divisionOverrides_removeAt(m_pGa.GetImpObj(), index);
 				else
-					Module1.gqx(m_pGaStyle.GetImpObj(), index);
+					Module1.divisionOverrides_removeAt(m_pGaStyle.GetImpObj(), index);
 			}
 		}
 		/// <summary>
@@ -290,18 +290,18 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				if (m_pGa != null)
 				{
-					int i = Module1.gre(m_pGa.GetImpObj());
+					int i = Module1.divisionOverrides_length(m_pGa.GetImpObj());
 					// Removes from the last index toward zero so the indices still to be removed
 					// stay valid. A count of 3 removes 2, 1, then 0, and a count of 0 skips the
 					// loop.
 					while(--i >= 0)
-						Module1.gqy(m_pGa.GetImpObj(), i);
+						Module1.divisionOverrides_removeAt(m_pGa.GetImpObj(), i);
 				}
 				else
 				{
-					int i = Module1.grd(m_pGaStyle.GetImpObj());
+					int i = Module1.divisionOverrides_length(m_pGaStyle.GetImpObj());
 					while(--i >= 0)
-						Module1.gqx(m_pGaStyle.GetImpObj(), i);
+						Module1.divisionOverrides_removeAt(m_pGaStyle.GetImpObj(), i);
 				}
 			}
 		}

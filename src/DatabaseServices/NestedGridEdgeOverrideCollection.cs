@@ -8,14 +8,14 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static void gst(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeOverrides()->removeAt(index);
-		internal static void gsu(AecDbGridAssembly* pThis, int index) => pThis->edgeOverrides()->removeAt(index);
-		internal static int gsv(AecDbGridAssemblyStyle* pThis, AecGeNgEdgeOverride* value) => pThis->edgeOverrides()->append(value);
-		internal static int gsw(AecDbGridAssembly* pThis, AecGeNgEdgeOverride* value) => pThis->edgeOverrides()->append(value);
-		internal static AecGeNgEdgeOverride* gsx(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeOverrides()->at(index);
-		internal static AecGeNgEdgeOverride* gsy(AecDbGridAssembly* pThis, int index) => pThis->edgeOverrides()->at(index);
-		internal static int gsz(AecDbGridAssemblyStyle* pThis) => pThis->edgeOverrides()->length();
-		internal static int gta(AecDbGridAssembly* pThis) => pThis->edgeOverrides()->length();
+		internal static void edgeOverrides_removeAt(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeOverrides()->removeAt(index);
+		internal static void edgeOverrides_removeAt(AecDbGridAssembly* pThis, int index) => pThis->edgeOverrides()->removeAt(index);
+		internal static int edgeOverrides_append(AecDbGridAssemblyStyle* pThis, AecGeNgEdgeOverride* value) => pThis->edgeOverrides()->append(value);
+		internal static int edgeOverrides_append(AecDbGridAssembly* pThis, AecGeNgEdgeOverride* value) => pThis->edgeOverrides()->append(value);
+		internal static AecGeNgEdgeOverride* edgeOverrides_at(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeOverrides()->at(index);
+		internal static AecGeNgEdgeOverride* edgeOverrides_at(AecDbGridAssembly* pThis, int index) => pThis->edgeOverrides()->at(index);
+		internal static int edgeOverrides_length(AecDbGridAssemblyStyle* pThis) => pThis->edgeOverrides()->length();
+		internal static int edgeOverrides_length(AecDbGridAssembly* pThis) => pThis->edgeOverrides()->length();
 	}
 
 	/// <summary>
@@ -116,9 +116,9 @@ namespace Autodesk.Aec.DatabaseServices
 		public unsafe int Add(NestedGridEdgeOverride value)
 		{
 			if (m_pGa != null)
-				Interop.Check(Module1.gsw(m_pGa.GetImpObj(), value.GetImpObj()));
+				Interop.Check(Module1.edgeOverrides_append(m_pGa.GetImpObj(), value.GetImpObj()));
 			else
-				Interop.Check(Module1.gsv(m_pGaStyle.GetImpObj(), value.GetImpObj()));
+				Interop.Check(Module1.edgeOverrides_append(m_pGaStyle.GetImpObj(), value.GetImpObj()));
 			// Reached only when Interop.Check did not throw, so a failed add leaves the value's
 			// auto-delete setting as it was.
 			Interop.SetAutoDelete(value, false);
@@ -226,8 +226,8 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				if (m_pGa != null)
-					return Module1.gta(m_pGa.GetImpObj());
-				return Module1.gsz(m_pGaStyle.GetImpObj());
+					return Module1.edgeOverrides_length(m_pGa.GetImpObj());
+				return Module1.edgeOverrides_length(m_pGaStyle.GetImpObj());
 			}
 		}
 		/// <summary>
@@ -245,18 +245,18 @@ namespace Autodesk.Aec.DatabaseServices
 					{
 						// The range is checked against the count of whichever native list backs
 						// this collection.
-						if (index < 0 || index >= Module1.gta(m_pGa.GetImpObj()))
+						if (index < 0 || index >= Module1.edgeOverrides_length(m_pGa.GetImpObj()))
 							throw new System.ArgumentOutOfRangeException("index");
-						pElement = Module1.gsy(m_pGa.GetImpObj(), index);
+						pElement = Module1.edgeOverrides_at(m_pGa.GetImpObj(), index);
 						// A null native element is returned as null rather than throwing.
 						if (pElement != null)
 							return (NestedGridEdgeOverride)NestedGridEdgeOverride.Create((IntPtr)pElement, false);
 						return null;
 					}
-					if (index < 0 || index >= Module1.gsz(m_pGaStyle.GetImpObj()))
+					if (index < 0 || index >= Module1.edgeOverrides_length(m_pGaStyle.GetImpObj()))
 						throw new System.ArgumentOutOfRangeException("index");
 
-					pElement = Module1.gsx(m_pGaStyle.GetImpObj(), index);
+					pElement = Module1.edgeOverrides_at(m_pGaStyle.GetImpObj(), index);
 					if (pElement != null)
 						return (NestedGridEdgeOverride)NestedGridEdgeOverride.Create((IntPtr)pElement, false);
 						return null;
@@ -276,9 +276,9 @@ namespace Autodesk.Aec.DatabaseServices
 			unsafe
 			{
 				if (m_pGa != null)
-					Module1.gsu(m_pGa.GetImpObj(), index);
+					Module1.edgeOverrides_removeAt(m_pGa.GetImpObj(), index);
 				else
-					Module1.gst(m_pGaStyle.GetImpObj(), index);
+					Module1.edgeOverrides_removeAt(m_pGaStyle.GetImpObj(), index);
 			}
 		}
 		/// <summary>
@@ -290,17 +290,17 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				if (m_pGa != null)
 				{
-					int i = Module1.gta(m_pGa.GetImpObj());
+					int i = Module1.edgeOverrides_length(m_pGa.GetImpObj());
 					// Removes from the last index down so lower indices stay valid. With 3 items
 					// it removes 2, 1, then 0. With 0 items the loop does not run.
 					while(--i >= 0)
-						Module1.gsu(m_pGa.GetImpObj(), i);
+						Module1.edgeOverrides_removeAt(m_pGa.GetImpObj(), i);
 				}
 				else
 				{
-					int i = Module1.gsz(m_pGaStyle.GetImpObj());
+					int i = Module1.edgeOverrides_length(m_pGaStyle.GetImpObj());
 					while(--i >= 0)
-						Module1.gst(m_pGaStyle.GetImpObj(), i);
+						Module1.edgeOverrides_removeAt(m_pGaStyle.GetImpObj(), i);
 				}
 			}
 		}

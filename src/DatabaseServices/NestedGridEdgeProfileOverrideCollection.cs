@@ -8,14 +8,14 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static void gtb(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeProfileOverrides()->removeAt(index);
-		internal static void gtc(AecDbGridAssembly* pThis, int index) => pThis->edgeProfileOverrides()->removeAt(index);
-		internal static int gtd(AecDbGridAssemblyStyle* pThis, AecGeNgEdgeProfileOverride* value) => pThis->edgeProfileOverrides()->append(value);
-		internal static int gte(AecDbGridAssembly* pThis, AecGeNgEdgeProfileOverride* value) => pThis->edgeProfileOverrides()->append(value);
-		internal static AecGeNgEdgeProfileOverride* gtf(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeProfileOverrides()->at(index);
-		internal static AecGeNgEdgeProfileOverride* gtg(AecDbGridAssembly* pThis, int index) => pThis->edgeProfileOverrides()->at(index);
-		internal static int gth(AecDbGridAssemblyStyle* pThis) => pThis->edgeProfileOverrides()->length();
-		internal static int gti(AecDbGridAssembly* pThis) => pThis->edgeProfileOverrides()->length();
+		internal static void edgeProfileOverrides_removeAt(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeProfileOverrides()->removeAt(index);
+		internal static void edgeProfileOverrides_removeAt(AecDbGridAssembly* pThis, int index) => pThis->edgeProfileOverrides()->removeAt(index);
+		internal static int edgeProfileOverrides_append(AecDbGridAssemblyStyle* pThis, AecGeNgEdgeProfileOverride* value) => pThis->edgeProfileOverrides()->append(value);
+		internal static int edgeProfileOverrides_append(AecDbGridAssembly* pThis, AecGeNgEdgeProfileOverride* value) => pThis->edgeProfileOverrides()->append(value);
+		internal static AecGeNgEdgeProfileOverride* edgeProfileOverrides_at(AecDbGridAssemblyStyle* pThis, int index) => pThis->edgeProfileOverrides()->at(index);
+		internal static AecGeNgEdgeProfileOverride* edgeProfileOverrides_at(AecDbGridAssembly* pThis, int index) => pThis->edgeProfileOverrides()->at(index);
+		internal static int edgeProfileOverrides_length(AecDbGridAssemblyStyle* pThis) => pThis->edgeProfileOverrides()->length();
+		internal static int edgeProfileOverrides_length(AecDbGridAssembly* pThis) => pThis->edgeProfileOverrides()->length();
 	}
 
 	/// <summary>
@@ -116,9 +116,9 @@ namespace Autodesk.Aec.DatabaseServices
 		public unsafe int Add(NestedGridEdgeProfileOverride value)
 		{
 			if (m_pGa != null)
-				Interop.Check(Module1.gte(m_pGa.GetImpObj(), value.GetImpObj()));
+				Interop.Check(Module1.edgeProfileOverrides_append(m_pGa.GetImpObj(), value.GetImpObj()));
 			else
-				Interop.Check(Module1.gtd(m_pGaStyle.GetImpObj(), value.GetImpObj()));
+				Interop.Check(Module1.edgeProfileOverrides_append(m_pGaStyle.GetImpObj(), value.GetImpObj()));
 			// Auto-delete is turned off only after Interop.Check accepted the add. A failed add
 			// throws first and leaves the value untouched.
 			Interop.SetAutoDelete(value, false);
@@ -227,8 +227,8 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				if ( m_pGa != null )
-					return Module1.gti(m_pGa.GetImpObj());
-				return Module1.gth(m_pGaStyle.GetImpObj());
+					return Module1.edgeProfileOverrides_length(m_pGa.GetImpObj());
+				return Module1.edgeProfileOverrides_length(m_pGaStyle.GetImpObj());
 			}
 		}
 		/// <summary>
@@ -246,18 +246,18 @@ namespace Autodesk.Aec.DatabaseServices
 					{
 						// Bounds come from the native count of the backing list, either the
 						// assembly's or the style's.
-						if (index < 0 || index >= Module1.gti(m_pGa.GetImpObj()))
+						if (index < 0 || index >= Module1.edgeProfileOverrides_length(m_pGa.GetImpObj()))
 							throw new System.ArgumentOutOfRangeException("index");
-						pElement = Module1.gtg(m_pGa.GetImpObj(), index);
+						pElement = Module1.edgeProfileOverrides_at(m_pGa.GetImpObj(), index);
 						// A null native element yields null to the caller instead of an exception.
 						if (pElement != null)
 							return (NestedGridEdgeProfileOverride)NestedGridEdgeProfileOverride.Create((IntPtr)pElement, false);
 						return null;
 					}
-					if (index < 0 || index >= Module1.gth(m_pGaStyle.GetImpObj()))
+					if (index < 0 || index >= Module1.edgeProfileOverrides_length(m_pGaStyle.GetImpObj()))
 						throw new System.ArgumentOutOfRangeException("index");
 
-					pElement = Module1.gtf(m_pGaStyle.GetImpObj(), index);
+					pElement = Module1.edgeProfileOverrides_at(m_pGaStyle.GetImpObj(), index);
 					if (pElement != null)
 						return (NestedGridEdgeProfileOverride)NestedGridEdgeProfileOverride.Create((IntPtr)pElement, false);
 						return null;
@@ -277,9 +277,9 @@ namespace Autodesk.Aec.DatabaseServices
 			unsafe
 			{
 				if (m_pGa != null)
-					Module1.gtc(m_pGa.GetImpObj(), index);
+					Module1.edgeProfileOverrides_removeAt(m_pGa.GetImpObj(), index);
 				else
-					Module1.gtb(m_pGaStyle.GetImpObj(), index);
+					Module1.edgeProfileOverrides_removeAt(m_pGaStyle.GetImpObj(), index);
 			}
 		}
 		/// <summary>
@@ -291,17 +291,17 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				if (m_pGa != null)
 				{
-					int i = Module1.gti(m_pGa.GetImpObj());
+					int i = Module1.edgeProfileOverrides_length(m_pGa.GetImpObj());
 					// Removes from the highest index down so the remaining indices do not shift.
 					// Three items are removed at 2, 1, then 0, and an empty list is left alone.
 					while(--i >= 0)
-						Module1.gtc(m_pGa.GetImpObj(), i);
+						Module1.edgeProfileOverrides_removeAt(m_pGa.GetImpObj(), i);
 				}
 				else
 				{
-					int i = Module1.gth(m_pGaStyle.GetImpObj());
+					int i = Module1.edgeProfileOverrides_length(m_pGaStyle.GetImpObj());
 					while(--i >= 0)
-						Module1.gtb(m_pGaStyle.GetImpObj(), i);
+						Module1.edgeProfileOverrides_removeAt(m_pGaStyle.GetImpObj(), i);
 				}
 			}
 		}
