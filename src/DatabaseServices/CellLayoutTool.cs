@@ -19,12 +19,11 @@ namespace Autodesk.Aec.DatabaseServices
 	/// </summary>
 	internal unsafe AecDbCellLayoutTool * GetImpObj()
 	{
-		IntPtr intPtr = UnmanagedObject;
-		void* intrinsic = intPtr.ToPointer();
+		AecDbCellLayoutTool * result = (AecDbCellLayoutTool *)UnmanagedObject.ToPointer();
 		// Keeps the wrapper alive while its handle is read, so finalization cannot free the native
 		// object first.
 		GC.KeepAlive(this);
-		return (AecDbCellLayoutTool *)(void *)intrinsic;
+		return result;
 	}
 
     protected internal CellLayoutTool(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)

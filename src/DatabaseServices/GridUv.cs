@@ -51,10 +51,10 @@ namespace Autodesk.Aec.DatabaseServices
 			// native code. For example, with 4 nodes only 0 to 3 are accepted.
 			if (index >= 0 && index < AECGEMGD.AecGeGridUV_nodeCount (pThis))
 			{
-				AecLayoutGrid2dNode* ptr = AECGEMGD.AecGeGridUV_nodeAt (pThis, index);
-				if (ptr != ((AecLayoutGrid2dNode*)0))
+				AecLayoutGrid2dNode* pNode = AECGEMGD.AecGeGridUV_nodeAt (pThis, index);
+				if (pNode != null)
 				{
-					IntPtr unmanagedPointer = new IntPtr(ptr);
+					IntPtr unmanagedPointer = new IntPtr(pNode);
 					// Auto-delete is off because the node belongs to the grid. The wrapper must
 					// not be used after the grid's native object is gone.
 					Autodesk.Aec.DatabaseServices.LayoutGrid2dNode retValue = (Autodesk.Aec.DatabaseServices.LayoutGrid2dNode)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, false);GC.KeepAlive(this);
@@ -85,10 +85,10 @@ namespace Autodesk.Aec.DatabaseServices
 			// This applies the same range guard as for nodes, checked against the cell count.
 			if (index >= 0 && index < AECGEMGD.AecGeGridUV_cellCount (pThis))
 			{
-				AecLayoutGrid2dCell* ptr = AECGEMGD.AecGeGridUV_cellAt (pThis, index);
-				if (ptr != ((AecLayoutGrid2dCell*)0))
+				AecLayoutGrid2dCell* pCell = AECGEMGD.AecGeGridUV_cellAt (pThis, index);
+				if (pCell != null)
 				{
-					IntPtr unmanagedPointer = new IntPtr(ptr);
+					IntPtr unmanagedPointer = new IntPtr(pCell);
 					Autodesk.Aec.DatabaseServices.LayoutGrid2dCell retValue = (Autodesk.Aec.DatabaseServices.LayoutGrid2dCell)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, false);GC.KeepAlive(this);
 					return retValue;
 				}

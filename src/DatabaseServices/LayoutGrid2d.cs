@@ -37,10 +37,10 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				AecDbLayoutGrid2d* pThis = this.GetImpObj();
-				AecGeCustomGrid* ptr = AECGEMGD.AecDbLayoutGrid2d_customGrid (pThis);
-				if (ptr != ((AecGeCustomGrid*)0))
+				AecGeCustomGrid* pGrid = AECGEMGD.AecDbLayoutGrid2d_customGrid (pThis);
+				if (pGrid != null)
 				{
-					IntPtr unmanagedPointer = new IntPtr(ptr);
+					IntPtr unmanagedPointer = new IntPtr(pGrid);
 					// Auto-delete is off because the custom grid belongs to this layout grid. Do
 					// not use the returned wrapper after the layout grid's native object is gone.
 					Autodesk.Aec.Geometry.GridCustom retValue = (Autodesk.Aec.Geometry.GridCustom)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, false);GC.KeepAlive(this);

@@ -15,12 +15,11 @@ namespace Autodesk.Aec.DatabaseServices
   {
 	internal unsafe AecDbLayoutTool * GetImpObj()
 	{
-		IntPtr intPtr = UnmanagedObject;
-		void* intrinsic = intPtr.ToPointer();
+		AecDbLayoutTool * result = (AecDbLayoutTool *)UnmanagedObject.ToPointer();
 		// Keeps this wrapper reachable until the handle has been read, so a finalizer cannot
 		// release the native object while the pointer is being taken.
 		GC.KeepAlive(this);
-		return (AecDbLayoutTool *)(void *)intrinsic;
+		return result;
 	}
 
     /// <summary>

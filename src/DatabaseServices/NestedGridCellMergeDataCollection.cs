@@ -240,7 +240,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				unsafe
 				{
-					AecGeNgCellMergeData * pElement = (AecGeNgCellMergeData *)0;
+					AecGeNgCellMergeData * pElement = null;
 					if (m_pGa != null)
 					{
 						// The range is validated against the native count of the backing list,

@@ -240,7 +240,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				unsafe
 				{
-					AecGeNgDivisionOverride * pElement = (AecGeNgDivisionOverride *)0;
+					AecGeNgDivisionOverride * pElement = null;
 					if (m_pGa != null)
 					{
 						// The range check uses the native count of whichever list backs this

@@ -240,7 +240,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				unsafe
 				{
-					AecGeNgEdgeOverride * pElement = (AecGeNgEdgeOverride *)0;
+					AecGeNgEdgeOverride * pElement = null;
 					if (m_pGa != null)
 					{
 						// The range is checked against the count of whichever native list backs

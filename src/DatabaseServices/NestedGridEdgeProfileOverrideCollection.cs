@@ -241,7 +241,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				unsafe
 				{
-					AecGeNgEdgeProfileOverride * pElement = (AecGeNgEdgeProfileOverride *)0;
+					AecGeNgEdgeProfileOverride * pElement = null;
 					if (m_pGa != null)
 					{
 						// Bounds come from the native count of the backing list, either the
