@@ -29,7 +29,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void CopyTo (GridAssemblyInterference[] array, int index)
 		{
-			((ICollection)this).CopyTo((Array)array, index);
+			((ICollection)this).CopyTo(array, index);
 		}
 
 		//ICollection
@@ -153,8 +153,8 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				int num = this.Count;
-				if (index < 0 || index >= num)
+				int count = this.Count;
+				if (index < 0 || index >= count)
 					throw new ArgumentOutOfRangeException ("index");
 
 				IntPtr pImp = (IntPtr) GridAssemblyInterferenceCollection.AecDbGaInterferenceCollGetAt(this.m_pGa.GetImpObj(), index);
@@ -173,9 +173,9 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void Clear()
 		{
-			int num = GridAssemblyInterferenceCollection.AecDbGaInterferenceCollCount(this.m_pGa.GetImpObj()) - 1;
-			while (num >= 0)
-				AcInt.Check (GridAssemblyInterferenceCollection.AecDbGaInterferenceCollRemoveAt(this.m_pGa.GetImpObj(), num--));
+			int index = GridAssemblyInterferenceCollection.AecDbGaInterferenceCollCount(this.m_pGa.GetImpObj()) - 1;
+			while (index >= 0)
+				AcInt.Check (GridAssemblyInterferenceCollection.AecDbGaInterferenceCollRemoveAt(this.m_pGa.GetImpObj(), index--));
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void CopyTo (NestedGridEdgeAssignment[] array, int index)
 		{
-			((ICollection)this).CopyTo((Array)array, index);
+			((ICollection)this).CopyTo(array, index);
 		}
 
 		//ICollection
@@ -205,9 +205,9 @@ namespace Autodesk.Aec.DatabaseServices
 			// Removes from the end toward index 0 so each index stays valid: Count 3 removes 2, 1,
 			// 0. The default is not touched by this loop. An empty list starts at -1 and does
 			// nothing.
-			int num = NestedGridBoundaryEdgeAssignmentCollection.AecDbGgaNgAssignColCount(this.m_pGa.GetImpObj()) - 1;
-			while (num >= 0)
-				AcInt.Check (NestedGridBoundaryEdgeAssignmentCollection.AecDbGgaNgAssignColRemoveAt(this.m_pGa.GetImpObj(), num--));
+			int index = NestedGridBoundaryEdgeAssignmentCollection.AecDbGgaNgAssignColCount(this.m_pGa.GetImpObj()) - 1;
+			while (index >= 0)
+				AcInt.Check (NestedGridBoundaryEdgeAssignmentCollection.AecDbGgaNgAssignColRemoveAt(this.m_pGa.GetImpObj(), index--));
 		}
 	}
 }

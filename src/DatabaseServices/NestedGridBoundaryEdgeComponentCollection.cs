@@ -31,7 +31,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void CopyTo (NestedGridEdgeDefinition[] array, int index)
 		{
-			((ICollection)this).CopyTo((Array)array, index);
+			((ICollection)this).CopyTo(array, index);
 		}
 
 		//ICollection
@@ -187,11 +187,11 @@ namespace Autodesk.Aec.DatabaseServices
 		public void Clear()
 		{
 			// Last index first, so earlier indices stay valid while removing: Count 2 removes 1
-			// then 0. On an empty list num is -1 and nothing happens. A failed removal throws,
+			// then 0. On an empty list index is -1 and nothing happens. A failed removal throws,
 			// leaving the lower-indexed edges.
-			int num = NestedGridBoundaryEdgeComponentCollection.AecDbGgaNgEdgeCollCount(this.m_pGa.GetImpObj()) - 1;
-			while (num >= 0)
-				AcInt.Check (NestedGridBoundaryEdgeComponentCollection.AecDbGgaNgEdgeCollRemoveAt(this.m_pGa.GetImpObj(), num--));
+			int index = NestedGridBoundaryEdgeComponentCollection.AecDbGgaNgEdgeCollCount(this.m_pGa.GetImpObj()) - 1;
+			while (index >= 0)
+				AcInt.Check (NestedGridBoundaryEdgeComponentCollection.AecDbGgaNgEdgeCollRemoveAt(this.m_pGa.GetImpObj(), index--));
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void CopyTo (NestedGridDivision[] array, int index)
 		{
-			((ICollection)this).CopyTo((Array)array, index);
+			((ICollection)this).CopyTo(array, index);
 		}
 
 		//ICollection
@@ -166,7 +166,7 @@ namespace Autodesk.Aec.DatabaseServices
 				// There is no managed bounds check here: the native call judges the index, and
 				// Check throws if it refuses. Ownership of value moves to the collection only
 				// after success.
-				AcInt.Check (NestedGridDivisionComponentCollection.AecDbGgaNgDivCollSetAt(this.m_pGa.GetImpObj(), (int) index, value.GetImpObj()));
+				AcInt.Check (NestedGridDivisionComponentCollection.AecDbGgaNgDivCollSetAt(this.m_pGa.GetImpObj(), index, value.GetImpObj()));
 				AcInt.SetAutoDelete (value, false);
 			}
 		}
@@ -174,7 +174,7 @@ namespace Autodesk.Aec.DatabaseServices
 		public void ReplaceAt (int index, NestedGridDivision value)
 		{
 			// Same effect as the indexer setter, in method form, with the same ownership handover.
-			AcInt.Check (NestedGridDivisionComponentCollection.AecDbGgaNgDivCollSetAt(this.m_pGa.GetImpObj(), (int) index, value.GetImpObj()));
+			AcInt.Check (NestedGridDivisionComponentCollection.AecDbGgaNgDivCollSetAt(this.m_pGa.GetImpObj(), index, value.GetImpObj()));
 			AcInt.SetAutoDelete (value, false);
 		}
 
@@ -204,9 +204,9 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			// Removes from the highest index down so the remaining indices never shift under the
 			// loop: Count 3 removes 2, 1, 0. An empty list starts at -1 and skips the loop.
-			int num = NestedGridDivisionComponentCollection.AecDbGgaNgDivCollCount(this.m_pGa.GetImpObj()) - 1;
-			while (num >= 0)
-				AcInt.Check (NestedGridDivisionComponentCollection.AecDbGgaNgDivCollRemoveAt(this.m_pGa.GetImpObj(), num--));
+			int index = NestedGridDivisionComponentCollection.AecDbGgaNgDivCollCount(this.m_pGa.GetImpObj()) - 1;
+			while (index >= 0)
+				AcInt.Check (NestedGridDivisionComponentCollection.AecDbGgaNgDivCollRemoveAt(this.m_pGa.GetImpObj(), index--));
 		}
 	}
 }

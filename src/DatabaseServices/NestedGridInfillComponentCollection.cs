@@ -31,7 +31,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void CopyTo (NestedGridInfillDefinition[] array, int index)
 		{
-			((ICollection)this).CopyTo((Array)array, index);
+			((ICollection)this).CopyTo(array, index);
 		}
 
 		//ICollection
@@ -188,11 +188,11 @@ namespace Autodesk.Aec.DatabaseServices
 		public void Clear()
 		{
 			// Walks from the last index down so each index stays valid as the list shrinks: Count
-			// 3 removes 2, 1, 0. On an empty list num starts at -1 and nothing runs. If a removal
+			// 3 removes 2, 1, 0. On an empty list index starts at -1 and nothing runs. If a removal
 			// throws, the lower-indexed items remain.
-			int num = NestedGridInfillComponentCollection.AecDbGgaNgComponentCollCount(this.m_pGa.GetImpObj()) - 1;
-			while (num >= 0)
-				AcInt.Check (NestedGridInfillComponentCollection.AecDbGgaNgComponentCollRemoveAt(this.m_pGa.GetImpObj(), num--));
+			int index = NestedGridInfillComponentCollection.AecDbGgaNgComponentCollCount(this.m_pGa.GetImpObj()) - 1;
+			while (index >= 0)
+				AcInt.Check (NestedGridInfillComponentCollection.AecDbGgaNgComponentCollRemoveAt(this.m_pGa.GetImpObj(), index--));
 		}
 	}
 }
