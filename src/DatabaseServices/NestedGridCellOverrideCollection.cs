@@ -142,9 +142,9 @@ namespace Autodesk.Aec.DatabaseServices
             // The constructors set exactly one owner. m_pGa is tested first, and the style is used
             // only when it is null. A null value fails on GetImpObj in either branch.
             if ( m_pGa != null )
-                Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyPerimeterOverridesAdd( m_pGa.GetImpObj(), value.GetImpObj() ) );
+                Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyPerimeterOverridesAdd( m_pGa.GetImpObj(), value.GetImpObj() ) );
             else
-                Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyStylePerimeterOverridesAdd( m_pGaStyle.GetImpObj(), value.GetImpObj() ) );
+                Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyStylePerimeterOverridesAdd( m_pGaStyle.GetImpObj(), value.GetImpObj() ) );
 
             // Whichever owner received the override now owns the native object. This runs only
             // after the add, so a failure raised by Interop.Check leaves the wrapper as owner.
@@ -158,10 +158,8 @@ namespace Autodesk.Aec.DatabaseServices
         /// <exclude/>
         int IList.Add(Object value)
         {
-            int id;
             // A value of another type throws InvalidCastException before anything is added.
-            id = Add((NestedGridCellOverride)value); 
-            return id;
+            return Add((NestedGridCellOverride)value); 
         }
 
         /// <summary>
@@ -239,25 +237,23 @@ namespace Autodesk.Aec.DatabaseServices
         /// <exclude/>
         // IList member
         [EditorBrowsable(EditorBrowsableState.Never)]
-        object IList.this[int a]
+        object IList.this[int index]
         {
             get
             {
-                object ret = (object)this[a];
-                return ret;
+                return this[index];
             }
             set
             {
                 // This forwards to the typed setter, which always throws.
-                this[a] = (NestedGridCellOverride)value;
+                this[index] = (NestedGridCellOverride)value;
             }
         }
 
         /// <exclude/>
         public IEnumerator GetEnumerator()
         {
-            IEnumerator enumerator = new NestedGridCellOverrideCollectionEnumerator(this);
-            return enumerator;
+            return new NestedGridCellOverrideCollectionEnumerator(this);
         }
         #endregion endGenerated
 
@@ -309,7 +305,7 @@ namespace Autodesk.Aec.DatabaseServices
                             // Passing false keeps the native override owned by the assembly, and
                             // each read builds a new wrapper. A null native pointer leaves the
                             // result null even for an index in range.
-                            item = (NestedGridCellOverride)RXObject.Create( new IntPtr( (void*)pItem ), false );
+                            item = (NestedGridCellOverride)RXObject.Create( new IntPtr( pItem ), false );
                         }
                     }
                     else
@@ -321,7 +317,7 @@ namespace Autodesk.Aec.DatabaseServices
                         {
                             // Passing false keeps the native override owned by the style, and a
                             // null native pointer leaves the result null.
-                            item = (NestedGridCellOverride)RXObject.Create( new IntPtr( (void*)pItem ), false );
+                            item = (NestedGridCellOverride)RXObject.Create( new IntPtr( pItem ), false );
                         }
                     }
                 }

@@ -125,7 +125,7 @@ namespace Autodesk.Aec.DatabaseServices
         /// 
         public unsafe int Add(NestedGridEdgeAssignment value)
         {
-            Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsAdd( m_pGa.GetImpObj(), value.GetImpObj() ) );
+            Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsAdd( m_pGa.GetImpObj(), value.GetImpObj() ) );
             // The definition now owns the native assignment, so the wrapper must not delete it.
             // This is reached only after the native add, so a failure raised by Interop.Check
             // leaves ownership unchanged.
@@ -138,11 +138,9 @@ namespace Autodesk.Aec.DatabaseServices
         /// <exclude/>
         int IList.Add(Object value)
         {
-            int id;
             // A value of another type throws InvalidCastException, and null fails on GetImpObj in
             // Add.
-            id = Add((NestedGridEdgeAssignment)value); 
-            return id;
+            return Add((NestedGridEdgeAssignment)value); 
         }
 
         /// <summary>
@@ -220,25 +218,23 @@ namespace Autodesk.Aec.DatabaseServices
         /// <exclude/>
         // IList member
         [EditorBrowsable(EditorBrowsableState.Never)]
-        object IList.this[int a]
+        object IList.this[int index]
         {
             get
             {
-                object ret = (object)this[a];
-                return ret;
+                return this[index];
             }
             set
             {
                 // This forwards to the typed setter, which always throws.
-                this[a] = (NestedGridEdgeAssignment)value;
+                this[index] = (NestedGridEdgeAssignment)value;
             }
         }
 
         /// <exclude/>
         public IEnumerator GetEnumerator()
         {
-            IEnumerator enumerator = new NestedGridInteriorEdgeAssignmentCollectionEnumerator(this);
-            return enumerator;
+            return new NestedGridInteriorEdgeAssignmentCollectionEnumerator(this);
         }
         #endregion endGenerated
 
@@ -252,9 +248,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                int count;
-                count = AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsCount( m_pGa.GetImpObj() );
-                return count;
+                return AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsCount( m_pGa.GetImpObj() );
             }
         }
 
@@ -278,7 +272,7 @@ namespace Autodesk.Aec.DatabaseServices
                         // Passing false keeps the native assignment owned by the definition, and
                         // every read builds a new wrapper. A null native pointer leaves the result
                         // null even for an index in range.
-                        item = (NestedGridEdgeAssignment)RXObject.Create( new IntPtr( (void*)pItem ), false );
+                        item = (NestedGridEdgeAssignment)RXObject.Create( new IntPtr( pItem ), false );
                     }
                 }
                 return item;
@@ -302,7 +296,7 @@ namespace Autodesk.Aec.DatabaseServices
             if( pItem == null )
                 return null;
             else
-                return (NestedGridEdgeAssignment)RXObject.Create( new IntPtr( (void*)pItem ), false );
+                return (NestedGridEdgeAssignment)RXObject.Create( new IntPtr( pItem ), false );
         }
 
         /// <summary>
@@ -320,12 +314,12 @@ namespace Autodesk.Aec.DatabaseServices
                 if( pItem == null )
                     return null;
                 else
-                    return (NestedGridEdgeAssignment)RXObject.Create( new IntPtr( (void*)pItem ), false );
+                    return (NestedGridEdgeAssignment)RXObject.Create( new IntPtr( pItem ), false );
             }
             set
             {
                 // A null value throws NullReferenceException on GetImpObj before any native call.
-                Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsSetDefault( m_pGa.GetImpObj(), value.GetImpObj() ) );
+                Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsSetDefault( m_pGa.GetImpObj(), value.GetImpObj() ) );
                 // Ownership of the new default passes to the definition only after the native call
                 // returns. The wrapper must not delete it afterwards.
                 Interop.SetAutoDelete(value, false);
@@ -339,7 +333,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             // There is no managed range check. The index is left to the native call and to
             // Interop.Check on its status.
-            Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsRemoveAt( m_pGa.GetImpObj(), index ) );
+            Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsRemoveAt( m_pGa.GetImpObj(), index ) );
         }
 
         /// <summary>
@@ -351,7 +345,7 @@ namespace Autodesk.Aec.DatabaseServices
             // items it removes 2, 1, then 0. An empty list starts at -1 and does nothing. The
             // default is not touched.
             for( int i = AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsCount( m_pGa.GetImpObj() ) - 1; i >= 0; i-=1 )
-                Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsRemoveAt( m_pGa.GetImpObj(), i ) );
+                Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyDefinitionInteriorEdgeAssignmentsRemoveAt( m_pGa.GetImpObj(), i ) );
         }
     }
 }

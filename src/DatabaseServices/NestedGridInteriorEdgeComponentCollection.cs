@@ -126,7 +126,7 @@ namespace Autodesk.Aec.DatabaseServices
         /// 
         public unsafe int Add(NestedGridEdgeDefinition value)
         {
-            Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsAdd( m_pGa.GetImpObj(), value.GetImpObj() ) );
+            Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsAdd( m_pGa.GetImpObj(), value.GetImpObj() ) );
             // From here the native set owns the added object, so the wrapper must no longer delete
             // it. This runs only after the native add, so a failure raised by Interop.Check leaves
             // ownership with the wrapper.
@@ -140,11 +140,9 @@ namespace Autodesk.Aec.DatabaseServices
         /// <exclude/>
         int IList.Add(Object value)
         {
-            int id;
             // A value of another type throws InvalidCastException. Null passes the cast and then
             // fails on GetImpObj in Add.
-            id = Add((NestedGridEdgeDefinition)value); 
-            return id;
+            return Add((NestedGridEdgeDefinition)value); 
         }
 
         /// <summary>
@@ -222,25 +220,23 @@ namespace Autodesk.Aec.DatabaseServices
         /// <exclude/>
         // IList member
         [EditorBrowsable(EditorBrowsableState.Never)]
-        object IList.this[int a]
+        object IList.this[int index]
         {
             get
             {
-                object ret = (object)this[a];
-                return ret;
+                return this[index];
             }
             set
             {
                 // This forwards to the typed setter, which always throws.
-                this[a] = (NestedGridEdgeDefinition)value;
+                this[index] = (NestedGridEdgeDefinition)value;
             }
         }
 
         /// <exclude/>
         public IEnumerator GetEnumerator()
         {
-            IEnumerator enumerator = new NestedGridInteriorEdgeComponentCollectionEnumerator(this);
-            return enumerator;
+            return new NestedGridInteriorEdgeComponentCollectionEnumerator(this);
         }
         #endregion endGenerated
 
@@ -254,9 +250,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                int count;
-                count = AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsCount( m_pGa.GetImpObj() );
-                return count;
+                return AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsCount( m_pGa.GetImpObj() );
             }
         }
 
@@ -280,7 +274,7 @@ namespace Autodesk.Aec.DatabaseServices
                         // Passing false leaves the native item owned by the component set, and
                         // each read builds a new wrapper. A null native pointer leaves the result
                         // null even for an index in range.
-                        item = (NestedGridEdgeDefinition)RXObject.Create( new IntPtr( (void*)pItem ), false );
+                        item = (NestedGridEdgeDefinition)RXObject.Create( new IntPtr( pItem ), false );
                     }
                 }
                 return item;
@@ -304,7 +298,7 @@ namespace Autodesk.Aec.DatabaseServices
             if( pItem == null )
                 return null;
             else
-                return (NestedGridEdgeDefinition)RXObject.Create( new IntPtr( (void*)pItem ), false );
+                return (NestedGridEdgeDefinition)RXObject.Create( new IntPtr( pItem ), false );
         }
 
         /// <summary>
@@ -314,7 +308,7 @@ namespace Autodesk.Aec.DatabaseServices
         public unsafe void RemoveId( System.Int16 id )
         {
             // Negative ids wrap through ushort here in the same way as in GetId.
-            Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsRemoveId( m_pGa.GetImpObj(), (ushort)id ) );
+            Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsRemoveId( m_pGa.GetImpObj(), (ushort)id ) );
         }
 
         /// <summary>
@@ -324,7 +318,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             // There is no managed range check. An out-of-range index is left to the native call
             // and to Interop.Check on its status.
-            Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsRemoveAt( m_pGa.GetImpObj(), index ) );
+            Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsRemoveAt( m_pGa.GetImpObj(), index ) );
         }
 
         /// <summary>
@@ -336,7 +330,7 @@ namespace Autodesk.Aec.DatabaseServices
             // are removed at 2, then 1, then 0. An empty set starts the loop at -1 and removes
             // nothing.
             for( int i = AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsCount( m_pGa.GetImpObj() ) - 1; i >= 0; i-=1 )
-                Interop.Check( (int)AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsRemoveAt( m_pGa.GetImpObj(), i ) );
+                Interop.Check( AeccAcGeNestedGridCellMethodsDecl.GridAssemblyComponentSetInteriorEdgeComponentsRemoveAt( m_pGa.GetImpObj(), i ) );
         }
     }
 }
