@@ -9,93 +9,93 @@ namespace Autodesk.Aec.DatabaseServices
 {
     internal unsafe partial class Module1
     {
-        internal static bool ftw(AecDbVarsDwgSetup* pThis) => pThis->getGeometrySharingEnabled();
-        internal static void ftx(AecDbVarsDwgSetup* pThis, bool value) => pThis->setGeometrySharingEnabled(value);
-        internal static int fuc(AecDbVarsDwgSetup* pThis, bool value) => pThis->setBlockBasedLayerOffBehavior(value);
-        internal static bool fud(AecDbVarsDwgSetup* pThis) => pThis->getBlockBasedLayerOffBehavior();
-        internal static bool fue(AecDbVarsDwgSetup* pThis) => pThis->getXrefOverlaysUseOwnDisplayConfig();
-        internal static void fuf(AecDbVarsDwgSetup* pThis, bool value) => pThis->setXrefOverlaysUseOwnDisplayConfig(value);
-        internal static bool fug(AecDbVarsDwgSetup* pThis) => pThis->getCreateDimOverride();
-        internal static void fuh(AecDbVarsDwgSetup* pThis, bool value) => pThis->setCreateDimOverride(value);
-        internal static int fui(AecDbVarsDwgSetup* pThis) => pThis->saveAsDefault();
-        internal static int fuj(AecDbVarsDwgSetup* pThis, bool value) => pThis->setAlwaysUpdateLayerKeyStyle(value);
-        internal static bool fuk(AecDbVarsDwgSetup* pThis) => pThis->getAlwaysUpdateLayerKeyStyle();
-        internal static long ful(AecDbVarsDwgSetup* pThis) => pThis->getLastLayerStyleUpdate();
-        internal static int fum(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setCurrentDimUnit(value);
-        internal static AecUnit.BuiltinUnits fun(AecDbVarsDwgSetup* pThis) => pThis->getCurrentDimUnit();
-        internal static int fuo(AecDbVarsDwgSetup* pThis, bool value) => pThis->setElevationLabelPlusMinus(value);
-        internal static bool fup(AecDbVarsDwgSetup* pThis) => pThis->getElevationLabelPlusMinus();
-        internal static int fuq(AecDbVarsDwgSetup* pThis, bool value) => pThis->setElevationLabelPlus(value);
-        internal static bool fur(AecDbVarsDwgSetup* pThis) => pThis->getElevationLabelPlus();
-        internal static int fus(AecDbVarsDwgSetup* pThis, bool value) => pThis->setSuperScriptZeroSupression(value);
-        internal static bool fut(AecDbVarsDwgSetup* pThis) => pThis->getSuperScriptZeroSupression();
-        internal static int fuu(AecDbVarsDwgSetup* pThis, bool value) => pThis->setSuperScript(value);
-        internal static bool fuv(AecDbVarsDwgSetup* pThis) => pThis->getSuperScript();
-        internal static char* fux(AecDbVarsDwgSetup* pThis) => pThis->getLayerFile();
-        internal static int fuy(AecDbVarsDwgSetup* pThis, ushort value) => pThis->setMaxFacetsOnCircle(value);
-        internal static ushort fuz(AecDbVarsDwgSetup* pThis) => pThis->getMaxFacetsOnCircle();
-        internal static int fva(AecDbVarsDwgSetup* pThis, double value) => pThis->setFacetDeviation(value);
-        internal static double fvb(AecDbVarsDwgSetup* pThis) => pThis->getFacetDeviation();
-        internal static bool fvc(AecDbVarsDwgSetup* pThis) => pThis->isMetric();
-        internal static char* fvd(AecDbVarsDwgSetup* pThis) => pThis->getLayerStandardLegacy();
-        internal static char* fvf(AecDbVarsDwgSetup* pThis) => pThis->getLayerStandard();
-        internal static char* fvh(AecDbVarsDwgSetup* pThis) => pThis->getProjectName();
-        internal static int fvi(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimaltf(value);
-        internal static double fvj(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimaltf();
-        internal static int fvk(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimscale(value);
-        internal static double fvl(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimscale();
-        internal static int fvm(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimexo(value);
-        internal static double fvn(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimexo();
-        internal static char* fvp(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimapost();
-        internal static char* fvr(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimpost();
-        internal static char* fvt(AecDbVarsDwgSetup* pThis) => pThis->getCivilTextStyle();
-        internal static int fvu(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilDimaltd(value);
-        internal static int fvv(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimaltd();
-        internal static int fvw(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag3(value);
-        internal static int fvx(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag3();
-        internal static int fvy(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag2(value);
-        internal static int fvz(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag2();
-        internal static int fwa(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag1(value);
-        internal static int fwb(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag1();
-        internal static char* fwd(AecDbVarsDwgSetup* pThis) => pThis->getVolumeSuffix();
-        internal static int fwe(AecDbVarsDwgSetup* pThis, int value) => pThis->setVolumePrecision(value);
-        internal static int fwf(AecDbVarsDwgSetup* pThis) => pThis->getVolumePrecision();
-        internal static double fwg(AecDbVarsDwgSetup* pThis, double volume) => pThis->convertToCurrentVolumeDisplay(volume);
-        internal static int fwh(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setVolumeDisplayUnit(value);
-        internal static AecUnit.BuiltinUnits fwi(AecDbVarsDwgSetup* pThis) => pThis->getVolumeDisplayUnit();
-        internal static char* fwk(AecDbVarsDwgSetup* pThis) => pThis->getAreaSuffix();
-        internal static int fwl(AecDbVarsDwgSetup* pThis, int value) => pThis->setAreaPrecision(value);
-        internal static int fwm(AecDbVarsDwgSetup* pThis) => pThis->getAreaPrecision();
-        internal static double fwn(AecDbVarsDwgSetup* pThis, double area) => pThis->convertToCurrentAreaDisplay(area);
-        internal static int fwo(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setAreaDisplayUnit(value);
-        internal static AecUnit.BuiltinUnits fwp(AecDbVarsDwgSetup* pThis) => pThis->getAreaDisplayUnit();
-        internal static int fwq(AecDbVarsDwgSetup* pThis, double value) => pThis->setTextHeight(value);
-        internal static double fwr(AecDbVarsDwgSetup* pThis) => pThis->getTextHeight();
-        internal static int fws(AecDbVarsDwgSetup* pThis, double value) => pThis->setVerticalScale(value);
-        internal static double fwt(AecDbVarsDwgSetup* pThis) => pThis->getVerticalScale();
-        internal static int fwu(AecDbVarsDwgSetup* pThis, double value) => pThis->setDwgScale(value);
-        internal static double fwv(AecDbVarsDwgSetup* pThis) => pThis->getDwgScale();
-        internal static int fww(AecDbVarsDwgSetup* pThis, double value) => pThis->setAecNorthRotation(value);
-        internal static double fwx(AecDbVarsDwgSetup* pThis) => pThis->getAecNorthRotation();
-        internal static int fxc(AecDbVarsDwgSetup* pThis, int value) => pThis->setCoordinatePrecision(value);
-        internal static int fxd(AecDbVarsDwgSetup* pThis) => pThis->getCoordinatePrecision();
-        internal static int fxe(AecDbVarsDwgSetup* pThis, int value) => pThis->setElevationPrecision(value);
-        internal static int fxf(AecDbVarsDwgSetup* pThis) => pThis->getElevationPrecision();
-        internal static int fxg(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularPrecision(value);
-        internal static int fxh(AecDbVarsDwgSetup* pThis) => pThis->getAngularPrecision();
-        internal static int fxi(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularAzimuth(value);
-        internal static int fxj(AecDbVarsDwgSetup* pThis) => pThis->getAngularAzimuth();
-        internal static int fxk(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularDisplayFormat(value);
-        internal static int fxl(AecDbVarsDwgSetup* pThis) => pThis->getAngularDisplayFormat();
-        internal static int fxm(AecDbVarsDwgSetup* pThis, int value) => pThis->setLinearPrecision(value);
-        internal static int fxn(AecDbVarsDwgSetup* pThis) => pThis->getLinearPrecision();
-        internal static int fxo(AecDbVarsDwgSetup* pThis, int value) => pThis->setLinearDisplayFormat(value);
-        internal static int fxp(AecDbVarsDwgSetup* pThis) => pThis->getLinearDisplayFormat();
-        internal static int fxq(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setLinearUnit(value);
-        internal static AecUnit.BuiltinUnits fxr(AecDbVarsDwgSetup* pThis) => pThis->getLinearUnit();
-        internal static int fxs(AecDbVarsDwgSetup* pThis, bool value) => pThis->setScaleOnInsert(value);
-        internal static bool fxt(AecDbVarsDwgSetup* pThis) => pThis->getScaleOnInsert();
-        internal static MeasurementValue fxu(AecDbVarsDwgSetup* pThis) => pThis->measurement();
+        internal static bool getGeometrySharingEnabled(AecDbVarsDwgSetup* pThis) => pThis->getGeometrySharingEnabled();
+        internal static void setGeometrySharingEnabled(AecDbVarsDwgSetup* pThis, bool value) => pThis->setGeometrySharingEnabled(value);
+        internal static int setBlockBasedLayerOffBehavior(AecDbVarsDwgSetup* pThis, bool value) => pThis->setBlockBasedLayerOffBehavior(value);
+        internal static bool getBlockBasedLayerOffBehavior(AecDbVarsDwgSetup* pThis) => pThis->getBlockBasedLayerOffBehavior();
+        internal static bool getXrefOverlaysUseOwnDisplayConfig(AecDbVarsDwgSetup* pThis) => pThis->getXrefOverlaysUseOwnDisplayConfig();
+        internal static void setXrefOverlaysUseOwnDisplayConfig(AecDbVarsDwgSetup* pThis, bool value) => pThis->setXrefOverlaysUseOwnDisplayConfig(value);
+        internal static bool getCreateDimOverride(AecDbVarsDwgSetup* pThis) => pThis->getCreateDimOverride();
+        internal static void setCreateDimOverride(AecDbVarsDwgSetup* pThis, bool value) => pThis->setCreateDimOverride(value);
+        internal static int saveAsDefault(AecDbVarsDwgSetup* pThis) => pThis->saveAsDefault();
+        internal static int setAlwaysUpdateLayerKeyStyle(AecDbVarsDwgSetup* pThis, bool value) => pThis->setAlwaysUpdateLayerKeyStyle(value);
+        internal static bool getAlwaysUpdateLayerKeyStyle(AecDbVarsDwgSetup* pThis) => pThis->getAlwaysUpdateLayerKeyStyle();
+        internal static long getLastLayerStyleUpdate(AecDbVarsDwgSetup* pThis) => pThis->getLastLayerStyleUpdate();
+        internal static int setCurrentDimUnit(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setCurrentDimUnit(value);
+        internal static AecUnit.BuiltinUnits getCurrentDimUnit(AecDbVarsDwgSetup* pThis) => pThis->getCurrentDimUnit();
+        internal static int setElevationLabelPlusMinus(AecDbVarsDwgSetup* pThis, bool value) => pThis->setElevationLabelPlusMinus(value);
+        internal static bool getElevationLabelPlusMinus(AecDbVarsDwgSetup* pThis) => pThis->getElevationLabelPlusMinus();
+        internal static int setElevationLabelPlus(AecDbVarsDwgSetup* pThis, bool value) => pThis->setElevationLabelPlus(value);
+        internal static bool getElevationLabelPlus(AecDbVarsDwgSetup* pThis) => pThis->getElevationLabelPlus();
+        internal static int setSuperScriptZeroSupression(AecDbVarsDwgSetup* pThis, bool value) => pThis->setSuperScriptZeroSupression(value);
+        internal static bool getSuperScriptZeroSupression(AecDbVarsDwgSetup* pThis) => pThis->getSuperScriptZeroSupression();
+        internal static int setSuperScript(AecDbVarsDwgSetup* pThis, bool value) => pThis->setSuperScript(value);
+        internal static bool getSuperScript(AecDbVarsDwgSetup* pThis) => pThis->getSuperScript();
+        internal static char* getLayerFile(AecDbVarsDwgSetup* pThis) => pThis->getLayerFile();
+        internal static int setMaxFacetsOnCircle(AecDbVarsDwgSetup* pThis, ushort value) => pThis->setMaxFacetsOnCircle(value);
+        internal static ushort getMaxFacetsOnCircle(AecDbVarsDwgSetup* pThis) => pThis->getMaxFacetsOnCircle();
+        internal static int setFacetDeviation(AecDbVarsDwgSetup* pThis, double value) => pThis->setFacetDeviation(value);
+        internal static double getFacetDeviation(AecDbVarsDwgSetup* pThis) => pThis->getFacetDeviation();
+        internal static bool isMetric(AecDbVarsDwgSetup* pThis) => pThis->isMetric();
+        internal static char* getLayerStandardLegacy(AecDbVarsDwgSetup* pThis) => pThis->getLayerStandardLegacy();
+        internal static char* getLayerStandard(AecDbVarsDwgSetup* pThis) => pThis->getLayerStandard();
+        internal static char* getProjectName(AecDbVarsDwgSetup* pThis) => pThis->getProjectName();
+        internal static int setCivilDimaltf(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimaltf(value);
+        internal static double getCivilDimaltf(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimaltf();
+        internal static int setCivilDimscale(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimscale(value);
+        internal static double getCivilDimscale(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimscale();
+        internal static int setCivilDimexo(AecDbVarsDwgSetup* pThis, double value) => pThis->setCivilDimexo(value);
+        internal static double getCivilDimexo(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimexo();
+        internal static char* getCivilDimapost(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimapost();
+        internal static char* getCivilDimpost(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimpost();
+        internal static char* getCivilTextStyle(AecDbVarsDwgSetup* pThis) => pThis->getCivilTextStyle();
+        internal static int setCivilDimaltd(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilDimaltd(value);
+        internal static int getCivilDimaltd(AecDbVarsDwgSetup* pThis) => pThis->getCivilDimaltd();
+        internal static int setCivilStateFlag3(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag3(value);
+        internal static int getCivilStateFlag3(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag3();
+        internal static int setCivilStateFlag2(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag2(value);
+        internal static int getCivilStateFlag2(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag2();
+        internal static int setCivilStateFlag1(AecDbVarsDwgSetup* pThis, int value) => pThis->setCivilStateFlag1(value);
+        internal static int getCivilStateFlag1(AecDbVarsDwgSetup* pThis) => pThis->getCivilStateFlag1();
+        internal static char* getVolumeSuffix(AecDbVarsDwgSetup* pThis) => pThis->getVolumeSuffix();
+        internal static int setVolumePrecision(AecDbVarsDwgSetup* pThis, int value) => pThis->setVolumePrecision(value);
+        internal static int getVolumePrecision(AecDbVarsDwgSetup* pThis) => pThis->getVolumePrecision();
+        internal static double convertToCurrentVolumeDisplay(AecDbVarsDwgSetup* pThis, double volume) => pThis->convertToCurrentVolumeDisplay(volume);
+        internal static int setVolumeDisplayUnit(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setVolumeDisplayUnit(value);
+        internal static AecUnit.BuiltinUnits getVolumeDisplayUnit(AecDbVarsDwgSetup* pThis) => pThis->getVolumeDisplayUnit();
+        internal static char* getAreaSuffix(AecDbVarsDwgSetup* pThis) => pThis->getAreaSuffix();
+        internal static int setAreaPrecision(AecDbVarsDwgSetup* pThis, int value) => pThis->setAreaPrecision(value);
+        internal static int getAreaPrecision(AecDbVarsDwgSetup* pThis) => pThis->getAreaPrecision();
+        internal static double convertToCurrentAreaDisplay(AecDbVarsDwgSetup* pThis, double area) => pThis->convertToCurrentAreaDisplay(area);
+        internal static int setAreaDisplayUnit(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setAreaDisplayUnit(value);
+        internal static AecUnit.BuiltinUnits getAreaDisplayUnit(AecDbVarsDwgSetup* pThis) => pThis->getAreaDisplayUnit();
+        internal static int setTextHeight(AecDbVarsDwgSetup* pThis, double value) => pThis->setTextHeight(value);
+        internal static double getTextHeight(AecDbVarsDwgSetup* pThis) => pThis->getTextHeight();
+        internal static int setVerticalScale(AecDbVarsDwgSetup* pThis, double value) => pThis->setVerticalScale(value);
+        internal static double getVerticalScale(AecDbVarsDwgSetup* pThis) => pThis->getVerticalScale();
+        internal static int setDwgScale(AecDbVarsDwgSetup* pThis, double value) => pThis->setDwgScale(value);
+        internal static double getDwgScale(AecDbVarsDwgSetup* pThis) => pThis->getDwgScale();
+        internal static int setAecNorthRotation(AecDbVarsDwgSetup* pThis, double value) => pThis->setAecNorthRotation(value);
+        internal static double getAecNorthRotation(AecDbVarsDwgSetup* pThis) => pThis->getAecNorthRotation();
+        internal static int setCoordinatePrecision(AecDbVarsDwgSetup* pThis, int value) => pThis->setCoordinatePrecision(value);
+        internal static int getCoordinatePrecision(AecDbVarsDwgSetup* pThis) => pThis->getCoordinatePrecision();
+        internal static int setElevationPrecision(AecDbVarsDwgSetup* pThis, int value) => pThis->setElevationPrecision(value);
+        internal static int getElevationPrecision(AecDbVarsDwgSetup* pThis) => pThis->getElevationPrecision();
+        internal static int setAngularPrecision(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularPrecision(value);
+        internal static int getAngularPrecision(AecDbVarsDwgSetup* pThis) => pThis->getAngularPrecision();
+        internal static int setAngularAzimuth(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularAzimuth(value);
+        internal static int getAngularAzimuth(AecDbVarsDwgSetup* pThis) => pThis->getAngularAzimuth();
+        internal static int setAngularDisplayFormat(AecDbVarsDwgSetup* pThis, int value) => pThis->setAngularDisplayFormat(value);
+        internal static int getAngularDisplayFormat(AecDbVarsDwgSetup* pThis) => pThis->getAngularDisplayFormat();
+        internal static int setLinearPrecision(AecDbVarsDwgSetup* pThis, int value) => pThis->setLinearPrecision(value);
+        internal static int getLinearPrecision(AecDbVarsDwgSetup* pThis) => pThis->getLinearPrecision();
+        internal static int setLinearDisplayFormat(AecDbVarsDwgSetup* pThis, int value) => pThis->setLinearDisplayFormat(value);
+        internal static int getLinearDisplayFormat(AecDbVarsDwgSetup* pThis) => pThis->getLinearDisplayFormat();
+        internal static int setLinearUnit(AecDbVarsDwgSetup* pThis, AecUnit.BuiltinUnits value) => pThis->setLinearUnit(value);
+        internal static AecUnit.BuiltinUnits getLinearUnit(AecDbVarsDwgSetup* pThis) => pThis->getLinearUnit();
+        internal static int setScaleOnInsert(AecDbVarsDwgSetup* pThis, bool value) => pThis->setScaleOnInsert(value);
+        internal static bool getScaleOnInsert(AecDbVarsDwgSetup* pThis) => pThis->getScaleOnInsert();
+        internal static MeasurementValue measurement(AecDbVarsDwgSetup* pThis) => pThis->measurement();
     }
 }
 
@@ -126,7 +126,7 @@ namespace Autodesk.Aec.ApplicationServices
         }
 
         [Category("Units")]
-        public unsafe Autodesk.AutoCAD.DatabaseServices.MeasurementValue UnitType => Module1.fxu(GetImpObj());
+        public unsafe Autodesk.AutoCAD.DatabaseServices.MeasurementValue UnitType => Module1.measurement(GetImpObj());
 
         /// <summary>
         /// Scale-on-insert boolean
@@ -136,13 +136,13 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fxt(GetImpObj());
+                return Module1.getScaleOnInsert(GetImpObj());
             }
             // The native setter returns a status, which goes through Interop.Check. The other
             // setters here do the same, except where noted.
             set
             {
-                Interop.Check(Module1.fxs(GetImpObj(), value));
+                Interop.Check(Module1.setScaleOnInsert(GetImpObj(), value));
             }
         }
 
@@ -152,14 +152,14 @@ namespace Autodesk.Aec.ApplicationServices
             get
             {
                 // The native value is cast to BuiltInUnit by its number, not by its name.
-                return (BuiltInUnit)Module1.fxr(GetImpObj());
+                return (BuiltInUnit)Module1.getLinearUnit(GetImpObj());
             }
             set
             {
                 // BuiltInUnit and AecUnit.BuiltinUnits are converted by their underlying values.
                 // Both enums must keep the same numbers for each unit, or the wrong unit is stored
                 // without any error here.
-                Interop.Check(Module1.fxq(GetImpObj(), (AecUnit.BuiltinUnits)value));
+                Interop.Check(Module1.setLinearUnit(GetImpObj(), (AecUnit.BuiltinUnits)value));
             }
         }
 
@@ -168,11 +168,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fxp(GetImpObj());
+                return Module1.getLinearDisplayFormat(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fxo(GetImpObj(), value));
+                Interop.Check(Module1.setLinearDisplayFormat(GetImpObj(), value));
             }
         }
 
@@ -181,11 +181,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fxn(GetImpObj());
+                return Module1.getLinearPrecision(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fxm(GetImpObj(), value));
+                Interop.Check(Module1.setLinearPrecision(GetImpObj(), value));
             }
         }
 
@@ -194,11 +194,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fxl(GetImpObj());
+                return Module1.getAngularDisplayFormat(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fxk(GetImpObj(), value));
+                Interop.Check(Module1.setAngularDisplayFormat(GetImpObj(), value));
             }
         }
 
@@ -212,11 +212,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fxj(GetImpObj());
+                return Module1.getAngularAzimuth(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fxi(GetImpObj(), value));
+                Interop.Check(Module1.setAngularAzimuth(GetImpObj(), value));
             }
         }
 
@@ -225,11 +225,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fxh(GetImpObj());
+                return Module1.getAngularPrecision(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fxg(GetImpObj(), value));
+                Interop.Check(Module1.setAngularPrecision(GetImpObj(), value));
             }
         }
 
@@ -238,11 +238,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fxf(GetImpObj());
+                return Module1.getElevationPrecision(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fxe(GetImpObj(), value));
+                Interop.Check(Module1.setElevationPrecision(GetImpObj(), value));
             }
         }
 
@@ -251,11 +251,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fxd(GetImpObj());
+                return Module1.getCoordinatePrecision(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fxc(GetImpObj(), value));
+                Interop.Check(Module1.setCoordinatePrecision(GetImpObj(), value));
             }
         }
 
@@ -265,11 +265,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fwx(GetImpObj());
+                return Module1.getAecNorthRotation(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fww(GetImpObj(), value));
+                Interop.Check(Module1.setAecNorthRotation(GetImpObj(), value));
             }
         }
 
@@ -279,11 +279,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fwv(GetImpObj());
+                return Module1.getDwgScale(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fwu(GetImpObj(), value));
+                Interop.Check(Module1.setDwgScale(GetImpObj(), value));
             }
         }
 
@@ -293,11 +293,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fwt(GetImpObj());
+                return Module1.getVerticalScale(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fws(GetImpObj(), value));
+                Interop.Check(Module1.setVerticalScale(GetImpObj(), value));
             }
         }
 
@@ -306,11 +306,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fwr(GetImpObj());
+                return Module1.getTextHeight(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fwq(GetImpObj(), value));
+                Interop.Check(Module1.setTextHeight(GetImpObj(), value));
             }
         }
 
@@ -319,11 +319,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return (BuiltInUnit)Module1.fwp(GetImpObj());
+                return (BuiltInUnit)Module1.getAreaDisplayUnit(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fwo(GetImpObj(), (AecUnit.BuiltinUnits)value));
+                Interop.Check(Module1.setAreaDisplayUnit(GetImpObj(), (AecUnit.BuiltinUnits)value));
             }
         }
 
@@ -333,7 +333,7 @@ namespace Autodesk.Aec.ApplicationServices
         /// </summary>
         public unsafe double ConvertToCurrentAreaDisplay(double area)
         {
-            return Module1.fwn(GetImpObj(), area);
+            return Module1.convertToCurrentAreaDisplay(GetImpObj(), area);
         }
 
         [Category("Units")]
@@ -341,11 +341,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fwm(GetImpObj());
+                return Module1.getAreaPrecision(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fwl(GetImpObj(), value));
+                Interop.Check(Module1.setAreaPrecision(GetImpObj(), value));
             }
         }
 
@@ -354,18 +354,18 @@ namespace Autodesk.Aec.ApplicationServices
         /// snapshot and does not follow later changes to the setting.
         /// </summary>
         [Category("Units")]
-        public unsafe string AreaSuffix => new string(Module1.fwk(GetImpObj()));
+        public unsafe string AreaSuffix => new string(Module1.getAreaSuffix(GetImpObj()));
 
         [Category("Units")]
         public unsafe BuiltInUnit VolumeDisplayUnit
         {
             get
             {
-                return (BuiltInUnit)Module1.fwi(GetImpObj());
+                return (BuiltInUnit)Module1.getVolumeDisplayUnit(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fwh(GetImpObj(), (AecUnit.BuiltinUnits)value));
+                Interop.Check(Module1.setVolumeDisplayUnit(GetImpObj(), (AecUnit.BuiltinUnits)value));
             }
         }
 
@@ -375,7 +375,7 @@ namespace Autodesk.Aec.ApplicationServices
         /// </summary>
         public unsafe double ConvertToCurrentVolumeDisplay(double volume)
         {
-            return Module1.fwg(GetImpObj(), volume);
+            return Module1.convertToCurrentVolumeDisplay(GetImpObj(), volume);
         }
 
         [Category("Units")]
@@ -383,11 +383,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fwf(GetImpObj());
+                return Module1.getVolumePrecision(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fwe(GetImpObj(), value));
+                Interop.Check(Module1.setVolumePrecision(GetImpObj(), value));
             }
         }
 
@@ -395,18 +395,18 @@ namespace Autodesk.Aec.ApplicationServices
         /// This is a snapshot copy, the same as AreaSuffix.
         /// </summary>
         [Category("Units")]
-        public unsafe string VolumeSuffix => new string(Module1.fwd(GetImpObj()));
+        public unsafe string VolumeSuffix => new string(Module1.getVolumeSuffix(GetImpObj()));
 
         [Category("Miscellaneous")]
         public unsafe int CivilStateFlag1
         {
             get
             {
-                return Module1.fwb(GetImpObj());
+                return Module1.getCivilStateFlag1(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fwa(GetImpObj(), value));
+                Interop.Check(Module1.setCivilStateFlag1(GetImpObj(), value));
             }
         }
 
@@ -415,11 +415,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fvz(GetImpObj());
+                return Module1.getCivilStateFlag2(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fvy(GetImpObj(), value));
+                Interop.Check(Module1.setCivilStateFlag2(GetImpObj(), value));
             }
         }
 
@@ -428,11 +428,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fvx(GetImpObj());
+                return Module1.getCivilStateFlag3(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fvw(GetImpObj(), value));
+                Interop.Check(Module1.setCivilStateFlag3(GetImpObj(), value));
             }
         }
 
@@ -441,11 +441,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fvv(GetImpObj());
+                return Module1.getCivilDimaltd(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fvu(GetImpObj(), value));
+                Interop.Check(Module1.setCivilDimaltd(GetImpObj(), value));
             }
         }
 
@@ -454,24 +454,24 @@ namespace Autodesk.Aec.ApplicationServices
         /// allocate each time.
         /// </summary>
         [Category("Miscellaneous")]
-        public unsafe string CivilTextStyle => new string(Module1.fvt(GetImpObj()));
+        public unsafe string CivilTextStyle => new string(Module1.getCivilTextStyle(GetImpObj()));
 
         [Category("Miscellaneous")]
-        public unsafe string CivilDimpost => new string(Module1.fvr(GetImpObj()));
+        public unsafe string CivilDimpost => new string(Module1.getCivilDimpost(GetImpObj()));
 
         [Category("Miscellaneous")]
-        public unsafe string CivilDimapost => new string(Module1.fvp(GetImpObj()));
+        public unsafe string CivilDimapost => new string(Module1.getCivilDimapost(GetImpObj()));
 
         [Category("Miscellaneous")]
         public unsafe double CivilDimexo
         {
             get
             {
-                return Module1.fvn(GetImpObj());
+                return Module1.getCivilDimexo(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fvm(GetImpObj(), value));
+                Interop.Check(Module1.setCivilDimexo(GetImpObj(), value));
             }
         }
 
@@ -480,11 +480,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fvl(GetImpObj());
+                return Module1.getCivilDimscale(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fvk(GetImpObj(), value));
+                Interop.Check(Module1.setCivilDimscale(GetImpObj(), value));
             }
         }
 
@@ -493,25 +493,25 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fvj(GetImpObj());
+                return Module1.getCivilDimaltf(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fvi(GetImpObj(), value));
+                Interop.Check(Module1.setCivilDimaltf(GetImpObj(), value));
             }
         }
 
         [Category("Miscellaneous")]
-        public unsafe string ProjectName => new string(Module1.fvh(GetImpObj()));
+        public unsafe string ProjectName => new string(Module1.getProjectName(GetImpObj()));
 
         [Category("Default Layer Standard")]
-        public unsafe string LayerStandard => new string(Module1.fvf(GetImpObj()));
+        public unsafe string LayerStandard => new string(Module1.getLayerStandard(GetImpObj()));
 
         [Category("Miscellaneous")]
-        public unsafe string LayerStandardLegacy => new string(Module1.fvd(GetImpObj()));
+        public unsafe string LayerStandardLegacy => new string(Module1.getLayerStandardLegacy(GetImpObj()));
 
         [Category("Units")]
-        public unsafe bool IsMetric => Module1.fvc(GetImpObj());
+        public unsafe bool IsMetric => Module1.isMetric(GetImpObj());
 
         [UnitTypeAttribute(Autodesk.AutoCAD.DatabaseServices.UnitType.Distance)]
         [Category("AEC Display Resolution")]
@@ -519,11 +519,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fvb(GetImpObj());
+                return Module1.getFacetDeviation(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fva(GetImpObj(), value));
+                Interop.Check(Module1.setFacetDeviation(GetImpObj(), value));
             }
         }
 
@@ -538,29 +538,29 @@ namespace Autodesk.Aec.ApplicationServices
             {
                 // A native value above 32767 reads back negative. For example, 40000 comes back as
                 // -25536.
-                return (short)Module1.fuz(GetImpObj());
+                return (short)Module1.getMaxFacetsOnCircle(GetImpObj());
             }
             set
             {
                 // A negative value wraps around when cast. For example, -1 is stored as 65535 and
                 // -100 as 65436.
-                Interop.Check(Module1.fuy(GetImpObj(), (ushort)value));
+                Interop.Check(Module1.setMaxFacetsOnCircle(GetImpObj(), (ushort)value));
             }
         }
 
         [Category("Layering")]
-        public unsafe string LayerFile => new string(Module1.fux(GetImpObj()));
+        public unsafe string LayerFile => new string(Module1.getLayerFile(GetImpObj()));
 
         [Category("AEC Dimension")]
         public unsafe bool SuperScript
         {
             get
             {
-                return Module1.fuv(GetImpObj());
+                return Module1.getSuperScript(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fuu(GetImpObj(), value));
+                Interop.Check(Module1.setSuperScript(GetImpObj(), value));
             }
         }
 
@@ -569,11 +569,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fut(GetImpObj());
+                return Module1.getSuperScriptZeroSupression(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fus(GetImpObj(), value));
+                Interop.Check(Module1.setSuperScriptZeroSupression(GetImpObj(), value));
             }
         }
 
@@ -582,11 +582,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fur(GetImpObj());
+                return Module1.getElevationLabelPlus(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fuq(GetImpObj(), value));
+                Interop.Check(Module1.setElevationLabelPlus(GetImpObj(), value));
             }
         }
 
@@ -595,11 +595,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fup(GetImpObj());
+                return Module1.getElevationLabelPlusMinus(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fuo(GetImpObj(), value));
+                Interop.Check(Module1.setElevationLabelPlusMinus(GetImpObj(), value));
             }
         }
 
@@ -608,27 +608,27 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return (BuiltInUnit)Module1.fun(GetImpObj());
+                return (BuiltInUnit)Module1.getCurrentDimUnit(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fum(GetImpObj(), (AecUnit.BuiltinUnits)value));
+                Interop.Check(Module1.setCurrentDimUnit(GetImpObj(), (AecUnit.BuiltinUnits)value));
             }
         }
 
         [Category("Miscellaneous")]
-        public unsafe long LastLayerStyleUpdate => Module1.ful(GetImpObj());
+        public unsafe long LastLayerStyleUpdate => Module1.getLastLayerStyleUpdate(GetImpObj());
 
         [Category("Default Layer Standard")]
         public unsafe bool AlwaysUpdateLayerKeyStyle
         {
             get
             {
-                return Module1.fuk(GetImpObj());
+                return Module1.getAlwaysUpdateLayerKeyStyle(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fuj(GetImpObj(), value));
+                Interop.Check(Module1.setAlwaysUpdateLayerKeyStyle(GetImpObj(), value));
             }
         }
 
@@ -638,7 +638,7 @@ namespace Autodesk.Aec.ApplicationServices
         /// </summary>
         public unsafe void SaveAsDefault()
         {
-            Interop.Check(Module1.fui(GetImpObj()));
+            Interop.Check(Module1.saveAsDefault(GetImpObj()));
         }
 
         [Category("Layering")]
@@ -646,13 +646,13 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fug(GetImpObj());
+                return Module1.getCreateDimOverride(GetImpObj());
             }
             // Unlike most setters in this class, this one does not pass the native result to
             // Interop.Check.
             set
             {
-                Module1.fuh(GetImpObj(), value);
+                Module1.setCreateDimOverride(GetImpObj(), value);
             }
         }
 
@@ -661,13 +661,13 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fue(GetImpObj());
+                return Module1.getXrefOverlaysUseOwnDisplayConfig(GetImpObj());
             }
             // As with CreateDimOverride, this setter does not pass the native result to
             // Interop.Check.
             set
             {
-                Module1.fuf(GetImpObj(), value);
+                Module1.setXrefOverlaysUseOwnDisplayConfig(GetImpObj(), value);
             }
         }
 
@@ -676,11 +676,11 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.fud(GetImpObj());
+                return Module1.getBlockBasedLayerOffBehavior(GetImpObj());
             }
             set
             {
-                Interop.Check(Module1.fuc(GetImpObj(), value));
+                Interop.Check(Module1.setBlockBasedLayerOffBehavior(GetImpObj(), value));
             }
         }
 
@@ -689,13 +689,13 @@ namespace Autodesk.Aec.ApplicationServices
         {
             get
             {
-                return Module1.ftw(GetImpObj());
+                return Module1.getGeometrySharingEnabled(GetImpObj());
             }
             // As with CreateDimOverride, this setter does not pass the native result to
             // Interop.Check.
             set
             {
-                Module1.ftx(GetImpObj(), value);
+                Module1.setGeometrySharingEnabled(GetImpObj(), value);
             }
         }
     }
