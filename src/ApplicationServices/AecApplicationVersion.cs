@@ -73,19 +73,10 @@ namespace Autodesk.Aec.ApplicationServices
 		{
 			AecAppVersion* impObj = GetImpObj();
 			// A null other throws NullReferenceException here rather than comparing as unequal.
-			AecAppVersion* impObj2 = other.GetImpObj();
-			int num;
-			if (!NativeMethods.AecAppVersion_Equality(impObj, impObj2))
-			{
-				num = 0;
-			}
-			else
-			{
-				num = 1;
-			}
+			AecAppVersion* otherImpObj = other.GetImpObj();
+			bool result = NativeMethods.AecAppVersion_Equality(impObj, otherImpObj);
 			GC.KeepAlive(this);
-			// The native result is normalized to 0 or 1 before returning a bool.
-			return (byte)num != 0;
+			return result;
 		}
 
 		[SpecialName]
@@ -95,17 +86,8 @@ namespace Autodesk.Aec.ApplicationServices
 			// Both arguments must be non-null; unlike op_Equality, no KeepAlive follows the native
 			// call.
 			AecAppVersion* impObj = one.GetImpObj();
-			AecAppVersion* impObj2 = other.GetImpObj();
-			int num;
-			if (!NativeMethods.AecAppVersion_LessThan(impObj, impObj2))
-			{
-				num = 0;
-			}
-			else
-			{
-				num = 1;
-			}
-			return (byte)num != 0;
+			AecAppVersion* otherImpObj = other.GetImpObj();
+			return NativeMethods.AecAppVersion_LessThan(impObj, otherImpObj);
 		}
 	}
 }
