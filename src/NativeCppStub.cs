@@ -5,7 +5,7 @@
 internal struct NativeCppStub
 {
     [System.Runtime.CompilerServices.SpecialName()]
-    static public unsafe void ReleasePointer(NativeCppStub* A_0)
+    static public unsafe void ReleasePointer(NativeCppStub* pointer)
     {
     }
 }

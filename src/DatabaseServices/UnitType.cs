@@ -90,8 +90,8 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			AecUnitType* pThis = GetImpObj();
 			// A null value throws NullReferenceException here, before any native call is made.
-			AecUnitType* value2 = value.GetImpObj();
-			bool result = Module1.IsCompatible(pThis, value2) != 0;
+			AecUnitType* pValue = value.GetImpObj();
+			bool result = Module1.IsCompatible(pThis, pValue) != 0;
 			GC.KeepAlive(this);
 			return result;
 		}

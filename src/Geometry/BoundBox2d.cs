@@ -64,9 +64,9 @@ namespace Autodesk.Aec.Geometry
 		{
 			AecGeBoundBox2d* pThis = GetImpObj();
 			// A null boundBox throws NullReferenceException before the native test runs.
-			AecGeBoundBox2d* boundBox2 = boundBox.GetImpObj();
+			AecGeBoundBox2d* pBoundBox = boundBox.GetImpObj();
 			// The native one-byte result is treated as true when nonzero.
-			bool result = Module1.IntersectWith(pThis, boundBox2) != 0;
+			bool result = Module1.IntersectWith(pThis, pBoundBox) != 0;
 			GC.KeepAlive(this);
 			return result;
 		}

@@ -21,9 +21,9 @@ namespace Autodesk.Aec.Geometry
 
         internal unsafe CompoundCurve2dVertexArray* GetImpObj()
         {
-            void* tmp0_return = ((System.IntPtr)base.UnmanagedObject).ToPointer();
+            CompoundCurve2dVertexArray* result = (CompoundCurve2dVertexArray*)base.UnmanagedObject.ToPointer();
             System.GC.KeepAlive(this);
-            return (CompoundCurve2dVertexArray*)tmp0_return;
+            return result;
         }
 
         public void CopyTo(CompoundCurve2dVertex[] array, int start)
@@ -41,11 +41,11 @@ namespace Autodesk.Aec.Geometry
                     // Count 3 with index 2 needs Length 5 or more; Length 4 throws.
                     if((array.Rank == 1) && (this.Count + index <= array.Length))
                     {
-                        for(int tmp0_outer0 = 0;((tmp0_outer0 < this.Count)); tmp0_outer0 = (tmp0_outer0 + 1))
+                        for(int i = 0; i < this.Count; i++)
                         {
                             // SetValue throws if a vertex can't be stored in the array's element
                             // type.
-                            array.SetValue(this[tmp0_outer0], tmp0_outer0 + index);
+                            array.SetValue(this[i], i + index);
                         }
                         System.GC.KeepAlive(this);
                         return;
