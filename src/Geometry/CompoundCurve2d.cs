@@ -147,8 +147,7 @@ namespace Autodesk.Aec.Geometry
 			get
 			{
 				AecGeCompCurve2d* pThis = this.GetImpObj();
-				// The ternary turns the native boolean result into a C# bool.
-				bool retValue = (AECGEMGD.AecGeCompCurve2d_isClosed (pThis)) ? true : false;GC.KeepAlive(this);
+				bool retValue = AECGEMGD.AecGeCompCurve2d_isClosed (pThis);GC.KeepAlive(this);
 				return retValue;
 			}
 			
@@ -160,7 +159,7 @@ namespace Autodesk.Aec.Geometry
 			get
 			{
 				AecGeCompCurve2d* pThis = this.GetImpObj();
-				bool retValue = (AECGEMGD.AecGeCompCurve2d_isContinuous (pThis)) ? true : false;GC.KeepAlive(this);
+				bool retValue = AECGEMGD.AecGeCompCurve2d_isContinuous (pThis);GC.KeepAlive(this);
 				return retValue;
 			}
 			
@@ -172,7 +171,7 @@ namespace Autodesk.Aec.Geometry
 			get
 			{
 				AecGeCompCurve2d* pThis = this.GetImpObj();
-				bool retValue = (AECGEMGD.AecGeCompCurve2d_isSelfIntersecting (pThis)) ? true : false;GC.KeepAlive(this);
+				bool retValue = AECGEMGD.AecGeCompCurve2d_isSelfIntersecting (pThis);GC.KeepAlive(this);
 				return retValue;
 			}
 			

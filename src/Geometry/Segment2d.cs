@@ -137,7 +137,7 @@ namespace Autodesk.Aec.Geometry
 			get
 			{
 				AecGeSegment2d* pThis = this.GetImpObj();
-				bool retValue = (AECGEMGD.AecGeSegment2d_isClosed (pThis)) ? true : false;GC.KeepAlive(this);
+				bool retValue = AECGEMGD.AecGeSegment2d_isClosed (pThis);GC.KeepAlive(this);
 				return retValue;
 			}
 			
@@ -148,7 +148,7 @@ namespace Autodesk.Aec.Geometry
 			AecGeSegment2d* pThis = this.GetImpObj();
 			// segment must not be null, because GetImpObj is called on it directly.
 			AecGeSegment2d* pSegment2d1 = segment.GetImpObj();
-			bool retValue = (AECGEMGD.AecGeSegment2d_isOnSameUnboundedCurveAs (pThis, pSegment2d1)) ? true : false;GC.KeepAlive(this);
+			bool retValue = AECGEMGD.AecGeSegment2d_isOnSameUnboundedCurveAs (pThis, pSegment2d1);GC.KeepAlive(this);
 			return retValue;
 		}
 
@@ -158,7 +158,7 @@ namespace Autodesk.Aec.Geometry
 			get
 			{
 				AecGeSegment2d* pThis = this.GetImpObj();
-				bool retValue = (AECGEMGD.AecGeSegment2d_curveDirectionPositive (pThis)) ? true : false;GC.KeepAlive(this);
+				bool retValue = AECGEMGD.AecGeSegment2d_curveDirectionPositive (pThis);GC.KeepAlive(this);
 				return retValue;
 			}
 			
