@@ -41,8 +41,8 @@ namespace Autodesk.Aec.Geometry
 		public void AddSegment (Segment2d segment, bool appendAtEnd)
 		{
 			AecGeCompCurve2d* pThis = this.GetImpObj();
-			AecGeSegment2d* pSegx0 = segment.GetImpObj();
-			Interop.Check(AECGEMGD.AecGeCompCurve2d_addSegment (pThis, pSegx0, appendAtEnd));
+			AecGeSegment2d* pSegment = segment.GetImpObj();
+			Interop.Check(AECGEMGD.AecGeCompCurve2d_addSegment (pThis, pSegment, appendAtEnd));
 			Interop.SetAutoDelete(segment, false);GC.KeepAlive(this);
 		}
 
@@ -53,8 +53,8 @@ namespace Autodesk.Aec.Geometry
 		public void AddSegmentAt (System.Int32 index, Segment2d segment)
 		{
 			AecGeCompCurve2d* pThis = this.GetImpObj();
-			AecGeSegment2d* pSegx0 = segment.GetImpObj();
-			Interop.Check(AECGEMGD.AecGeCompCurve2d_addSegmentAt (pThis, index, pSegx0));
+			AecGeSegment2d* pSegment = segment.GetImpObj();
+			Interop.Check(AECGEMGD.AecGeCompCurve2d_addSegmentAt (pThis, index, pSegment));
 			Interop.SetAutoDelete(segment, false);GC.KeepAlive(this);
 		}
 
@@ -220,11 +220,11 @@ namespace Autodesk.Aec.Geometry
 			AecGeCompCurve2d* pThis = this.GetImpObj();
 			// Each GetBetween overload returns a new curve that the caller owns (auto-delete on),
 			// or null when the native call returns null.
-			AecGeCompCurve2d* ptr = AECGEMGD.AecGeCompCurve2d_getBetweenPSI_PDI_I_D (pThis, startIndex, startParameter, endIndex, endParameter);
-			if (ptr == ((AecGeCompCurve2d*)0))
+			AecGeCompCurve2d* pCurve = AECGEMGD.AecGeCompCurve2d_getBetweenPSI_PDI_I_D (pThis, startIndex, startParameter, endIndex, endParameter);
+			if (pCurve == ((AecGeCompCurve2d*)0))
 			{GC.KeepAlive(this);
 				return null;
-			}IntPtr unmanagedPointer = new IntPtr(ptr);
+			}IntPtr unmanagedPointer = new IntPtr(pCurve);
 			Autodesk.Aec.Geometry.CompoundCurve2d retValue = (Autodesk.Aec.Geometry.CompoundCurve2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 			return retValue;
 		}
@@ -235,11 +235,11 @@ namespace Autodesk.Aec.Geometry
 			// Null clip curves are passed on as null pointers.
 			AcGeCurve2d* pAcGeCurve2d1 = (startClip != null) ? (AcGeCurve2d*)startClip.UnmanagedObject.ToPointer() : (AcGeCurve2d*)0;
 			AcGeCurve2d* pAcGeCurve2d2 = (endClip != null) ? (AcGeCurve2d*)endClip.UnmanagedObject.ToPointer() : (AcGeCurve2d*)0;
-			AecGeCompCurve2d* ptr = AECGEMGD.AecGeCompCurve2d_getBetweenPAcGeCurve2d_PAcGeCurve2d (pThis, pAcGeCurve2d1, pAcGeCurve2d2);
-			if (ptr == ((AecGeCompCurve2d*)0))
+			AecGeCompCurve2d* pCurve = AECGEMGD.AecGeCompCurve2d_getBetweenPAcGeCurve2d_PAcGeCurve2d (pThis, pAcGeCurve2d1, pAcGeCurve2d2);
+			if (pCurve == ((AecGeCompCurve2d*)0))
 			{GC.KeepAlive(this);
 				return null;
-			}IntPtr unmanagedPointer = new IntPtr(ptr);
+			}IntPtr unmanagedPointer = new IntPtr(pCurve);
 			Autodesk.Aec.Geometry.CompoundCurve2d retValue = (Autodesk.Aec.Geometry.CompoundCurve2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 			return retValue;
 		}
@@ -247,11 +247,11 @@ namespace Autodesk.Aec.Geometry
 		unsafe public Autodesk.Aec.Geometry.CompoundCurve2d GetBetween (double startDistanceAlong, double endDistanceAlong)
 		{
 			AecGeCompCurve2d* pThis = this.GetImpObj();
-			AecGeCompCurve2d* ptr = AECGEMGD.AecGeCompCurve2d_getBetweenDD (pThis, startDistanceAlong, endDistanceAlong);
-			if (ptr == ((AecGeCompCurve2d*)0))
+			AecGeCompCurve2d* pCurve = AECGEMGD.AecGeCompCurve2d_getBetweenDD (pThis, startDistanceAlong, endDistanceAlong);
+			if (pCurve == ((AecGeCompCurve2d*)0))
 			{GC.KeepAlive(this);
 				return null;
-			}IntPtr unmanagedPointer = new IntPtr(ptr);
+			}IntPtr unmanagedPointer = new IntPtr(pCurve);
 			Autodesk.Aec.Geometry.CompoundCurve2d retValue = (Autodesk.Aec.Geometry.CompoundCurve2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 			return retValue;
 		}
@@ -309,10 +309,10 @@ namespace Autodesk.Aec.Geometry
 		unsafe public Autodesk.Aec.Geometry.Polyline2d GetBefore (System.Int32 endIndex, double endParameter)
 		{
 			AecGePolyline2d* pThis = this.GetImpObj();
-			AecGePolyline2d* ptr = AECGEMGD.AecGePolyline2d_getBeforeII_D (pThis, endIndex, endParameter);
-			if (ptr != ((AecGePolyline2d*)0))
+			AecGePolyline2d* pPolyline = AECGEMGD.AecGePolyline2d_getBeforeII_D (pThis, endIndex, endParameter);
+			if (pPolyline != ((AecGePolyline2d*)0))
 			{
-				IntPtr unmanagedPointer = new IntPtr(ptr);
+				IntPtr unmanagedPointer = new IntPtr(pPolyline);
 				Autodesk.Aec.Geometry.Polyline2d retValue = (Autodesk.Aec.Geometry.Polyline2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 				return retValue;
 			}
@@ -325,10 +325,10 @@ namespace Autodesk.Aec.Geometry
 			AecGePolyline2d* pThis = this.GetImpObj();
 			// A null clip curve is passed on as a null pointer.
 			AcGeCurve2d* pAcGeCurve2d1 = (endClip != null) ? (AcGeCurve2d*)endClip.UnmanagedObject.ToPointer() : (AcGeCurve2d*)0;
-			AecGePolyline2d* ptr = AECGEMGD.AecGePolyline2d_getBeforePAcGeCurve2d (pThis, pAcGeCurve2d1);
-			if (ptr != ((AecGePolyline2d*)0))
+			AecGePolyline2d* pPolyline = AECGEMGD.AecGePolyline2d_getBeforePAcGeCurve2d (pThis, pAcGeCurve2d1);
+			if (pPolyline != ((AecGePolyline2d*)0))
 			{
-				IntPtr unmanagedPointer = new IntPtr(ptr);
+				IntPtr unmanagedPointer = new IntPtr(pPolyline);
 				Autodesk.Aec.Geometry.Polyline2d retValue = (Autodesk.Aec.Geometry.Polyline2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 				return retValue;
 			}
@@ -339,10 +339,10 @@ namespace Autodesk.Aec.Geometry
 		unsafe public Autodesk.Aec.Geometry.Polyline2d GetBefore (double endDistanceAlong)
 		{
 			AecGePolyline2d* pThis = this.GetImpObj();
-			AecGePolyline2d* ptr = AECGEMGD.AecGePolyline2d_getBeforeD (pThis, endDistanceAlong);
-			if (ptr != ((AecGePolyline2d*)0))
+			AecGePolyline2d* pPolyline = AECGEMGD.AecGePolyline2d_getBeforeD (pThis, endDistanceAlong);
+			if (pPolyline != ((AecGePolyline2d*)0))
 			{
-				IntPtr unmanagedPointer = new IntPtr(ptr);
+				IntPtr unmanagedPointer = new IntPtr(pPolyline);
 				Autodesk.Aec.Geometry.Polyline2d retValue = (Autodesk.Aec.Geometry.Polyline2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 				return retValue;
 			}
@@ -353,10 +353,10 @@ namespace Autodesk.Aec.Geometry
 		public Autodesk.Aec.Geometry.Polyline2d GetAfter (System.Int32 startIndex, double startParameter)
 		{
 			AecGePolyline2d* pThis = this.GetImpObj();
-			AecGePolyline2d* ptr = AECGEMGD.AecGePolyline2d_getAfterII_D (pThis, startIndex, startParameter);
-			if (ptr != ((AecGePolyline2d*)0))
+			AecGePolyline2d* pPolyline = AECGEMGD.AecGePolyline2d_getAfterII_D (pThis, startIndex, startParameter);
+			if (pPolyline != ((AecGePolyline2d*)0))
 			{
-				IntPtr unmanagedPointer = new IntPtr(ptr);
+				IntPtr unmanagedPointer = new IntPtr(pPolyline);
 				Autodesk.Aec.Geometry.Polyline2d retValue = (Autodesk.Aec.Geometry.Polyline2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 				return retValue;
 			}
@@ -369,10 +369,10 @@ namespace Autodesk.Aec.Geometry
 			AecGePolyline2d* pThis = this.GetImpObj();
 			// A null clip curve is passed on as a null pointer.
 			AcGeCurve2d* pAcGeCurve2d1 = (startClip != null) ? (AcGeCurve2d*)startClip.UnmanagedObject.ToPointer() : (AcGeCurve2d*)0;
-			AecGePolyline2d* ptr = AECGEMGD.AecGePolyline2d_getAfterPAcGeCurve2d (pThis, pAcGeCurve2d1);
-			if (ptr != ((AecGePolyline2d*)0))
+			AecGePolyline2d* pPolyline = AECGEMGD.AecGePolyline2d_getAfterPAcGeCurve2d (pThis, pAcGeCurve2d1);
+			if (pPolyline != ((AecGePolyline2d*)0))
 			{
-				IntPtr unmanagedPointer = new IntPtr(ptr);
+				IntPtr unmanagedPointer = new IntPtr(pPolyline);
 				Autodesk.Aec.Geometry.Polyline2d retValue = (Autodesk.Aec.Geometry.Polyline2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 				return retValue;
 			}
@@ -383,10 +383,10 @@ namespace Autodesk.Aec.Geometry
 		unsafe public Autodesk.Aec.Geometry.Polyline2d GetAfter (double startDistanceAlong)
 		{
 			AecGePolyline2d* pThis = this.GetImpObj();
-			AecGePolyline2d* ptr = AECGEMGD.AecGePolyline2d_getAfterD (pThis, startDistanceAlong);
-			if (ptr != ((AecGePolyline2d*)0))
+			AecGePolyline2d* pPolyline = AECGEMGD.AecGePolyline2d_getAfterD (pThis, startDistanceAlong);
+			if (pPolyline != ((AecGePolyline2d*)0))
 			{
-				IntPtr unmanagedPointer = new IntPtr(ptr);
+				IntPtr unmanagedPointer = new IntPtr(pPolyline);
 				Autodesk.Aec.Geometry.Polyline2d retValue = (Autodesk.Aec.Geometry.Polyline2d)Autodesk.AutoCAD.Runtime.RXObject.Create(unmanagedPointer, true);GC.KeepAlive(this);
 				return retValue;
 			}
