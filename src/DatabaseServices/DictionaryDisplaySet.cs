@@ -10,23 +10,23 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static char* ijy() => AecDictDispRepSet.standardModelHighDetailName();
+		internal static char* standardModelHighDetailName() => AecDictDispRepSet.standardModelHighDetailName();
 
-		internal static char* ijz() => AecDictDispRepSet.standardModelLowDetailName();
+		internal static char* standardModelLowDetailName() => AecDictDispRepSet.standardModelLowDetailName();
 
-		internal static char* ika() => AecDictDispRepSet.standardPlanHighDetailName();
+		internal static char* standardPlanHighDetailName() => AecDictDispRepSet.standardPlanHighDetailName();
 
-		internal static char* ikb() => AecDictDispRepSet.standardPlanLowDetailName();
+		internal static char* standardPlanLowDetailName() => AecDictDispRepSet.standardPlanLowDetailName();
 
-		internal static char* ikc() => AecDictDispRepSet.standardSectionElevName();
+		internal static char* standardSectionElevName() => AecDictDispRepSet.standardSectionElevName();
 
-		internal static char* ikd() => AecDictDispRepSet.standardReflectedName();
+		internal static char* standardReflectedName() => AecDictDispRepSet.standardReflectedName();
 
-		internal static char* ike() => AecDictDispRepSet.standardModelName();
+		internal static char* standardModelName() => AecDictDispRepSet.standardModelName();
 
-		internal static char* ikf() => AecDictDispRepSet.standardPlanName();
+		internal static char* standardPlanName() => AecDictDispRepSet.standardPlanName();
 
-		internal static char* ikg() => AecDictDispRepSet.dictionaryName();
+		internal static char* dictionaryName() => AecDictDispRepSet.dictionaryName();
 	}
 
 	/// <summary>
@@ -58,7 +58,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ikg());
+				return new string(Module1.dictionaryName());
 			}
 		}
 
@@ -70,7 +70,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ikf());
+				return new string(Module1.standardPlanName());
 			}
 		}
 
@@ -79,7 +79,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ike());
+				return new string(Module1.standardModelName());
 			}
 		}
 
@@ -88,7 +88,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ikd());
+				return new string(Module1.standardReflectedName());
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ikc());
+				return new string(Module1.standardSectionElevName());
 			}
 		}
 
@@ -106,7 +106,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ikb());
+				return new string(Module1.standardPlanLowDetailName());
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ika());
+				return new string(Module1.standardPlanHighDetailName());
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ijz());
+				return new string(Module1.standardModelLowDetailName());
 			}
 		}
 
@@ -133,7 +133,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				return new string(Module1.ijy());
+				return new string(Module1.standardModelHighDetailName());
 			}
 		}
 	}

@@ -8,15 +8,15 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static void icb(AecDispComp* pThis) => pThis->reset();
+		internal static void reset(AecDispComp* pThis) => pThis->reset();
 
-		internal static void icc(AecDispComp* pThis, byte value) => pThis->setIsInherited(value);
+		internal static void setIsInherited(AecDispComp* pThis, byte value) => pThis->setIsInherited(value);
 
-		internal static bool icd(AecDispComp* pThis) => pThis->isInherited();
+		internal static bool isInherited(AecDispComp* pThis) => pThis->isInherited();
 
-		internal static void ice(AecDispComp* pThis, byte value) => pThis->setIsApplicable(value);
+		internal static void setIsApplicable(AecDispComp* pThis, byte value) => pThis->setIsApplicable(value);
 
-		internal static bool icf(AecDispComp* pThis) => pThis->isApplicable();
+		internal static bool isApplicable(AecDispComp* pThis) => pThis->isApplicable();
 	}
 
 	/// <summary>
@@ -42,14 +42,14 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.icf(GetImpObj()) ? 1 : 0);
+				int num = (Module1.isApplicable(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ice(GetImpObj(), (byte)(value ? 1 : 0));
+				Module1.setIsApplicable(GetImpObj(), (byte)(value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
 		}
@@ -60,14 +60,14 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.icd(GetImpObj()) ? 1 : 0);
+				int num = (Module1.isInherited(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.icc(GetImpObj(), (byte)(value ? 1 : 0));
+				Module1.setIsInherited(GetImpObj(), (byte)(value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
 		}
@@ -78,7 +78,7 @@ namespace Autodesk.Aec.DatabaseServices
 		/// </summary>
 		public unsafe void Reset()
 		{
-			Module1.icb(GetImpObj());
+			Module1.reset(GetImpObj());
 			GC.KeepAlive(this);
 		}
 	}

@@ -10,33 +10,33 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static void ich(AecDispCompEnt* pThis, byte value) => pThis->setByMaterial(value);
+		internal static void setByMaterial(AecDispCompEnt* pThis, byte value) => pThis->setByMaterial(value);
 
-		internal static bool ici(AecDispCompEnt* pThis) => pThis->byMaterial();
+		internal static bool byMaterial(AecDispCompEnt* pThis) => pThis->byMaterial();
 
-		internal static void icj(AecDispCompEnt* pThis, byte value) => pThis->setAllowByMaterial(value);
+		internal static void setAllowByMaterial(AecDispCompEnt* pThis, byte value) => pThis->setAllowByMaterial(value);
 
-		internal static bool ick(AecDispCompEnt* pThis) => pThis->allowByMaterial();
+		internal static bool allowByMaterial(AecDispCompEnt* pThis) => pThis->allowByMaterial();
 
-		internal static void icl(AecDispCompEnt* pThis) => pThis->resetEnt();
+		internal static void resetEnt(AecDispCompEnt* pThis) => pThis->resetEnt();
 
-		internal static int ico(AecDispCompEnt* pThis, double value) => pThis->setLinetypeScale(value);
+		internal static int setLinetypeScale(AecDispCompEnt* pThis, double value) => pThis->setLinetypeScale(value);
 
-		internal static double icp(AecDispCompEnt* pThis) => pThis->linetypeScale();
+		internal static double linetypeScale(AecDispCompEnt* pThis) => pThis->linetypeScale();
 
-		internal static int icq(AecDispCompEnt* pThis, AcDb.LineWeight value) => pThis->setLineWeight(value);
+		internal static int setLineWeight(AecDispCompEnt* pThis, AcDb.LineWeight value) => pThis->setLineWeight(value);
 
-		internal static AcDb.LineWeight icr(AecDispCompEnt* pThis) => pThis->lineWeight();
+		internal static AcDb.LineWeight lineWeight(AecDispCompEnt* pThis) => pThis->lineWeight();
 
-		internal static int icu(AecDispCompEnt* pThis, ushort value) => pThis->setColorIndex(value);
+		internal static int setColorIndex(AecDispCompEnt* pThis, ushort value) => pThis->setColorIndex(value);
 
-		internal static ushort icv(AecDispCompEnt* pThis) => pThis->colorIndex();
+		internal static ushort colorIndex(AecDispCompEnt* pThis) => pThis->colorIndex();
 
-		internal static int icw(AecDispCompEnt* pThis, AcCmColor* color) => pThis->setColor(color);
+		internal static int setColor(AecDispCompEnt* pThis, AcCmColor* color) => pThis->setColor(color);
 
-		internal static void ida(AecDispCompEnt* pThis, byte value) => pThis->setIsVisible(value);
+		internal static void setIsVisible(AecDispCompEnt* pThis, byte value) => pThis->setIsVisible(value);
 
-		internal static bool idb(AecDispCompEnt* pThis) => pThis->isVisible();
+		internal static bool isVisible(AecDispCompEnt* pThis) => pThis->isVisible();
 	}
 
 	/// <summary>
@@ -62,14 +62,14 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.idb(GetImpObj()) ? 1 : 0);
+				int num = (Module1.isVisible(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ida(GetImpObj(), (byte)(value ? 1 : 0));
+				Module1.setIsVisible(GetImpObj(), (byte)(value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
 		}
@@ -91,7 +91,7 @@ namespace Autodesk.Aec.DatabaseServices
 				{
 					ptr = null;
 				}
-				Interop.Check(Module1.icw(impObj, ptr));
+				Interop.Check(Module1.setColor(impObj, ptr));
 				GC.KeepAlive(this);
 			}
 		}
@@ -103,13 +103,13 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// The native index is unsigned and the casts only reinterpret bits. Setting -1
 				// sends 65535, and a native 65535 reads back as -1.
-				short result = (short)Module1.icv(GetImpObj());
+				short result = (short)Module1.colorIndex(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Interop.Check(Module1.icu(GetImpObj(), (ushort)value));
+				Interop.Check(Module1.setColorIndex(GetImpObj(), (ushort)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -119,7 +119,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				AcDb.LineWeight lineWeight = Module1.icr(GetImpObj());
+				AcDb.LineWeight lineWeight = Module1.lineWeight(GetImpObj());
 				GC.KeepAlive(this);
 				return (LineWeight)lineWeight;
 			}
@@ -127,7 +127,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// The cast goes through int, so managed and native LineWeight members must share
 				// numeric values.
-				Interop.Check(Module1.icq(GetImpObj(), (AcDb.LineWeight)(int)value));
+				Interop.Check(Module1.setLineWeight(GetImpObj(), (AcDb.LineWeight)(int)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -138,7 +138,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.icp(GetImpObj());
+				double result = Module1.linetypeScale(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -146,14 +146,14 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// A non-OK native status becomes an exception here. The bool setters in this class
 				// do not pass through Interop.Check.
-				Interop.Check(Module1.ico(GetImpObj(), value));
+				Interop.Check(Module1.setLinetypeScale(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
 
 		public unsafe void ResetEnt()
 		{
-			Module1.icl(GetImpObj());
+			Module1.resetEnt(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -163,14 +163,14 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.ick(GetImpObj()) ? 1 : 0);
+				int num = (Module1.allowByMaterial(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.icj(GetImpObj(), (byte)(value ? 1 : 0));
+				Module1.setAllowByMaterial(GetImpObj(), (byte)(value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
 		}
@@ -181,14 +181,14 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.ici(GetImpObj()) ? 1 : 0);
+				int num = (Module1.byMaterial(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ich(GetImpObj(), (byte)(value ? 1 : 0));
+				Module1.setByMaterial(GetImpObj(), (byte)(value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
 		}

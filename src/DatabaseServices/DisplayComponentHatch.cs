@@ -8,43 +8,43 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static void idd(AecDispCompHatch* pThis) => pThis->resetHatch();
+		internal static void resetHatch(AecDispCompHatch* pThis) => pThis->resetHatch();
 
-		internal static int idf(AecDispCompHatch* pThis, AcDbHatch* hatch, double angleOfObject, double ucsXAngleOffset) => pThis->setHatchParams(hatch, angleOfObject, ucsXAngleOffset);
+		internal static int setHatchParams(AecDispCompHatch* pThis, AcDbHatch* hatch, double angleOfObject, double ucsXAngleOffset) => pThis->setHatchParams(hatch, angleOfObject, ucsXAngleOffset);
 
-		internal static void idg(AecDispCompHatch* pThis, byte value) => pThis->setIsDoubleHatch(value);
+		internal static void setIsDoubleHatch(AecDispCompHatch* pThis, byte value) => pThis->setIsDoubleHatch(value);
 
-		internal static bool idh(AecDispCompHatch* pThis) => pThis->isDoubleHatch();
+		internal static bool isDoubleHatch(AecDispCompHatch* pThis) => pThis->isDoubleHatch();
 
-		internal static int idi(AecDispCompHatch* pThis, double value) => pThis->setVOffset(value);
+		internal static int setVOffset(AecDispCompHatch* pThis, double value) => pThis->setVOffset(value);
 
-		internal static double idj(AecDispCompHatch* pThis) => pThis->vOffset();
+		internal static double vOffset(AecDispCompHatch* pThis) => pThis->vOffset();
 
-		internal static int idk(AecDispCompHatch* pThis, double value) => pThis->setUOffset(value);
+		internal static int setUOffset(AecDispCompHatch* pThis, double value) => pThis->setUOffset(value);
 
-		internal static double idl(AecDispCompHatch* pThis) => pThis->uOffset();
+		internal static double uOffset(AecDispCompHatch* pThis) => pThis->uOffset();
 
-		internal static int idm(AecDispCompHatch* pThis, double value) => pThis->setSpacing(value);
+		internal static int setSpacing(AecDispCompHatch* pThis, double value) => pThis->setSpacing(value);
 
-		internal static double idn(AecDispCompHatch* pThis) => pThis->spacing();
+		internal static double spacing(AecDispCompHatch* pThis) => pThis->spacing();
 
-		internal static void ido(AecDispCompHatch* pThis, byte value) => pThis->setUseAngleOfObject(value);
+		internal static void setUseAngleOfObject(AecDispCompHatch* pThis, byte value) => pThis->setUseAngleOfObject(value);
 
-		internal static bool idp(AecDispCompHatch* pThis) => pThis->useAngleOfObject();
+		internal static bool useAngleOfObject(AecDispCompHatch* pThis) => pThis->useAngleOfObject();
 
-		internal static int idq(AecDispCompHatch* pThis, double value) => pThis->setAngle(value);
+		internal static int setAngle(AecDispCompHatch* pThis, double value) => pThis->setAngle(value);
 
-		internal static double idr(AecDispCompHatch* pThis) => pThis->angle();
+		internal static double angle(AecDispCompHatch* pThis) => pThis->angle();
 
-		internal static int idt(AecDispCompHatch* pThis, double value) => pThis->setScale(value);
+		internal static int setScale(AecDispCompHatch* pThis, double value) => pThis->setScale(value);
 
-		internal static double idu(AecDispCompHatch* pThis) => pThis->scale();
+		internal static double scale(AecDispCompHatch* pThis) => pThis->scale();
 
-		internal static char* idw(AecDispCompHatch* pThis) => pThis->patternName();
+		internal static char* patternName(AecDispCompHatch* pThis) => pThis->patternName();
 
-		internal static int idx(AecDispCompHatch* pThis, AecDispCompHatch.HatchType value) => pThis->setHatchType(value);
+		internal static int setHatchType(AecDispCompHatch* pThis, AecDispCompHatch.HatchType value) => pThis->setHatchType(value);
 
-		internal static AecDispCompHatch.HatchType idy(AecDispCompHatch* pThis) => pThis->hatchType();
+		internal static AecDispCompHatch.HatchType hatchType(AecDispCompHatch* pThis) => pThis->hatchType();
 	}
 
 	/// <summary>
@@ -68,7 +68,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				AecDispCompHatch.HatchType hatchType = Module1.idy(GetImpObj());
+				AecDispCompHatch.HatchType hatchType = Module1.hatchType(GetImpObj());
 				GC.KeepAlive(this);
 				return (HatchType)hatchType;
 			}
@@ -76,7 +76,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// Passed by numeric value, so managed HatchType members must match the native
 				// enumeration.
-				Interop.Check(Module1.idx(GetImpObj(), (AecDispCompHatch.HatchType)value));
+				Interop.Check(Module1.setHatchType(GetImpObj(), (AecDispCompHatch.HatchType)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -87,7 +87,7 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				// Read-only here. Copied from native UTF-16 text up to the terminating NUL.
-				string result = new string((char*)(void*)Module1.idw(GetImpObj()));
+				string result = new string((char*)(void*)Module1.patternName(GetImpObj()));
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -99,13 +99,13 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.idu(GetImpObj());
+				double result = Module1.scale(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Interop.Check(Module1.idt(GetImpObj(), value));
+				Interop.Check(Module1.setScale(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -116,13 +116,13 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.idr(GetImpObj());
+				double result = Module1.angle(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Interop.Check(Module1.idq(GetImpObj(), value));
+				Interop.Check(Module1.setAngle(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -133,14 +133,14 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.idp(GetImpObj()) ? 1 : 0);
+				int num = (Module1.useAngleOfObject(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ido(GetImpObj(), (byte)(value ? 1 : 0));
+				Module1.setUseAngleOfObject(GetImpObj(), (byte)(value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
 		}
@@ -151,13 +151,13 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.idn(GetImpObj());
+				double result = Module1.spacing(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Interop.Check(Module1.idm(GetImpObj(), value));
+				Interop.Check(Module1.setSpacing(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -168,13 +168,13 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.idl(GetImpObj());
+				double result = Module1.uOffset(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Interop.Check(Module1.idk(GetImpObj(), value));
+				Interop.Check(Module1.setUOffset(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -185,13 +185,13 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.idj(GetImpObj());
+				double result = Module1.vOffset(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Interop.Check(Module1.idi(GetImpObj(), value));
+				Interop.Check(Module1.setVOffset(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -202,14 +202,14 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.idh(GetImpObj()) ? 1 : 0);
+				int num = (Module1.isDoubleHatch(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.idg(GetImpObj(), (byte)(value ? 1 : 0));
+				Module1.setIsDoubleHatch(GetImpObj(), (byte)(value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
 		}
@@ -231,7 +231,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				ptr = null;
 			}
-			Interop.Check(Module1.idf(impObj, ptr, angleOfObject, ucsXAngleOffset));
+			Interop.Check(Module1.setHatchParams(impObj, ptr, angleOfObject, ucsXAngleOffset));
 			GC.KeepAlive(this);
 		}
 
@@ -240,7 +240,7 @@ namespace Autodesk.Aec.DatabaseServices
 		/// </summary>
 		public unsafe void ResetHatch()
 		{
-			Module1.idd(GetImpObj());
+			Module1.resetHatch(GetImpObj());
 			GC.KeepAlive(this);
 		}
 	}

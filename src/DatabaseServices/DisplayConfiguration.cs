@@ -11,37 +11,37 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static int ihd(AecDbDispRepConfig* pThis) => pThis->detachDisplayTheme();
+		internal static int detachDisplayTheme(AecDbDispRepConfig* pThis) => pThis->detachDisplayTheme();
 
-		internal static double ihg(AecDbDispRepConfig* pThis) => pThis->cutPlaneBelowRange();
+		internal static double cutPlaneBelowRange(AecDbDispRepConfig* pThis) => pThis->cutPlaneBelowRange();
 
-		internal static int ihh(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneBelowRange(value);
+		internal static int setCutPlaneBelowRange(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneBelowRange(value);
 
-		internal static double ihi(AecDbDispRepConfig* pThis) => pThis->cutPlaneAboveRange();
+		internal static double cutPlaneAboveRange(AecDbDispRepConfig* pThis) => pThis->cutPlaneAboveRange();
 
-		internal static int ihj(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneAboveRange(value);
+		internal static int setCutPlaneAboveRange(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneAboveRange(value);
 
-		internal static double ihk(AecDbDispRepConfig* pThis) => pThis->cutPlaneOffsetFromWcsZero();
+		internal static double cutPlaneOffsetFromWcsZero(AecDbDispRepConfig* pThis) => pThis->cutPlaneOffsetFromWcsZero();
 
-		internal static int ihl(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneOffsetFromWcsZero(value);
+		internal static int setCutPlaneOffsetFromWcsZero(AecDbDispRepConfig* pThis, double value) => pThis->setCutPlaneOffsetFromWcsZero(value);
 
-		internal static AecDbDispRepConfig.ImageIndex ihn(AecDbDispRepConfig* pThis) => pThis->imageIndex();
+		internal static AecDbDispRepConfig.ImageIndex imageIndex(AecDbDispRepConfig* pThis) => pThis->imageIndex();
 
-		internal static int ihp(AecDbDispRepConfig* pThis, global::Aec.ViewDirection value) => pThis->setHardViewDirection(value);
+		internal static int setHardViewDirection(AecDbDispRepConfig* pThis, global::Aec.ViewDirection value) => pThis->setHardViewDirection(value);
 
-		internal static global::Aec.ViewDirection ihq(AecDbDispRepConfig* pThis) => pThis->hardViewDirection();
+		internal static global::Aec.ViewDirection hardViewDirection(AecDbDispRepConfig* pThis) => pThis->hardViewDirection();
 
-		internal static int iht(AecDbDispRepConfig* pThis, byte value) => pThis->setUseViewportViewDirection(value);
+		internal static int setUseViewportViewDirection(AecDbDispRepConfig* pThis, byte value) => pThis->setUseViewportViewDirection(value);
 
-		internal static bool ihu(AecDbDispRepConfig* pThis) => pThis->useViewportViewDirection();
+		internal static bool useViewportViewDirection(AecDbDispRepConfig* pThis) => pThis->useViewportViewDirection();
 
-		internal static int iia(AecDbDispRepConfig* pThis, byte value) => pThis->setIsViewDependent(value);
+		internal static int setIsViewDependent(AecDbDispRepConfig* pThis, byte value) => pThis->setIsViewDependent(value);
 
-		internal static bool iib(AecDbDispRepConfig* pThis) => pThis->isViewDependent();
+		internal static bool isViewDependent(AecDbDispRepConfig* pThis) => pThis->isViewDependent();
 
-		internal static void iie(AecDbDispRepConfig* pThis, int index) => pThis->removeViewDependentCombinationAt(index);
+		internal static void removeViewDependentCombinationAt(AecDbDispRepConfig* pThis, int index) => pThis->removeViewDependentCombinationAt(index);
 
-		internal static int iig(AecDbDispRepConfig* pThis) => pThis->viewDependentCombinationCount();
+		internal static int viewDependentCombinationCount(AecDbDispRepConfig* pThis) => pThis->viewDependentCombinationCount();
 
 		internal static int insertViewDependentCombinationAt(AecDbDispRepConfig* pThis, int index, global::Aec.ViewDirection viewDirection, Autodesk.AutoCAD.DatabaseServices.ObjectId displaySetId) => pThis->insertViewDependentCombinationAt(index, viewDirection, displaySetId);
 
@@ -70,12 +70,12 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			// Deletes from the last index down so the indices still to be removed stay valid. A
 			// count of zero gives -1 and nothing is removed.
-			int num = Module1.iig(GetImpObj()) - 1;
+			int num = Module1.viewDependentCombinationCount(GetImpObj()) - 1;
 			if (num >= 0)
 			{
 				while (true)
 				{
-					Module1.iie(GetImpObj(), num);
+					Module1.removeViewDependentCombinationAt(GetImpObj(), num);
 					num--;
 					if (num < 0)
 					{
@@ -97,12 +97,12 @@ namespace Autodesk.Aec.DatabaseServices
 
 		internal virtual unsafe void RemoveAt(int index)
 		{
-			int num = Module1.iig(GetImpObj());
+			int num = Module1.viewDependentCombinationCount(GetImpObj());
 			// Valid indices run from 0 to count - 1. Anything else throws before native code is
 			// reached.
 			if (index >= 0 && index < num)
 			{
-				Module1.iie(GetImpObj(), index);
+				Module1.removeViewDependentCombinationAt(GetImpObj(), index);
 				GC.KeepAlive(this);
 				return;
 			}
@@ -116,7 +116,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		internal virtual unsafe int GetCount()
 		{
-			int result = Module1.iig(GetImpObj());
+			int result = Module1.viewDependentCombinationCount(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -174,14 +174,14 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				// Native bools cross as a single byte (U1), so the setter sends exactly 1 or 0.
-				int num = (Module1.iib(GetImpObj()) ? 1 : 0);
+				int num = (Module1.isViewDependent(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Interop.Check(Module1.iia(GetImpObj(), (byte)(value ? 1 : 0)));
+				Interop.Check(Module1.setIsViewDependent(GetImpObj(), (byte)(value ? 1 : 0)));
 				GC.KeepAlive(this);
 			}
 		}
@@ -205,14 +205,14 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.ihu(GetImpObj()) ? 1 : 0);
+				int num = (Module1.useViewportViewDirection(GetImpObj()) ? 1 : 0);
 				GC.KeepAlive(this);
 				return (byte)num != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Interop.Check(Module1.iht(GetImpObj(), (byte)(value ? 1 : 0)));
+				Interop.Check(Module1.setUseViewportViewDirection(GetImpObj(), (byte)(value ? 1 : 0)));
 				GC.KeepAlive(this);
 			}
 		}
@@ -222,7 +222,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				global::Aec.ViewDirection viewDirection = Module1.ihq(GetImpObj());
+				global::Aec.ViewDirection viewDirection = Module1.hardViewDirection(GetImpObj());
 				GC.KeepAlive(this);
 				// The cast is numeric, so managed and native ViewDirection members must keep the
 				// same values.
@@ -230,7 +230,7 @@ namespace Autodesk.Aec.DatabaseServices
 			}
 			set
 			{
-				Interop.Check(Module1.ihp(GetImpObj(), (global::Aec.ViewDirection)(int)value));
+				Interop.Check(Module1.setHardViewDirection(GetImpObj(), (global::Aec.ViewDirection)(int)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -240,7 +240,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				AecDbDispRepConfig.ImageIndex imageIndex = Module1.ihn(GetImpObj());
+				AecDbDispRepConfig.ImageIndex imageIndex = Module1.imageIndex(GetImpObj());
 				GC.KeepAlive(this);
 				return (DisplayConfigurationImageIndex)imageIndex;
 			}
@@ -252,13 +252,13 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.ihk(GetImpObj());
+				double result = Module1.cutPlaneOffsetFromWcsZero(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Interop.Check(Module1.ihl(GetImpObj(), value));
+				Interop.Check(Module1.setCutPlaneOffsetFromWcsZero(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -269,7 +269,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.ihi(GetImpObj());
+				double result = Module1.cutPlaneAboveRange(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -277,7 +277,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// Interop.Check turns a non-OK native status into an exception, so a rejected
 				// height is reported to the caller.
-				Interop.Check(Module1.ihj(GetImpObj(), value));
+				Interop.Check(Module1.setCutPlaneAboveRange(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -288,20 +288,20 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				double result = Module1.ihg(GetImpObj());
+				double result = Module1.cutPlaneBelowRange(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Interop.Check(Module1.ihh(GetImpObj(), value));
+				Interop.Check(Module1.setCutPlaneBelowRange(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
 
 		public unsafe void DetachDisplayTheme()
 		{
-			Interop.Check(Module1.ihd(GetImpObj()));
+			Interop.Check(Module1.detachDisplayTheme(GetImpObj()));
 			GC.KeepAlive(this);
 		}
 	}

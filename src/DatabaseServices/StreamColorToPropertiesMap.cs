@@ -6,7 +6,7 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static void iow(AecStreamColorToPropsMap* pThis, int key, AecDispCompEnt* value, byte deleteExisting) => pThis->setAt(key, value, deleteExisting);
+		internal static void setAt(AecStreamColorToPropsMap* pThis, int key, AecDispCompEnt* value, byte deleteExisting) => pThis->setAt(key, value, deleteExisting);
 
 		internal static void deleteAll(AecStreamColorToPropsMap* pThis) => pThis->deleteAll();
 	}
@@ -50,7 +50,7 @@ namespace Autodesk.Aec.DatabaseServices
 			}
 			// deleteExisting goes to native code, which handles any entity already stored under
 			// key.
-			Module1.iow(impObj, key, ptr, (byte)(deleteExisting ? 1 : 0));
+			Module1.setAt(impObj, key, ptr, (byte)(deleteExisting ? 1 : 0));
 			GC.KeepAlive(this);
 		}
 
