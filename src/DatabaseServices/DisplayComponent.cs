@@ -42,9 +42,9 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.isApplicable(GetImpObj()) ? 1 : 0);
+				bool result = Module1.isApplicable(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -60,9 +60,9 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.isInherited(GetImpObj()) ? 1 : 0);
+				bool result = Module1.isInherited(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set

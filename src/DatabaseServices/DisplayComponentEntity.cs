@@ -62,9 +62,9 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.isVisible(GetImpObj()) ? 1 : 0);
+				bool result = Module1.isVisible(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -163,9 +163,9 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.allowByMaterial(GetImpObj()) ? 1 : 0);
+				bool result = Module1.allowByMaterial(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -181,9 +181,9 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.byMaterial(GetImpObj()) ? 1 : 0);
+				bool result = Module1.byMaterial(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set

@@ -133,9 +133,9 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.useAngleOfObject(GetImpObj()) ? 1 : 0);
+				bool result = Module1.useAngleOfObject(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -202,9 +202,9 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.isDoubleHatch(GetImpObj()) ? 1 : 0);
+				bool result = Module1.isDoubleHatch(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set

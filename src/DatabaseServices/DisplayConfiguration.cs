@@ -174,9 +174,9 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				// Native bools cross as a single byte (U1), so the setter sends exactly 1 or 0.
-				int num = (Module1.isViewDependent(GetImpObj()) ? 1 : 0);
+				bool result = Module1.isViewDependent(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -205,9 +205,9 @@ namespace Autodesk.Aec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num = (Module1.useViewportViewDirection(GetImpObj()) ? 1 : 0);
+				bool result = Module1.useViewportViewDirection(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set

@@ -187,19 +187,9 @@ namespace Autodesk.Aec.DatabaseServices
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num2;
-                // The native result is normalised to 0 or 1 before returning, so only true or
-                // false comes back.
-                if (AecDbDispPropsMaterial.getExcludeFrom2dSectionShrinkwrap(this.GetImpObj()))
-                {
-                    num2 = 1;
-                }
-                else
-                {
-                    num2 = 0;
-                }
+                bool result = AecDbDispPropsMaterial.getExcludeFrom2dSectionShrinkwrap(this.GetImpObj());
                 GC.KeepAlive(this);
-                return (((byte) num2) != 0);
+                return result;
             }
         }
 
@@ -224,17 +214,9 @@ namespace Autodesk.Aec.DatabaseServices
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num2;
-                if (AecDbDispPropsMaterial.getMergeCommonMaterials(this.GetImpObj()))
-                {
-                    num2 = 1;
-                }
-                else
-                {
-                    num2 = 0;
-                }
+                bool result = AecDbDispPropsMaterial.getMergeCommonMaterials(this.GetImpObj());
                 GC.KeepAlive(this);
-                return (((byte) num2) != 0);
+                return result;
             }
         }
 
@@ -259,17 +241,9 @@ namespace Autodesk.Aec.DatabaseServices
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num2;
-                if (AecDbDispPropsMaterial.getKeepAllHiddenLinework(this.GetImpObj()))
-                {
-                    num2 = 1;
-                }
-                else
-                {
-                    num2 = 0;
-                }
+                bool result = AecDbDispPropsMaterial.getKeepAllHiddenLinework(this.GetImpObj());
                 GC.KeepAlive(this);
-                return (((byte) num2) != 0);
+                return result;
             }
         }
 
