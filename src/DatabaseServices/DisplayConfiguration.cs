@@ -70,14 +70,14 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			// Deletes from the last index down so the indices still to be removed stay valid. A
 			// count of zero gives -1 and nothing is removed.
-			int num = Module1.viewDependentCombinationCount(GetImpObj()) - 1;
-			if (num >= 0)
+			int index = Module1.viewDependentCombinationCount(GetImpObj()) - 1;
+			if (index >= 0)
 			{
 				while (true)
 				{
-					Module1.removeViewDependentCombinationAt(GetImpObj(), num);
-					num--;
-					if (num < 0)
+					Module1.removeViewDependentCombinationAt(GetImpObj(), index);
+					index--;
+					if (index < 0)
 					{
 						break;
 					}
@@ -97,10 +97,10 @@ namespace Autodesk.Aec.DatabaseServices
 
 		internal virtual unsafe void RemoveAt(int index)
 		{
-			int num = Module1.viewDependentCombinationCount(GetImpObj());
+			int count = Module1.viewDependentCombinationCount(GetImpObj());
 			// Valid indices run from 0 to count - 1. Anything else throws before native code is
 			// reached.
-			if (index >= 0 && index < num)
+			if (index >= 0 && index < count)
 			{
 				Module1.removeViewDependentCombinationAt(GetImpObj(), index);
 				GC.KeepAlive(this);
