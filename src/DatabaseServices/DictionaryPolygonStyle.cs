@@ -15,7 +15,7 @@ public sealed class DictionaryPolygonStyle : global::Autodesk.Aec.DatabaseServic
       void* pointer = unmanagedObject.ToPointer();
       // Keeps this wrapper reachable until the pointer is read, so a finalizer cannot free the
       // native object first.
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (AecDictPolygonStyle*) pointer;
     }
 

@@ -80,18 +80,18 @@ namespace Autodesk.Aec.DatabaseServices
 			set
 			{
 				AecDispCompEnt* impObj = GetImpObj();
-				AcCmColor* ptr;
+				AcCmColor* colorImpObj;
 				// A null Color is not rejected here; it goes to native code as a null pointer.
 				if (value != null)
 				{
-					IntPtr unmanagedObject = ((DisposableWrapper)value).UnmanagedObject;
-					ptr = (AcCmColor*)unmanagedObject.ToPointer();
+					IntPtr unmanagedObject = value.UnmanagedObject;
+					colorImpObj = (AcCmColor*)unmanagedObject.ToPointer();
 				}
 				else
 				{
-					ptr = null;
+					colorImpObj = null;
 				}
-				Interop.Check(Module1.setColor(impObj, ptr));
+				Interop.Check(Module1.setColor(impObj, colorImpObj));
 				GC.KeepAlive(this);
 			}
 		}

@@ -87,7 +87,7 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				// Read-only here. Copied from native UTF-16 text up to the terminating NUL.
-				string result = new string((char*)(void*)Module1.patternName(GetImpObj()));
+				string result = new string(Module1.patternName(GetImpObj()));
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -221,17 +221,17 @@ namespace Autodesk.Aec.DatabaseServices
 		public unsafe void SetHatchParams(Hatch hatch, double angleOfObject, double ucsXAngleOffset)
 		{
 			AecDispCompHatch* impObj = GetImpObj();
-			AcDbHatch* ptr;
+			AcDbHatch* hatchImpObj;
 			if (hatch != null)
 			{
-				IntPtr unmanagedObject = ((DisposableWrapper)hatch).UnmanagedObject;
-				ptr = (AcDbHatch*)unmanagedObject.ToPointer();
+				IntPtr unmanagedObject = hatch.UnmanagedObject;
+				hatchImpObj = (AcDbHatch*)unmanagedObject.ToPointer();
 			}
 			else
 			{
-				ptr = null;
+				hatchImpObj = null;
 			}
-			Interop.Check(Module1.setHatchParams(impObj, ptr, angleOfObject, ucsXAngleOffset));
+			Interop.Check(Module1.setHatchParams(impObj, hatchImpObj, angleOfObject, ucsXAngleOffset));
 			GC.KeepAlive(this);
 		}
 

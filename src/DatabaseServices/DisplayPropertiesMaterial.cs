@@ -145,15 +145,12 @@ namespace Autodesk.Aec.DatabaseServices
         public unsafe ByMaterialDisplayComponentType DisplayComponentTypeForDisplayComponent(Autodesk.Aec.DatabaseServices.DisplayComponentEntity component)
         {
             AecDbDispPropsMaterial* thisp = this.GetImpObj();
-            DisplayComponentEntity entity = component;
             AecDispCompEnt* componentImpObj;
             // A null component is passed to native code as a null pointer rather than throwing
             // here.
-            if (entity != null)
+            if (component != null)
             {
-                IntPtr ptr = entity.UnmanagedObject;
-                void* pointer = ptr.ToPointer();
-                componentImpObj = (AecDispCompEnt*) pointer;
+                componentImpObj = (AecDispCompEnt*) component.UnmanagedObject.ToPointer();
             }
             else
             {
@@ -289,7 +286,7 @@ namespace Autodesk.Aec.DatabaseServices
         /// </summary>
         public static unsafe string MaterialDisplayComponentName(ByMaterialDisplayComponentType materialDisplayComponentType)
         {
-            return new string(StringConversion.GetBuffer((ATL.CStringW*) AecDbDispPropsMaterial.getDisplayComponentName((AecDbDispPropsMaterial.ByMaterialDisplayComponentType) materialDisplayComponentType)));
+            return new string(StringConversion.GetBuffer(AecDbDispPropsMaterial.getDisplayComponentName((AecDbDispPropsMaterial.ByMaterialDisplayComponentType) materialDisplayComponentType)));
         }
     }
 }

@@ -36,21 +36,21 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			// Ownership of the entity passes to the map. The managed wrapper stops auto-deleting,
 			// so it will not free the native object while the map still holds it.
-			Interop.SetAutoDelete((DisposableWrapper)value, false);
+			Interop.SetAutoDelete(value, false);
 			AecStreamColorToPropsMap* impObj = GetImpObj();
-			AecDispCompEnt* ptr;
+			AecDispCompEnt* valueImpObj;
 			if (value != null)
 			{
-				IntPtr unmanagedObject = ((DisposableWrapper)value).UnmanagedObject;
-				ptr = (AecDispCompEnt*)unmanagedObject.ToPointer();
+				IntPtr unmanagedObject = value.UnmanagedObject;
+				valueImpObj = (AecDispCompEnt*)unmanagedObject.ToPointer();
 			}
 			else
 			{
-				ptr = null;
+				valueImpObj = null;
 			}
 			// deleteExisting goes to native code, which handles any entity already stored under
 			// key.
-			Module1.setAt(impObj, key, ptr, (byte)(deleteExisting ? 1 : 0));
+			Module1.setAt(impObj, key, valueImpObj, (byte)(deleteExisting ? 1 : 0));
 			GC.KeepAlive(this);
 		}
 
