@@ -9,7 +9,7 @@ namespace Autodesk.Aec.DatabaseServices
 {
   internal unsafe partial class Module1
   {
-    internal static int imb(AecPropertyBase* pThis, AecPropertyBase.PropertyDataType value) => pThis->setDataType(value);
+    internal static int setDataType(AecPropertyBase* pThis, AecPropertyBase.PropertyDataType value) => pThis->setDataType(value);
   }
 
   public class NameObjectIdPair
@@ -77,7 +77,7 @@ namespace Autodesk.Aec.DatabaseServices
       {
         // The native status code from the setter goes through Interop.Check, so a failed data-type
         // change surfaces as an error instead of being silently ignored.
-        Interop.Check((int)Module1.imb(GetImpObj(), (AecPropertyBase.PropertyDataType)value));
+        Interop.Check((int)Module1.setDataType(GetImpObj(), (AecPropertyBase.PropertyDataType)value));
         // Keeps this wrapper reachable until the native call returns, so finalization cannot free
         // the unmanaged object mid-call.
         GC.KeepAlive(this);

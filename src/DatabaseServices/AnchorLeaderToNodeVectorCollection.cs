@@ -8,9 +8,9 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static int fkq(AecDbAnchorLeaderToNode* pThis, int index) => pThis->removeVectorAt(index);
+		internal static int removeVectorAt(AecDbAnchorLeaderToNode* pThis, int index) => pThis->removeVectorAt(index);
 
-		internal static int fkt(AecDbAnchorLeaderToNode* pThis) => pThis->vectorCount();
+		internal static int vectorCount(AecDbAnchorLeaderToNode* pThis) => pThis->vectorCount();
 
 		internal static int AnchorLeaderToNodeGetVectorAt(AecDbAnchorLeaderToNode* pThis, int index, Vector2d* vector) => pThis->getVectorAt(index, vector);
 	}
@@ -111,7 +111,7 @@ namespace Autodesk.Aec.DatabaseServices
 			int i = IndexOf(value);
 			if (i == -1)
 				throw new System.ArgumentException(null,"value");
-			unsafe{Interop.Check(Module1.fkq(m_pInstance.GetImpObj(), i));}
+			unsafe{Interop.Check(Module1.removeVectorAt(m_pInstance.GetImpObj(), i));}
 		}
 
 		void System.Collections.IList.Remove(object value)
@@ -130,18 +130,18 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public void RemoveAt(int index)
 		{
-			unsafe{Interop.Check(Module1.fkq(m_pInstance.GetImpObj(), index));}
+			unsafe{Interop.Check(Module1.removeVectorAt(m_pInstance.GetImpObj(), index));}
 		}
 
 		public void Clear()
 		{
 			unsafe
 			{
-				int r, i = Module1.fkt(m_pInstance.GetImpObj());
+				int r, i = Module1.vectorCount(m_pInstance.GetImpObj());
 				// Removes from the last index down so lower indices stay valid. Interop.Check
 				// stops at the first failure, which leaves the items below it in place.
 				for (r = i - 1 ; r > -1 ; r--)
-					Interop.Check(Module1.fkq(m_pInstance.GetImpObj(), r));
+					Interop.Check(Module1.removeVectorAt(m_pInstance.GetImpObj(), r));
 			}
 		}
 
@@ -152,7 +152,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				unsafe
 				{
-					int c =  Module1.fkt(m_pInstance.GetImpObj());
+					int c =  Module1.vectorCount(m_pInstance.GetImpObj());
 					return c;
 				}
 			}

@@ -7,7 +7,7 @@ namespace Autodesk.Aec.DatabaseServices
 {
 	internal unsafe partial class Module1
 	{
-		internal static char* gbc(AecImpObj* pThis) => pThis->getDescription();
+		internal static char* getDescription(AecImpObj* pThis) => pThis->getDescription();
 	}
 
 	/// <summary>
@@ -36,7 +36,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// Copies the native UTF-16 text up to its terminating NUL, so the string outlives
 				// the native buffer.
-				string result = new string((char*)(void*)Module1.gbc(GetImpObj()));
+				string result = new string((char*)(void*)Module1.getDescription(GetImpObj()));
 				GC.KeepAlive(this);
 				return result;
 			}

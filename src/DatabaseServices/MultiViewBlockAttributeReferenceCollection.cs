@@ -9,13 +9,13 @@ namespace Autodesk.Aec.DatabaseServices
 {
   internal unsafe partial class Module1
   {
-    internal static int had(AecMvBlockViewInstance* pThis) => pThis->numAttributes();
+    internal static int numAttributes(AecMvBlockViewInstance* pThis) => pThis->numAttributes();
 
-    internal static AecMvBlockAttribute* hac(AecMvBlockViewInstance* pThis, int index) => pThis->attributeAt(index);
+    internal static AecMvBlockAttribute* attributeAt(AecMvBlockViewInstance* pThis, int index) => pThis->attributeAt(index);
 
-    internal static int hab(AecMvBlockViewInstance* pThis, int index, AecMvBlockAttribute* attribute) => pThis->insertAttribute(index, attribute);
+    internal static int insertAttribute(AecMvBlockViewInstance* pThis, int index, AecMvBlockAttribute* attribute) => pThis->insertAttribute(index, attribute);
 
-    internal static void gzx(AecMvBlockViewInstance* pThis, int index) => pThis->removeAttributeAt(index);
+    internal static void removeAttributeAt(AecMvBlockViewInstance* pThis, int index) => pThis->removeAttributeAt(index);
   }
 
   public sealed partial class MultiViewBlockAttributeReferenceCollection : IList
@@ -33,7 +33,7 @@ namespace Autodesk.Aec.DatabaseServices
       {
         // Count is read from the native instance on every call, so the range checks below always
         // see the current size.
-        int count = Module1.had(this.m_pInstance.GetImpObj());
+        int count = Module1.numAttributes(this.m_pInstance.GetImpObj());
         // Keeps this collection, and with it m_pInstance, reachable until the native call using
         // its raw pointer has returned.
         GC.KeepAlive((object)this);
@@ -48,7 +48,7 @@ namespace Autodesk.Aec.DatabaseServices
       {
         if (index < 0 || index >= this.Count)
           throw new ArgumentOutOfRangeException("index");
-        AecMvBlockAttribute* attribute = Module1.hac(this.m_pInstance.GetImpObj(), index);
+        AecMvBlockAttribute* attribute = Module1.attributeAt(this.m_pInstance.GetImpObj(), index);
         // A null native attribute yields null rather than a wrapper.
         if (attribute == null)
         {
@@ -74,7 +74,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
       AecMvBlockViewInstance* impObj = this.m_pInstance.GetImpObj();
       AecMvBlockAttribute* impObj1 = item.GetImpObj();
-      Interop.Check((int)Module1.hab(impObj, index, impObj1));
+      Interop.Check((int)Module1.insertAttribute(impObj, index, impObj1));
       Interop.SetAutoDelete((DisposableWrapper)item, false);
       GC.KeepAlive((object)this);
     }
@@ -100,7 +100,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
       if (index < 0 || index >= this.Count)
         throw new ArgumentOutOfRangeException("index");
-      Module1.gzx(this.m_pInstance.GetImpObj(), index);
+      Module1.removeAttributeAt(this.m_pInstance.GetImpObj(), index);
       GC.KeepAlive((object)this);
     }
 
@@ -111,7 +111,7 @@ namespace Autodesk.Aec.DatabaseServices
     public unsafe void Clear()
     {
       for (int index = this.Count - 1; index > -1; --index)
-        Module1.gzx(this.m_pInstance.GetImpObj(), index);
+        Module1.removeAttributeAt(this.m_pInstance.GetImpObj(), index);
       GC.KeepAlive((object)this);
     }
 
@@ -263,7 +263,7 @@ namespace Autodesk.Aec.DatabaseServices
       int index = this.IndexOf(item);
       if (index == -1)
         throw new ArgumentException((string)null, nameof(item));
-      Module1.gzx(this.m_pInstance.GetImpObj(), index);
+      Module1.removeAttributeAt(this.m_pInstance.GetImpObj(), index);
       GC.KeepAlive((object)this);
     }
 

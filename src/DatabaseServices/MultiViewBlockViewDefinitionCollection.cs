@@ -8,11 +8,11 @@ namespace Autodesk.Aec.DatabaseServices
 {
   internal unsafe partial class Module1
   {
-    internal static int gzd(AecMvBlockDispRepDef* pThis, int index, AecMvBlockViewDefinition* view) => pThis->insertViewDefinition(index, view);
+    internal static int insertViewDefinition(AecMvBlockDispRepDef* pThis, int index, AecMvBlockViewDefinition* view) => pThis->insertViewDefinition(index, view);
 
     internal static AecMvBlockViewDefinition* mvBlockDispRepDefViewDefinitionAt(AecMvBlockDispRepDef* pThis, int index) => pThis->viewDefinitionAt(index);
 
-    internal static void gza(AecMvBlockDispRepDef* pThis, int index) => pThis->removeViewDefinitionAt(index);
+    internal static void removeViewDefinitionAt(AecMvBlockDispRepDef* pThis, int index) => pThis->removeViewDefinitionAt(index);
   }
 
   public sealed partial class MultiViewBlockViewDefinitionCollection : IList
@@ -31,7 +31,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
       AecMvBlockDispRepDef* impObj = this.m_pDefinition.GetImpObj();
       AecMvBlockViewDefinition* impObj1 = item.GetImpObj();
-      Interop.Check((int)Module1.gzd(impObj, index, impObj1));
+      Interop.Check((int)Module1.insertViewDefinition(impObj, index, impObj1));
       Interop.SetAutoDelete((DisposableWrapper)item, false);
       // Keeps this collection, and with it m_pDefinition, reachable until the native call using
       // its raw pointer has returned.
@@ -84,7 +84,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
       if (index < 0 || index >= this.Count)
         throw new ArgumentOutOfRangeException("index");
-      Module1.gza(this.m_pDefinition.GetImpObj(), index);
+      Module1.removeViewDefinitionAt(this.m_pDefinition.GetImpObj(), index);
       GC.KeepAlive((object)this);
     }
 
@@ -95,7 +95,7 @@ namespace Autodesk.Aec.DatabaseServices
     public unsafe void Clear()
     {
       for (int index = this.Count - 1; index > -1; --index)
-        Module1.gza(this.m_pDefinition.GetImpObj(), index);
+        Module1.removeViewDefinitionAt(this.m_pDefinition.GetImpObj(), index);
       GC.KeepAlive((object)this);
     }
 
@@ -257,7 +257,7 @@ namespace Autodesk.Aec.DatabaseServices
       int index = this.IndexOf(item);
       if (index == -1)
         throw new ArgumentException((string)null, nameof(item));
-      Module1.gza(this.m_pDefinition.GetImpObj(), index);
+      Module1.removeViewDefinitionAt(this.m_pDefinition.GetImpObj(), index);
       GC.KeepAlive((object)this);
     }
 
