@@ -45,9 +45,9 @@ internal partial class MultiViewBlockDisplayRepresentationDefinitionCollectionEn
         // The index keeps rising on every call, so after the end each further call still returns
         // false.
         this.m_i++;
-        bool flag = this.m_i < this.m_col.Count;
+        bool result = this.m_i < this.m_col.Count;
         GC.KeepAlive(this);
-        return (((flag ? 1 : 0) & 1) != 0);
+        return result;
     }
 
     public virtual void Reset()

@@ -36,7 +36,7 @@ namespace Autodesk.Aec.DatabaseServices
         int count = Module1.numAttributes(this.m_pInstance.GetImpObj());
         // Keeps this collection, and with it m_pInstance, reachable until the native call using
         // its raw pointer has returned.
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return count;
       }
     }
@@ -52,11 +52,11 @@ namespace Autodesk.Aec.DatabaseServices
         // A null native attribute yields null rather than a wrapper.
         if (attribute == null)
         {
-          GC.KeepAlive((object)this);
+          GC.KeepAlive(this);
           return null;
         }
-        MultiViewBlockAttributeReference reference = new MultiViewBlockAttributeReference((IntPtr)(void*)attribute, false);
-        GC.KeepAlive((object)this);
+        MultiViewBlockAttributeReference reference = new MultiViewBlockAttributeReference((IntPtr)attribute, false);
+        GC.KeepAlive(this);
         return reference;
       }
       set
@@ -72,28 +72,26 @@ namespace Autodesk.Aec.DatabaseServices
     /// </summary>
     public unsafe void Insert(int index, MultiViewBlockAttributeReference item)
     {
-      AecMvBlockViewInstance* impObj = this.m_pInstance.GetImpObj();
-      AecMvBlockAttribute* impObj1 = item.GetImpObj();
-      Interop.Check((int)Module1.insertAttribute(impObj, index, impObj1));
-      Interop.SetAutoDelete((DisposableWrapper)item, false);
-      GC.KeepAlive((object)this);
+      Interop.Check(Module1.insertAttribute(this.m_pInstance.GetImpObj(), index, item.GetImpObj()));
+      Interop.SetAutoDelete(item, false);
+      GC.KeepAlive(this);
     }
 
-    object IList.this[int A_0]
+    object IList.this[int index]
     {
       get
       {
-        return this[A_0];
+        return this[index];
       }
       set
       {
-        this[A_0] = (MultiViewBlockAttributeReference)value;
+        this[index] = (MultiViewBlockAttributeReference)value;
       }
     }
 
     public IEnumerator GetEnumerator()
     {
-      return (IEnumerator)new MultiViewBlockAttributeReferenceCollectionEnumerator(this);
+      return new MultiViewBlockAttributeReferenceCollectionEnumerator(this);
     }
 
     public unsafe void RemoveAt(int index)
@@ -101,7 +99,7 @@ namespace Autodesk.Aec.DatabaseServices
       if (index < 0 || index >= this.Count)
         throw new ArgumentOutOfRangeException("index");
       Module1.removeAttributeAt(this.m_pInstance.GetImpObj(), index);
-      GC.KeepAlive((object)this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -112,7 +110,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
       for (int index = this.Count - 1; index > -1; --index)
         Module1.removeAttributeAt(this.m_pInstance.GetImpObj(), index);
-      GC.KeepAlive((object)this);
+      GC.KeepAlive(this);
     }
 
     internal MultiViewBlockAttributeReferenceCollection(MultiViewBlockViewInstance pInstance)
@@ -122,9 +120,7 @@ namespace Autodesk.Aec.DatabaseServices
 
     public void CopyTo(MultiViewBlockAttributeReference[] array, int start)
     {
-      Array copyTo = (Array)array;
-      int index = start;
-      ((ICollection)this).CopyTo(copyTo, index);
+      ((ICollection)this).CopyTo(array, start);
     }
 
     void ICollection.CopyTo(Array array, int start)
@@ -148,22 +144,22 @@ namespace Autodesk.Aec.DatabaseServices
     }
     object ICollection.SyncRoot
     {
-      get {System.Object syncRoot = null; return syncRoot;}
+      get {return null;}
     }
     bool ICollection.IsSynchronized
     {
       [return: MarshalAs(UnmanagedType.U1)]
-      get {System.Boolean isSynchronized = false; return isSynchronized;}
+      get {return false;}
     }
     bool IList.IsFixedSize
     {
       [return: MarshalAs(UnmanagedType.U1)]
-      get {System.Boolean isFixedSize = false; return isFixedSize;}
+      get {return false;}
     }
     bool IList.IsReadOnly
     {
       [return: MarshalAs(UnmanagedType.U1)]
-      get {System.Boolean isReadOnly = false; return isReadOnly;}
+      get {return false;}
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -193,7 +189,7 @@ namespace Autodesk.Aec.DatabaseServices
     [SpecialName]
     internal object get_SyncRoot()
     {
-      return (object)null;
+      return null;
     }
 
     public int Add(MultiViewBlockAttributeReference item)
@@ -262,9 +258,9 @@ namespace Autodesk.Aec.DatabaseServices
     {
       int index = this.IndexOf(item);
       if (index == -1)
-        throw new ArgumentException((string)null, nameof(item));
+        throw new ArgumentException(null, nameof(item));
       Module1.removeAttributeAt(this.m_pInstance.GetImpObj(), index);
-      GC.KeepAlive((object)this);
+      GC.KeepAlive(this);
     }
 
     internal void Remove(object value)

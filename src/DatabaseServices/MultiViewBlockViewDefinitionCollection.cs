@@ -29,27 +29,25 @@ namespace Autodesk.Aec.DatabaseServices
     /// </summary>
     public unsafe void Insert(int index, MultiViewBlockViewDefinition item)
     {
-      AecMvBlockDispRepDef* impObj = this.m_pDefinition.GetImpObj();
-      AecMvBlockViewDefinition* impObj1 = item.GetImpObj();
-      Interop.Check((int)Module1.insertViewDefinition(impObj, index, impObj1));
-      Interop.SetAutoDelete((DisposableWrapper)item, false);
+      Interop.Check(Module1.insertViewDefinition(this.m_pDefinition.GetImpObj(), index, item.GetImpObj()));
+      Interop.SetAutoDelete(item, false);
       // Keeps this collection, and with it m_pDefinition, reachable until the native call using
       // its raw pointer has returned.
-      GC.KeepAlive((object)this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>
     /// A value of any other type fails the cast with InvalidCastException.
     /// </summary>
-    object IList.this[int A_0]
+    object IList.this[int index]
     {
       get
       {
-        return this[A_0];
+        return this[index];
       }
       set
       {
-        this[A_0] = (MultiViewBlockViewDefinition)value;
+        this[index] = (MultiViewBlockViewDefinition)value;
       }
     }
 
@@ -65,7 +63,7 @@ namespace Autodesk.Aec.DatabaseServices
           throw new ArgumentOutOfRangeException("index");
         AecMvBlockViewDefinition* view = Module1.mvBlockDispRepDefViewDefinitionAt(this.m_pDefinition.GetImpObj(), index);
         MultiViewBlockViewDefinition definition = (MultiViewBlockViewDefinition)RXObject.Create((IntPtr)view, false);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return definition;
       }
       set
@@ -77,7 +75,7 @@ namespace Autodesk.Aec.DatabaseServices
 
     public IEnumerator GetEnumerator()
     {
-      return (IEnumerator)new MultiViewBlockViewDefinitionCollectionEnumerator(this);
+      return new MultiViewBlockViewDefinitionCollectionEnumerator(this);
     }
 
     public unsafe void RemoveAt(int index)
@@ -85,7 +83,7 @@ namespace Autodesk.Aec.DatabaseServices
       if (index < 0 || index >= this.Count)
         throw new ArgumentOutOfRangeException("index");
       Module1.removeViewDefinitionAt(this.m_pDefinition.GetImpObj(), index);
-      GC.KeepAlive((object)this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -96,7 +94,7 @@ namespace Autodesk.Aec.DatabaseServices
     {
       for (int index = this.Count - 1; index > -1; --index)
         Module1.removeViewDefinitionAt(this.m_pDefinition.GetImpObj(), index);
-      GC.KeepAlive((object)this);
+      GC.KeepAlive(this);
     }
 
     internal MultiViewBlockViewDefinitionCollection(
@@ -107,9 +105,7 @@ namespace Autodesk.Aec.DatabaseServices
 
     public void CopyTo(MultiViewBlockViewDefinition[] array, int start)
     {
-      Array copyTo = (Array)array;
-      int index = start;
-      ((ICollection)this).CopyTo(copyTo, index);
+      ((ICollection)this).CopyTo(array, start);
     }
 
     void ICollection.CopyTo(Array array, int start)
@@ -133,22 +129,22 @@ namespace Autodesk.Aec.DatabaseServices
     }
     object ICollection.SyncRoot
     {
-      get {System.Object syncRoot = null; return syncRoot;}
+      get {return null;}
     }
     bool ICollection.IsSynchronized
     {
       [return: MarshalAs(UnmanagedType.U1)]
-      get {System.Boolean isSynchronized = false; return isSynchronized;}
+      get {return false;}
     }
     bool IList.IsFixedSize
     {
       [return: MarshalAs(UnmanagedType.U1)]
-      get {System.Boolean isFixedSize = false; return isFixedSize;}
+      get {return false;}
     }
     bool IList.IsReadOnly
     {
       [return: MarshalAs(UnmanagedType.U1)]
-      get {System.Boolean isReadOnly = false; return isReadOnly;}
+      get {return false;}
     }
 
     [System.ComponentModel.Category("General")]
@@ -166,7 +162,7 @@ namespace Autodesk.Aec.DatabaseServices
     [SpecialName]
     internal object get_SyncRoot()
     {
-      return (object)null;
+      return null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -256,9 +252,9 @@ namespace Autodesk.Aec.DatabaseServices
     {
       int index = this.IndexOf(item);
       if (index == -1)
-        throw new ArgumentException((string)null, nameof(item));
+        throw new ArgumentException(null, nameof(item));
       Module1.removeViewDefinitionAt(this.m_pDefinition.GetImpObj(), index);
-      GC.KeepAlive((object)this);
+      GC.KeepAlive(this);
     }
 
     internal void Remove(object value)
