@@ -30,10 +30,9 @@ internal class ImpObjectEnumerator : System.Collections.IEnumerator
             // MoveNext and after the end.
             if((this.m_i >= 0) && (this.m_i < this.m_col.Count))
             {
-                int tmp0_tmp1 = this.m_i;
-                Autodesk.Aec.DatabaseServices.ImpObject tmp2_return = this.m_col[tmp0_tmp1];
+                Autodesk.Aec.DatabaseServices.ImpObject result = this.m_col[this.m_i];
                 System.GC.KeepAlive(this);
-                return tmp2_return;
+                return result;
             }
             throw new System.InvalidOperationException();
         }
@@ -42,13 +41,12 @@ internal class ImpObjectEnumerator : System.Collections.IEnumerator
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public virtual System.Boolean MoveNext()
     {
-        int tmp0_dec19 = this.m_i;
         // Keeps incrementing past the end, so later calls keep returning false.
-        this.m_i = tmp0_dec19 + 1;
+        this.m_i++;
 
-        bool tmp2_return = this.m_i < this.m_col.Count;
+        bool result = this.m_i < this.m_col.Count;
         System.GC.KeepAlive(this);
-        return tmp2_return;
+        return result;
     }
 
     public virtual void Reset()

@@ -36,7 +36,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// Copies the native UTF-16 text up to its terminating NUL, so the string outlives
 				// the native buffer.
-				string result = new string((char*)(void*)Module1.getDescription(GetImpObj()));
+				string result = new string(Module1.getDescription(GetImpObj()));
 				GC.KeepAlive(this);
 				return result;
 			}

@@ -8,12 +8,11 @@ namespace Autodesk.Aec.DatabaseServices {
   public sealed partial class ImpObjectCollection : DisposableWrapper, IList {
     private ArrayList m_wrappers;
     internal unsafe NativeImpObject* GetImpObj() {
-      IntPtr ptr = UnmanagedObject;
-      void* arg = ptr.ToPointer();
+      NativeImpObject* result = ( NativeImpObject* )UnmanagedObject.ToPointer();
       // Keeps this wrapper alive until the raw pointer is read, so the finalizer cannot free the
       // native object first.
       GC.KeepAlive( this );
-      return ( NativeImpObject* )arg;
+      return result;
     }
 
     internal ImpObjectCollection( IntPtr unmanagedPointer, [ MarshalAs( UnmanagedType.U1 ) ] bool autoDelete ) 

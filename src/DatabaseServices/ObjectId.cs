@@ -99,8 +99,8 @@ namespace Autodesk.Aec.DatabaseServices
 			Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection blockRefPath = BlockRefPath;
 			for (int i = 0; i < blockRefPath.Count; i++)
 			{
-				string text = ((i == 0) ? "; " : ", ");
-				stringBuilder.Append(text);
+				string separator = ((i == 0) ? "; " : ", ");
+				stringBuilder.Append(separator);
                 Autodesk.AutoCAD.DatabaseServices.ObjectId refId = blockRefPath[i];
 				stringBuilder.Append(refId.ToString(provider));
 			}

@@ -240,8 +240,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public unsafe void Clear()
 		{
-			std.ad* impObj = GetImpObj();
-			Module1.Clear(impObj);
+			Module1.Clear(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
