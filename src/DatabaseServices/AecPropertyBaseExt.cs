@@ -62,12 +62,11 @@ namespace Autodesk.Aec.DatabaseServices
   {
     internal unsafe AecPropertyBase* GetImpObj()
     {
-      IntPtr intPtr = UnmanagedObject;
-      IntPtr* ptr = (IntPtr*)((void*)intPtr);
+      AecPropertyBase* result = (AecPropertyBase*)UnmanagedObject.ToPointer();
       // Without this, the wrapper could be collected right after UnmanagedObject is read, leaving
       // the returned pointer dangling.
       GC.KeepAlive(this);
-      return ((AecPropertyBase*)ptr);
+      return result;
     }
 
     [Category("General")]
@@ -77,7 +76,7 @@ namespace Autodesk.Aec.DatabaseServices
       {
         // The native status code from the setter goes through Interop.Check, so a failed data-type
         // change surfaces as an error instead of being silently ignored.
-        Interop.Check((int)Module1.setDataType(GetImpObj(), (AecPropertyBase.PropertyDataType)value));
+        Interop.Check(Module1.setDataType(GetImpObj(), (AecPropertyBase.PropertyDataType)value));
         // Keeps this wrapper reachable until the native call returns, so finalization cannot free
         // the unmanaged object mid-call.
         GC.KeepAlive(this);

@@ -122,10 +122,9 @@ namespace Autodesk.Aec.DatabaseServices
 		/// <summary>
 		/// Returns the element boxed as object.
 		/// </summary>
-		internal object GetItem(int a)
+		internal object GetItem(int index)
 		{
-			object t = this[a];
-			return t;
+			return this[index];
 		}
 
 		public void RemoveAt(int index)
@@ -137,11 +136,11 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			unsafe
 			{
-				int r, i = Module1.vectorCount(m_pInstance.GetImpObj());
+				int index, count = Module1.vectorCount(m_pInstance.GetImpObj());
 				// Removes from the last index down so lower indices stay valid. Interop.Check
 				// stops at the first failure, which leaves the items below it in place.
-				for (r = i - 1 ; r > -1 ; r--)
-					Interop.Check(Module1.removeVectorAt(m_pInstance.GetImpObj(), r));
+				for (index = count - 1 ; index > -1 ; index--)
+					Interop.Check(Module1.removeVectorAt(m_pInstance.GetImpObj(), index));
 			}
 		}
 
@@ -152,8 +151,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				unsafe
 				{
-					int c =  Module1.vectorCount(m_pInstance.GetImpObj());
-					return c;
+					return Module1.vectorCount(m_pInstance.GetImpObj());
 				}
 			}
 		}

@@ -90,9 +90,8 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				Autodesk.AutoCAD.DatabaseServices.ObjectId anchorId = Autodesk.AutoCAD.DatabaseServices.ObjectId.Null;
 				// Any AnchorId other than ObjectId.Null counts as anchored.
-				if (AnchorId != anchorId)
+				if (AnchorId != Autodesk.AutoCAD.DatabaseServices.ObjectId.Null)
 				{
 					GC.KeepAlive(this);
 					return true;
