@@ -195,12 +195,12 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                int i = this.Count;
+                int count = this.Count;
                 AecMvBlockDispRepDef* pImp;
 
                 // Valid indices are 0 to Count - 1. Others throw ArgumentOutOfRangeException
                 // before any native call.
-                if (index >= 0 && index < i)
+                if (index >= 0 && index < count)
                 {
                     pImp = DefinitionInterop.aecMvBlkDefDispRepAt(this.m_pDefinition.GetImpObj(), index);
                     if (pImp != null)
