@@ -6,7 +6,7 @@ using Autodesk.Aec.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 using HostStandIn;
 using Xunit;
-using AcException = Autodesk.AutoCAD.Runtime.Exception;
+using HostException = Autodesk.AutoCAD.Runtime.Exception;
 using Host = Autodesk.AutoCAD.DatabaseServices;
 
 public class DrawingSetupVariablesTests
@@ -62,7 +62,7 @@ public class DrawingSetupVariablesTests
 	{
 		DrawingSetupVariables vars = Setup();
 		vars.LinearPrecision = 3;
-		Assert.Equal(ErrorStatus.OutOfRange, Assert.Throws<AcException>(() => vars.LinearPrecision = 9).ErrorStatus);
+		Assert.Equal(ErrorStatus.OutOfRange, Assert.Throws<HostException>(() => vars.LinearPrecision = 9).ErrorStatus);
 		Assert.Equal(3, vars.LinearPrecision);
 	}
 }
@@ -161,8 +161,8 @@ public class AecApplicationVersionTests
 	public void ARefusedFilerStatusThrows()
 	{
 		Version version = new Version(1, 0);
-		Assert.Equal(ErrorStatus.InvalidFiler, Assert.Throws<AcException>(() => version.DwgInFields(Filer())).ErrorStatus);
-		Assert.Equal(ErrorStatus.NullObjectPointer, Assert.Throws<AcException>(() => version.DwgOutFields(null)).ErrorStatus);
+		Assert.Equal(ErrorStatus.InvalidFiler, Assert.Throws<HostException>(() => version.DwgInFields(Filer())).ErrorStatus);
+		Assert.Equal(ErrorStatus.NullObjectPointer, Assert.Throws<HostException>(() => version.DwgOutFields(null)).ErrorStatus);
 	}
 }
 

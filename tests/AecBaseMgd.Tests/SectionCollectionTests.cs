@@ -19,7 +19,7 @@ public class SectionCollectionTests
 		return made;
 	}
 
-	private static T Wrap<T>(IntPtr native) => (T)(object)RXObject.Create(native, true);
+	private static T Wrap<T>(IntPtr native) where T : RXObject => (T)RXObject.Create(native, true);
 
 	internal static List<object> Enumerate(IEnumerable items)
 	{
