@@ -189,10 +189,10 @@ public static unsafe class AeccAcGeNestedGridCellMethodsDecl
 	public static int GridAssemblyDefinitionNestedGridCellAssignmentsRemoveAt(AecGridAssemblyDefinition* def, int index) => def->cellAssignments()->removeAt(index);
 	public static int GridAssemblyDefinitionNestedGridCellAssignmentsSetDefault(AecGridAssemblyDefinition* def, AecGeNgCellAssignment* item) => def->cellAssignments()->setDefault(item);
 
-	public static int GridAssemblyPerimeterOverridesAdd(AecDbGridAssembly* ga, AecGeNgCellOverride* item) => ga->perimeterOverrides()->append(item);
-	public static AecGeNgCellOverride* GridAssemblyPerimeterOverridesAt(AecDbGridAssembly* ga, int index) => ga->perimeterOverrides()->at(index);
-	public static int GridAssemblyPerimeterOverridesCount(AecDbGridAssembly* ga) => ga->perimeterOverrides()->length();
-	public static int GridAssemblyPerimeterOverridesRemoveAt(AecDbGridAssembly* ga, int index) => ga->perimeterOverrides()->removeAt(index);
+	public static int GridAssemblyPerimeterOverridesAdd(AecDbGridAssembly* assembly, AecGeNgCellOverride* item) => assembly->perimeterOverrides()->append(item);
+	public static AecGeNgCellOverride* GridAssemblyPerimeterOverridesAt(AecDbGridAssembly* assembly, int index) => assembly->perimeterOverrides()->at(index);
+	public static int GridAssemblyPerimeterOverridesCount(AecDbGridAssembly* assembly) => assembly->perimeterOverrides()->length();
+	public static int GridAssemblyPerimeterOverridesRemoveAt(AecDbGridAssembly* assembly, int index) => assembly->perimeterOverrides()->removeAt(index);
 
 	public static int GridAssemblyStylePerimeterOverridesAdd(AecDbGridAssemblyStyle* style, AecGeNgCellOverride* item) => style->perimeterOverrides()->append(item);
 	public static AecGeNgCellOverride* GridAssemblyStylePerimeterOverridesAt(AecDbGridAssemblyStyle* style, int index) => style->perimeterOverrides()->at(index);

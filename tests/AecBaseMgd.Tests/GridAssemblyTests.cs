@@ -15,16 +15,16 @@ public class GridAssemblyTests
 
 	private static (IList, Func<IntPtr>) OwnedList(string name)
 	{
-		GridAssembly ga = Wrap<GridAssembly>(AecDbGridAssembly.Create());
+		GridAssembly assembly = Wrap<GridAssembly>(AecDbGridAssembly.Create());
 		GridAssemblyStyle style = Wrap<GridAssemblyStyle>(AecDbGridAssemblyStyle.Create());
 		return name switch
 		{
-			"Interferences" => (ga.Interferences, AecGridAssemblyInterference.Create),
-			"CellMergeData" => (ga.CellMergeData, AecGeNgCellMergeData.Create),
-			"CellOverrides" => (ga.CellOverrides, AecGeNgCellOverride.Create),
-			"DivisionOverrides" => (ga.DivisionOverrides, AecGeNgDivisionOverride.Create),
-			"EdgeOverrides" => (ga.EdgeOverrides, AecGeNgEdgeOverride.Create),
-			"EdgeProfileOverrides" => (ga.EdgeProfileOverrides, AecGeNgEdgeProfileOverride.Create),
+			"Interferences" => (assembly.Interferences, AecGridAssemblyInterference.Create),
+			"CellMergeData" => (assembly.CellMergeData, AecGeNgCellMergeData.Create),
+			"CellOverrides" => (assembly.CellOverrides, AecGeNgCellOverride.Create),
+			"DivisionOverrides" => (assembly.DivisionOverrides, AecGeNgDivisionOverride.Create),
+			"EdgeOverrides" => (assembly.EdgeOverrides, AecGeNgEdgeOverride.Create),
+			"EdgeProfileOverrides" => (assembly.EdgeProfileOverrides, AecGeNgEdgeProfileOverride.Create),
 			"Style.CellMergeData" => (style.CellMergeData, AecGeNgCellMergeData.Create),
 			"Style.CellOverrides" => (style.CellOverrides, AecGeNgCellOverride.Create),
 			"Style.DivisionOverrides" => (style.DivisionOverrides, AecGeNgDivisionOverride.Create),
