@@ -93,7 +93,7 @@ namespace HostStandIn
 				return (int)ErrorStatus.InvalidIndex;
 			}
 			children.Insert(index, (IntPtr)child);
-			return 0;
+			return (int)ErrorStatus.OK;
 		}
 
 		/// <summary>Takes the child out of the list and deletes it, since the owner owns it.</summary>
@@ -105,7 +105,7 @@ namespace HostStandIn
 			}
 			NativeHeap.Delete(children[index]);
 			children.RemoveAt(index);
-			return 0;
+			return (int)ErrorStatus.OK;
 		}
 	}
 

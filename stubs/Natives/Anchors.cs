@@ -50,7 +50,7 @@ public unsafe partial struct AecDbAnchorLeaderToNode
 			return (int)ErrorStatus.InvalidIndex;
 		}
 		*vector = Vectors[index];
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	public int removeVectorAt(int index)
@@ -60,6 +60,6 @@ public unsafe partial struct AecDbAnchorLeaderToNode
 			return (int)ErrorStatus.InvalidIndex;
 		}
 		Vectors.RemoveAt(index);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 }

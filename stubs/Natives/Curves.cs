@@ -371,7 +371,7 @@ public static unsafe partial class AECGEMGD
 	private static int Add(void* curve, List<IntPtr> segments, bool appendAtEnd)
 	{
 		Segments(curve).InsertRange(appendAtEnd ? Segments(curve).Count : 0, segments);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	public static void AecGeCompCurve2d_removeAllSegments(AecGeCompCurve2d* pThis)
@@ -723,7 +723,7 @@ public static unsafe partial class AECGEMGD
 			return (int)ErrorStatus.InvalidInput;
 		}
 		NativeHeap.Of(pThis).Set("SegmentPosition", position);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	public static AecAttribute* AecGeSegment2d_getAttribute(AecGeSegment2d* pThis)

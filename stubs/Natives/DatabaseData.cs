@@ -144,7 +144,7 @@ public unsafe partial struct AcDbDwgFiler
 
 	private NativeObject Obj => NativeHeap.Of(Handle);
 
-	public int filerStatus() => Obj.Get("Status", 0);
+	public int filerStatus() => Obj.Get("Status", (int)ErrorStatus.OK);
 
 	public int writeInt16(short value)
 	{

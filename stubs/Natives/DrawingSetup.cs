@@ -65,7 +65,7 @@ public unsafe partial struct AecDbVarsDwgSetup
 			return (int)ErrorStatus.OutOfRange;
 		}
 		Settings[name] = value;
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	private int PutPrecision(string name, int value) => Put(name, value, value >= 0 && value <= 8);
@@ -185,6 +185,6 @@ public unsafe partial struct AecDbVarsDwgSetup
 		{
 			s_defaults = new Dictionary<string, object>(Settings);
 		}
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 }

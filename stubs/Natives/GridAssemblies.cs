@@ -55,7 +55,7 @@ public unsafe partial struct AecArrayNg<T> where T : unmanaged
 			return (int)ErrorStatus.DuplicateKey;
 		}
 		Items.Add((IntPtr)item);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	public int setAt(int index, T* item)
@@ -70,7 +70,7 @@ public unsafe partial struct AecArrayNg<T> where T : unmanaged
 		}
 		NativeHeap.Delete(Items[index]);
 		Items[index] = (IntPtr)item;
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	public int removeAt(int index) => NativeList.RemoveOwnedAt(Items, index);
@@ -97,7 +97,7 @@ public unsafe partial struct AecArrayNg<T> where T : unmanaged
 			NativeHeap.Delete(old);
 		}
 		Obj.Set("Default", (IntPtr)item);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 }
 

@@ -41,7 +41,7 @@ public unsafe partial struct NativeImpObject
 			return (int)ErrorStatus.InvalidIndex;
 		}
 		Items[index] = (IntPtr)item;
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	public int find(AecImpObj* item) => Items.IndexOf((IntPtr)item);
@@ -53,7 +53,7 @@ public unsafe partial struct NativeImpObject
 			return (int)ErrorStatus.InvalidIndex;
 		}
 		Items.RemoveAt(index);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	public void removeAll() => Items.Clear();
@@ -79,6 +79,6 @@ public unsafe partial struct AecPropertyBase
 			return (int)ErrorStatus.InvalidInput;
 		}
 		NativeHeap.Of(Handle).Set("DataType", type);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 }

@@ -56,7 +56,7 @@ public static unsafe partial class AECGEMGD
 		NativeHeap.Of(added).Set("V", v);
 		pThis->Nodes.Add(added);
 		MakeCells(pThis);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	/// <summary>
@@ -130,7 +130,7 @@ public static unsafe partial class AECGEMGD
 			return (int)ErrorStatus.InvalidInput;
 		}
 		NativeHeap.Of(grid).Set(key, mode);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	public static AecGeGridUV.GridType AecDbLayoutGrid2d_getGridType(AecDbLayoutGrid2d* pThis)
@@ -145,7 +145,7 @@ public static unsafe partial class AECGEMGD
 			return (int)ErrorStatus.InvalidInput;
 		}
 		NativeHeap.Of(pThis).Set("GridType", type);
-		return 0;
+		return (int)ErrorStatus.OK;
 	}
 
 	/// <summary>The grid of a custom layout grid, made when first asked for and kept; a layout grid of another type has none.</summary>

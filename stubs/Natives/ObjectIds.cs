@@ -70,7 +70,7 @@ namespace std
 				return (int)ErrorStatus.InvalidIndex;
 			}
 			Items.Insert(index, (IntPtr)id->clone());
-			return 0;
+			return (int)ErrorStatus.OK;
 		}
 
 		public int find(AecObjectId* id)
