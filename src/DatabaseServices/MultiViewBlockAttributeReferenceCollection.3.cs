@@ -72,7 +72,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             // A null item throws at GetImpObj before the native call. No range check is done here;
             // Check raises an exception for a failing native status.
-            Autodesk.AutoCAD.Runtime.Interop.Check(Module1.fju(m_pInstance.GetImpObj(), index, item.GetImpObj()));
+            Autodesk.AutoCAD.Runtime.Interop.Check(Module1.insertAttribute(m_pInstance.GetImpObj(), index, item.GetImpObj()));
             // Reached only when Check succeeds: the instance now owns the native attribute, so the
             // wrapper must not delete it. A throw leaves ownership with the wrapper.
             Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(item, false);
@@ -97,7 +97,7 @@ namespace Autodesk.Aec.DatabaseServices
             {
                 throw new System.ArgumentException(null, "item");
             }
-            Module1.fjq(m_pInstance.GetImpObj(), num);
+            Module1.removeAttributeAt(m_pInstance.GetImpObj(), num);
         }
 
         internal void Remove(System.Object value)
@@ -132,7 +132,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                return Module1.fjw(m_pInstance.GetImpObj());
+                return Module1.numAttributes(m_pInstance.GetImpObj());
             }
         }
 
@@ -150,7 +150,7 @@ namespace Autodesk.Aec.DatabaseServices
                 {
                     throw new System.ArgumentOutOfRangeException("index");
                 }
-                pAttribute = Module1.fjv(m_pInstance.GetImpObj(), index);
+                pAttribute = Module1.attributeAt(m_pInstance.GetImpObj(), index);
                 if (pAttribute != null)
                 {
                     // false keeps ownership with the native instance, so disposing this wrapper
@@ -167,7 +167,7 @@ namespace Autodesk.Aec.DatabaseServices
             count = Count;
             if ((index >= 0) && (index < count))
             {
-                Module1.fjq(m_pInstance.GetImpObj(), index);
+                Module1.removeAttributeAt(m_pInstance.GetImpObj(), index);
             }
             else
             {
@@ -185,7 +185,7 @@ namespace Autodesk.Aec.DatabaseServices
             {
                 do
                 {
-                    Module1.fjq(m_pInstance.GetImpObj(), index);
+                    Module1.removeAttributeAt(m_pInstance.GetImpObj(), index);
                     index = index - 1;
                 } while (index > -1);
             }

@@ -69,7 +69,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             // A null item throws at GetImpObj before the native call. Check raises an exception
             // for a failing native status, including a bad index.
-            Autodesk.AutoCAD.Runtime.Interop.Check(Module1.fiw(m_pDefinition.GetImpObj(), index, item.GetImpObj()));
+            Autodesk.AutoCAD.Runtime.Interop.Check(Module1.insertViewDefinition(m_pDefinition.GetImpObj(), index, item.GetImpObj()));
             // Ownership moves to the native variant only once Check has succeeded. If Check
             // throws, the wrapper still owns the item.
             Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(item, false);
@@ -94,7 +94,7 @@ namespace Autodesk.Aec.DatabaseServices
             {
                 throw new System.ArgumentException(null, "item");
             }
-            Module1.fit(m_pDefinition.GetImpObj(), num);
+            Module1.removeViewDefinitionAt(m_pDefinition.GetImpObj(), num);
         }
 
         internal void Remove(System.Object value)
@@ -132,7 +132,7 @@ namespace Autodesk.Aec.DatabaseServices
             // call.
             if ((index >= 0) && (index < count))
             {
-                Module1.fit(m_pDefinition.GetImpObj(), index);
+                Module1.removeViewDefinitionAt(m_pDefinition.GetImpObj(), index);
             }
             else
             {
@@ -150,7 +150,7 @@ namespace Autodesk.Aec.DatabaseServices
             {
                 do
                 {
-                    Module1.fit(m_pDefinition.GetImpObj(), index);
+                    Module1.removeViewDefinitionAt(m_pDefinition.GetImpObj(), index);
                     index = index - 1;
                 } while (index > -1);
             }
