@@ -71,8 +71,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// No synchronization object is provided. Locking on this null value throws
 				// ArgumentNullException, so callers that need a lock must supply their own.
-				object syncRoot = null;
-				return syncRoot;
+				return null;
 			}
 		}
 
@@ -112,8 +111,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			// A value of another type fails this cast with InvalidCastException before Add is
 			// reached.
-			int rv = Add((SectionVertex)value);
-			return rv;
+			return Add((SectionVertex)value);
 		}
 
 		public bool Contains(SectionVertex value)
@@ -123,8 +121,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		bool System.Collections.IList.Contains(System.Object value)
 		{
-			bool rv = Contains((SectionVertex)value);
-			return rv;
+			return Contains((SectionVertex)value);
 		}
 
 		public int IndexOf(SectionVertex value)
@@ -134,8 +131,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		int System.Collections.IList.IndexOf(System.Object value)
 		{
-			int rv = IndexOf((SectionVertex)value);
-			return rv;
+			return IndexOf((SectionVertex)value);
 		}
 
 		public void Insert(int index, SectionVertex value)
@@ -162,8 +158,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = this[index];
-				return rv;
+				return this[index];
 			}
 			set
 			{
@@ -173,8 +168,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			System.Collections.IEnumerator retval = new SectionVertexCollectionEnumerator(this);
-			return retval;
+			return new SectionVertexCollectionEnumerator(this);
 		}
 
 		/// <summary>
@@ -187,8 +181,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// Count is read from the native section on every access, so it reflects edits made
 				// elsewhere.
-				int rv = Module1.AecBase_Section2d_GetSectionVertexCount(m_pSection2d.GetImpObj());
-				return rv;
+				return Module1.AecBase_Section2d_GetSectionVertexCount(m_pSection2d.GetImpObj());
 			}
 		}
 
@@ -204,12 +197,12 @@ namespace Autodesk.Aec.DatabaseServices
 				{
 					throw new System.ArgumentOutOfRangeException("index");
 				}
-				AecSectionVertex* rv = Module1.AecBase_Section2dSectionVertexForIndex(m_pSection2d.GetImpObj(), index);
+				AecSectionVertex* pVertex = Module1.AecBase_Section2dSectionVertexForIndex(m_pSection2d.GetImpObj(), index);
 				SectionVertex retVal;
 				// A null native pointer yields a null element rather than an exception.
-				if (rv != null)
+				if (pVertex != null)
 				{
-					System.IntPtr impObj = new System.IntPtr(rv);
+					System.IntPtr impObj = new System.IntPtr(pVertex);
 					// The false argument leaves autoDelete off: the section keeps ownership of the
 					// native vertex, so disposing the returned wrapper does not delete it.
 					retVal = (SectionVertex)Autodesk.AutoCAD.Runtime.RXObject.Create(impObj, false);
@@ -282,8 +275,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object syncRoot = null;
-				return syncRoot;
+				return null;
 			}
 		}
 
@@ -323,16 +315,14 @@ namespace Autodesk.Aec.DatabaseServices
 			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
 			// Assumes the append always goes to the end. With 3 components before the call, Count
 			// becomes 4 and 3 is returned.
-			int rv = Count - 1;
-			return rv;
+			return Count - 1;
 		}
 
 		int System.Collections.IList.Add(System.Object value)
 		{
 			// A value that is not a LineWorkComponent throws InvalidCastException here, while null
 			// passes the cast.
-			int rv = Add((LineWorkComponent)value);
-			return rv;
+			return Add((LineWorkComponent)value);
 		}
 
 		public bool Contains(LineWorkComponent value)
@@ -342,8 +332,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		bool System.Collections.IList.Contains(System.Object value)
 		{
-			bool rv = Contains((LineWorkComponent)value);
-			return rv;
+			return Contains((LineWorkComponent)value);
 		}
 
 		public int IndexOf(LineWorkComponent value)
@@ -353,8 +342,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		int System.Collections.IList.IndexOf(System.Object value)
 		{
-			int rv = IndexOf((LineWorkComponent)value);
-			return rv;
+			return IndexOf((LineWorkComponent)value);
 		}
 
 		public void Insert(int index, LineWorkComponent value)
@@ -381,8 +369,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = this[index];
-				return rv;
+				return this[index];
 			}
 			set
 			{
@@ -392,8 +379,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			System.Collections.IEnumerator retval = new LineWorkComponentCollectionEnumerator(this);
-			return retval;
+			return new LineWorkComponentCollectionEnumerator(this);
 		}
 
 		[System.ComponentModel.Category("Miscellaneous")]
@@ -403,8 +389,7 @@ namespace Autodesk.Aec.DatabaseServices
 			{
 				// Count is read natively on each call. Add relies on this to compute the new
 				// index.
-				int rv = Module1.AecBase_Section2dStyle_GetComponentCount(m_pSection2dStyle.GetImpObj());
-				return rv;
+				return Module1.AecBase_Section2dStyle_GetComponentCount(m_pSection2dStyle.GetImpObj());
 			}
 		}
 
@@ -418,11 +403,11 @@ namespace Autodesk.Aec.DatabaseServices
 				{
 					throw new System.ArgumentOutOfRangeException("index");
 				}
-				AecLineWorkComponent* rv = Module1.AecBase_Section2dStyleComponentForIndex(m_pSection2dStyle.GetImpObj(), index);
+				AecLineWorkComponent* pComponent = Module1.AecBase_Section2dStyleComponentForIndex(m_pSection2dStyle.GetImpObj(), index);
 				LineWorkComponent retVal;
-				if (rv != null)
+				if (pComponent != null)
 				{
-					System.IntPtr impObj = new System.IntPtr(rv);
+					System.IntPtr impObj = new System.IntPtr(pComponent);
 					retVal = (LineWorkComponent)Autodesk.AutoCAD.Runtime.RXObject.Create(impObj, false);
 				}
 				else
@@ -495,8 +480,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object syncRoot = null;
-				return syncRoot;
+				return null;
 			}
 		}
 
@@ -533,14 +517,12 @@ namespace Autodesk.Aec.DatabaseServices
 			// Same ownership handover as for components: the style owns the native rule once the
 			// append succeeds, and a failed append throws before this line.
 			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
-			int rv = Count - 1;
-			return rv;
+			return Count - 1;
 		}
 
 		int System.Collections.IList.Add(System.Object value)
 		{
-			int rv = Add((LineWorkRule)value);
-			return rv;
+			return Add((LineWorkRule)value);
 		}
 
 		public bool Contains(LineWorkRule value)
@@ -550,8 +532,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		bool System.Collections.IList.Contains(System.Object value)
 		{
-			bool rv = Contains((LineWorkRule)value);
-			return rv;
+			return Contains((LineWorkRule)value);
 		}
 
 		public int IndexOf(LineWorkRule value)
@@ -561,8 +542,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		int System.Collections.IList.IndexOf(System.Object value)
 		{
-			int rv = IndexOf((LineWorkRule)value);
-			return rv;
+			return IndexOf((LineWorkRule)value);
 		}
 
 		public void Insert(int index, LineWorkRule value)
@@ -589,8 +569,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = this[index];
-				return rv;
+				return this[index];
 			}
 			set
 			{
@@ -600,8 +579,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			System.Collections.IEnumerator retval = new LineWorkRuleCollectionEnumerator(this);
-			return retval;
+			return new LineWorkRuleCollectionEnumerator(this);
 		}
 
 		[System.ComponentModel.Category("Miscellaneous")]
@@ -609,8 +587,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				int rv = Module1.AecBase_Section2dStyle_GetRuleCount(m_pSection2dStyle.GetImpObj());
-				return rv;
+				return Module1.AecBase_Section2dStyle_GetRuleCount(m_pSection2dStyle.GetImpObj());
 			}
 		}
 
@@ -624,11 +601,11 @@ namespace Autodesk.Aec.DatabaseServices
 				{
 					throw new System.ArgumentOutOfRangeException("index");
 				}
-				AecLineWorkRule* rv = Module1.AecBase_Section2dStyleRuleForIndex(m_pSection2dStyle.GetImpObj(), index);
+				AecLineWorkRule* pRule = Module1.AecBase_Section2dStyleRuleForIndex(m_pSection2dStyle.GetImpObj(), index);
 				LineWorkRule retVal;
-				if (rv != null)
+				if (pRule != null)
 				{
-					System.IntPtr impObj = new System.IntPtr(rv);
+					System.IntPtr impObj = new System.IntPtr(pRule);
 					retVal = (LineWorkRule)Autodesk.AutoCAD.Runtime.RXObject.Create(impObj, false);
 				}
 				else
@@ -704,8 +681,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object syncRoot = null;
-				return syncRoot;
+				return null;
 			}
 		}
 
@@ -738,33 +714,28 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public int Add(DisplayThemeRuleBase value)
 		{
-			int rv = m_pOperation.Add(value);
-			return rv;
+			return m_pOperation.Add(value);
 		}
 
 		int System.Collections.IList.Add(System.Object value)
 		{
-			int rv = Add((DisplayThemeRuleBase)value);
-			return rv;
+			return Add((DisplayThemeRuleBase)value);
 		}
 
 		public bool Contains(DisplayThemeRuleBase value)
 		{
 			// Any non-negative position reported by IndexOf counts as present.
-			bool rv = IndexOf(value) >= 0;
-			return rv;
+			return IndexOf(value) >= 0;
 		}
 
 		bool System.Collections.IList.Contains(System.Object value)
 		{
-			bool rv = Contains((DisplayThemeRuleBase)value);
-			return rv;
+			return Contains((DisplayThemeRuleBase)value);
 		}
 
 		int System.Collections.IList.IndexOf(System.Object value)
 		{
-			int rv = IndexOf((DisplayThemeRuleBase)value);
-			return rv;
+			return IndexOf((DisplayThemeRuleBase)value);
 		}
 
 		public void Insert(int index, DisplayThemeRuleBase value)
@@ -794,8 +765,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = this[index];
-				return rv;
+				return this[index];
 			}
 			set
 			{
@@ -805,8 +775,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			System.Collections.IEnumerator retval = new DisplayThemeRuleCollectionEnumerator(this);
-			return retval;
+			return new DisplayThemeRuleCollectionEnumerator(this);
 		}
 
 		[System.ComponentModel.Category("General")]
@@ -814,8 +783,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				DisplayThemeRuleBase rv = m_pOperation.GetAt(index);
-				return rv;
+				return m_pOperation.GetAt(index);
 			}
 			set
 			{
@@ -842,8 +810,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				int rv = m_pOperation.GetCount();
-				return rv;
+				return m_pOperation.GetCount();
 			}
 		}
 	}
@@ -895,8 +862,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object syncRoot = null;
-				return syncRoot;
+				return null;
 			}
 		}
 
@@ -929,32 +895,27 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public int Add(DisplayThemeComponentBase value)
 		{
-			int rv = m_pOperation.Add(value);
-			return rv;
+			return m_pOperation.Add(value);
 		}
 
 		int System.Collections.IList.Add(System.Object value)
 		{
-			int rv = Add((DisplayThemeComponentBase)value);
-			return rv;
+			return Add((DisplayThemeComponentBase)value);
 		}
 
 		public bool Contains(DisplayThemeComponentBase value)
 		{
-			bool rv = IndexOf(value) >= 0;
-			return rv;
+			return IndexOf(value) >= 0;
 		}
 
 		bool System.Collections.IList.Contains(System.Object value)
 		{
-			bool rv = Contains((DisplayThemeComponentBase)value);
-			return rv;
+			return Contains((DisplayThemeComponentBase)value);
 		}
 
 		int System.Collections.IList.IndexOf(System.Object value)
 		{
-			int rv = IndexOf((DisplayThemeComponentBase)value);
-			return rv;
+			return IndexOf((DisplayThemeComponentBase)value);
 		}
 
 		public void Insert(int index, DisplayThemeComponentBase value)
@@ -983,8 +944,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = this[index];
-				return rv;
+				return this[index];
 			}
 			set
 			{
@@ -994,8 +954,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			System.Collections.IEnumerator retval = new DisplayThemeComponentCollectionEnumerator(this);
-			return retval;
+			return new DisplayThemeComponentCollectionEnumerator(this);
 		}
 
 		[System.ComponentModel.Category("General")]
@@ -1003,8 +962,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				DisplayThemeComponentBase rv = m_pOperation.GetAt(index);
-				return rv;
+				return m_pOperation.GetAt(index);
 			}
 			set
 			{
@@ -1028,8 +986,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				int rv = m_pOperation.GetCount();
-				return rv;
+				return m_pOperation.GetCount();
 			}
 		}
 	}
@@ -1075,8 +1032,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object syncRoot = null;
-				return syncRoot;
+				return null;
 			}
 		}
 
@@ -1109,27 +1065,23 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public int Add(ViewDependentCombination item)
 		{
-			int rv = m_Operation.Add(item);
-			return rv;
+			return m_Operation.Add(item);
 		}
 
 		int System.Collections.IList.Add(System.Object value)
 		{
-			int rv = Add((ViewDependentCombination)value);
-			return rv;
+			return Add((ViewDependentCombination)value);
 		}
 
 		public bool Contains(ViewDependentCombination item)
 		{
 			// Contains relies on the == scan in IndexOf.
-			bool rv = IndexOf(item) >= 0;
-			return rv;
+			return IndexOf(item) >= 0;
 		}
 
 		bool System.Collections.IList.Contains(System.Object value)
 		{
-			bool rv = Contains((ViewDependentCombination)value);
-			return rv;
+			return Contains((ViewDependentCombination)value);
 		}
 
 		public int IndexOf(ViewDependentCombination item)
@@ -1151,14 +1103,12 @@ namespace Autodesk.Aec.DatabaseServices
 			}
 			// If the scan runs off the end, index equals count. For example, with 4 items and no
 			// match, index is 4 and -1 is returned.
-			int rv = (index == count) ? -1 : index;
-			return rv;
+			return (index == count) ? -1 : index;
 		}
 
 		int System.Collections.IList.IndexOf(System.Object value)
 		{
-			int rv = IndexOf((ViewDependentCombination)value);
-			return rv;
+			return IndexOf((ViewDependentCombination)value);
 		}
 
 		public void Insert(int index, ViewDependentCombination item)
@@ -1195,8 +1145,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = this[index];
-				return rv;
+				return this[index];
 			}
 			set
 			{
@@ -1206,8 +1155,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			System.Collections.IEnumerator retval = new ViewDependentCombinationCollectionEnumerator(this);
-			return retval;
+			return new ViewDependentCombinationCollectionEnumerator(this);
 		}
 
 		[System.ComponentModel.Category("General")]
@@ -1216,8 +1164,7 @@ namespace Autodesk.Aec.DatabaseServices
 			get
 			{
 				// Range checking is left to the operation's GetAt.
-				ViewDependentCombination rv = m_Operation.GetAt(index);
-				return rv;
+				return m_Operation.GetAt(index);
 			}
 			set
 			{
@@ -1241,8 +1188,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				int rv = m_Operation.GetCount();
-				return rv;
+				return m_Operation.GetCount();
 			}
 		}
 	};
@@ -1287,8 +1233,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object syncRoot = null;
-				return syncRoot;
+				return null;
 			}
 		}
 
@@ -1321,40 +1266,34 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public int Add(Autodesk.AutoCAD.DatabaseServices.ObjectId item)
 		{
-			int rv = m_Operation.Add(item);
-			return rv;
+			return m_Operation.Add(item);
 		}
 
 		int System.Collections.IList.Add(System.Object value)
 		{
 			// ObjectId is a value type, so unboxing a null value throws NullReferenceException and
 			// a boxed value of another type throws InvalidCastException.
-			int rv = Add((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
-			return rv;
+			return Add((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
 		}
 
 		public bool Contains(Autodesk.AutoCAD.DatabaseServices.ObjectId item)
 		{
-			bool rv = m_Operation.Contains(item);
-			return rv;
+			return m_Operation.Contains(item);
 		}
 
 		bool System.Collections.IList.Contains(System.Object value)
 		{
-			bool rv = Contains((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
-			return rv;
+			return Contains((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
 		}
 
 		public int IndexOf(Autodesk.AutoCAD.DatabaseServices.ObjectId item)
 		{
-			int rv = m_Operation.IndexOf(item);
-			return rv;
+			return m_Operation.IndexOf(item);
 		}
 
 		int System.Collections.IList.IndexOf(System.Object value)
 		{
-			int rv = IndexOf((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
-			return rv;
+			return IndexOf((Autodesk.AutoCAD.DatabaseServices.ObjectId)value);
 		}
 
 		public void Insert(int index, Autodesk.AutoCAD.DatabaseServices.ObjectId item)
@@ -1391,8 +1330,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				object rv = this[index];
-				return rv;
+				return this[index];
 			}
 			set
 			{
@@ -1404,8 +1342,7 @@ namespace Autodesk.Aec.DatabaseServices
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			System.Collections.IEnumerator retval = new DisplayRepresentationIdCollectionEnumerator(this);
-			return retval;
+			return new DisplayRepresentationIdCollectionEnumerator(this);
 		}
 
 		[System.ComponentModel.Category("Miscellaneous")]
@@ -1413,8 +1350,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				Autodesk.AutoCAD.DatabaseServices.ObjectId rv = m_Operation.GetAt(index);
-				return rv;
+				return m_Operation.GetAt(index);
 			}
 			set
 			{
@@ -1439,8 +1375,7 @@ namespace Autodesk.Aec.DatabaseServices
 		{
 			get
 			{
-				int rv = m_Operation.GetCount();
-				return rv;
+				return m_Operation.GetCount();
 			}
 		}
 	};
