@@ -16,10 +16,9 @@ namespace Autodesk.Aec.DatabaseServices
         {
             // GC.KeepAlive below keeps this wrapper reachable until the raw pointer has been read
             // from UnmanagedObject.
-            IntPtr ptr = base.UnmanagedObject;
-            void* pointer = ptr.ToPointer();
+            AecDictMassElemStyle* result = (AecDictMassElemStyle*)UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
-            return (AecDictMassElemStyle*) pointer;
+            return result;
         }
 
         protected internal DictionaryMassElementStyle(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)

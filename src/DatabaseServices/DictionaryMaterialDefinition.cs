@@ -15,10 +15,9 @@ namespace Autodesk.Aec.DatabaseServices
         internal unsafe AecDictMaterialDef* GetImpObj()
         {
             // KeepAlive keeps this wrapper alive until the unmanaged pointer has been read.
-            IntPtr ptr = base.UnmanagedObject;
-            void* pointer = ptr.ToPointer();
+            AecDictMaterialDef* result = (AecDictMaterialDef*)UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
-            return (AecDictMaterialDef*) pointer;
+            return result;
         }
 
         protected internal DictionaryMaterialDefinition(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)

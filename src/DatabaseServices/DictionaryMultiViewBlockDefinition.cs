@@ -15,10 +15,9 @@ namespace Autodesk.Aec.DatabaseServices
         internal unsafe AecDictMvBlockDef* GetImpObj()
         {
             // KeepAlive keeps this wrapper alive until the unmanaged pointer has been read.
-            IntPtr ptr = base.UnmanagedObject;
-            void* pointer = ptr.ToPointer();
+            AecDictMvBlockDef* result = (AecDictMvBlockDef*)UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
-            return (AecDictMvBlockDef*) pointer;
+            return result;
         }
 
         protected internal DictionaryMultiViewBlockDefinition(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)

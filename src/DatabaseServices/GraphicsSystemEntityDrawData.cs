@@ -11,8 +11,7 @@ namespace Autodesk.Aec.DatabaseServices
 	{
 		internal unsafe AecGsEntityDrawData* GetImpObj()
 		{
-			IntPtr unmanagedObject = base.UnmanagedObject;
-			AecGsEntityDrawData* result = (AecGsEntityDrawData*)unmanagedObject.ToPointer();
+			AecGsEntityDrawData* result = (AecGsEntityDrawData*)UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
 			return result;
 		}

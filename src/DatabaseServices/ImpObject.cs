@@ -18,8 +18,7 @@ namespace Autodesk.Aec.DatabaseServices
 	{
 		internal unsafe AecImpObj* GetImpObj()
 		{
-			IntPtr unmanagedObject = base.UnmanagedObject;
-			AecImpObj* result = (AecImpObj*)unmanagedObject.ToPointer();
+			AecImpObj* result = (AecImpObj*)UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
 			return result;
 		}

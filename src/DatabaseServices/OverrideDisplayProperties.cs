@@ -15,12 +15,11 @@ namespace Autodesk.Aec.DatabaseServices
 	{
 		internal unsafe AecOverrideDispProps* GetImpObj()
 		{
-			IntPtr intPtr = base.UnmanagedObject;
-			void* voidPtr = intPtr.ToPointer();
+			AecOverrideDispProps* result = (AecOverrideDispProps*)UnmanagedObject.ToPointer();
 			// Keeps this wrapper reachable until the pointer is read, so finalization cannot free
 			// the native object mid-call.
 			GC.KeepAlive(this);
-			return (AecOverrideDispProps*)voidPtr;
+			return result;
 		}
 
 		protected internal OverrideDisplayProperties(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)

@@ -16,8 +16,7 @@ namespace Autodesk.Aec.DatabaseServices
 	{
 		internal unsafe AecStreamColorToPropsMap* GetImpObj()
 		{
-			IntPtr unmanagedObject = base.UnmanagedObject;
-			AecStreamColorToPropsMap* result = (AecStreamColorToPropsMap*)unmanagedObject.ToPointer();
+			AecStreamColorToPropsMap* result = (AecStreamColorToPropsMap*)UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
 			return result;
 		}
