@@ -22,7 +22,7 @@ namespace Autodesk.Aec.ApplicationServices
 	{
 		internal unsafe AecAppVersion* GetImpObj()
 		{
-			AecAppVersion* result = (AecAppVersion*)(void*)base.UnmanagedObject;
+			AecAppVersion* result = (AecAppVersion*)base.UnmanagedObject;
 			// Keeps this wrapper reachable until the pointer is read, so finalization cannot free
 			// the native object mid-call.
 			GC.KeepAlive(this);

@@ -21,7 +21,7 @@ namespace Autodesk.Aec.ApplicationServices
 		internal unsafe AecDbVars* GetImpObj()
 		{
 			// Reinterprets the base record pointer, so the native object must be an AecDbVars.
-			return (AecDbVars*)(void*)base.GetImpObj();
+			return (AecDbVars*)base.GetImpObj();
 		}
 
 		protected internal DBVariables(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)

@@ -20,7 +20,7 @@ namespace Autodesk.Aec.ApplicationServices
 	{
 		internal unsafe AecDatabaseDataMgr* GetImpObj()
 		{
-			AecDatabaseDataMgr* result = (AecDatabaseDataMgr*)(void*)base.UnmanagedObject;
+			AecDatabaseDataMgr* result = (AecDatabaseDataMgr*)base.UnmanagedObject;
 			// Keeps the wrapper alive until the pointer is read, so its native object is not
 			// released early.
 			GC.KeepAlive(this);

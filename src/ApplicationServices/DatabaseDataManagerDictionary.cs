@@ -20,7 +20,7 @@ namespace Autodesk.Aec.ApplicationServices
 	{
 		internal unsafe AecDatabaseDataMgrDictionary* GetImpObj()
 		{
-			AecDatabaseDataMgrDictionary* result = (AecDatabaseDataMgrDictionary*)(void*)base.UnmanagedObject;
+			AecDatabaseDataMgrDictionary* result = (AecDatabaseDataMgrDictionary*)base.UnmanagedObject;
 			// Keeps the wrapper alive until the pointer is read, so finalization cannot free the
 			// native dictionary early.
 			GC.KeepAlive(this);

@@ -19,7 +19,7 @@ namespace Autodesk.Aec.DatabaseServices
 	{
 		internal unsafe AecDatabaseData* GetImpObj()
 		{
-			AecDatabaseData* result = (AecDatabaseData*)(void*)base.UnmanagedObject;
+			AecDatabaseData* result = (AecDatabaseData*)base.UnmanagedObject;
 			// Prevents collection of this wrapper before the unmanaged pointer has been taken.
 			GC.KeepAlive(this);
 			return result;

@@ -30,7 +30,7 @@ namespace Autodesk.Aec.DatabaseServices
             {
                 // RXObject.Create is passed false for autoDelete, so the returned wrapper does not
                 // delete the component; the native object stays owned by these display properties.
-                IntPtr intPtr = new IntPtr((void*) AecDbDispPropsMaterial.getSurfaceHatch(this.GetImpObj()));
+                IntPtr intPtr = new IntPtr(AecDbDispPropsMaterial.getSurfaceHatch(this.GetImpObj()));
                 DisplayComponentHatch hatch = (DisplayComponentHatch) RXObject.Create(intPtr, false);
                 // KeepAlive keeps this object, and so the native object owning the component,
                 // alive until the wrapper is built.
@@ -44,7 +44,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                IntPtr intPtr = new IntPtr((void*) AecDbDispPropsMaterial.getLineworkProperties(this.GetImpObj()));
+                IntPtr intPtr = new IntPtr(AecDbDispPropsMaterial.getLineworkProperties(this.GetImpObj()));
                 DisplayComponentEntity entity = (DisplayComponentEntity) RXObject.Create(intPtr, false);
                 GC.KeepAlive(this);
                 return entity;
@@ -56,7 +56,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                IntPtr intPtr = new IntPtr((void*) AecDbDispPropsMaterial.getBodyProperties(this.GetImpObj()));
+                IntPtr intPtr = new IntPtr(AecDbDispPropsMaterial.getBodyProperties(this.GetImpObj()));
                 DisplayComponentEntity entity = (DisplayComponentEntity) RXObject.Create(intPtr, false);
                 GC.KeepAlive(this);
                 return entity;
@@ -68,7 +68,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                IntPtr intPtr = new IntPtr((void*) AecDbDispPropsMaterial.getSectionElevationLineworkProperties(this.GetImpObj()));
+                IntPtr intPtr = new IntPtr(AecDbDispPropsMaterial.getSectionElevationLineworkProperties(this.GetImpObj()));
                 DisplayComponentEntity entity = (DisplayComponentEntity) RXObject.Create(intPtr, false);
                 GC.KeepAlive(this);
                 return entity;
@@ -80,7 +80,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                IntPtr intPtr = new IntPtr((void*) AecDbDispPropsMaterial.getPlanHatch(this.GetImpObj()));
+                IntPtr intPtr = new IntPtr(AecDbDispPropsMaterial.getPlanHatch(this.GetImpObj()));
                 DisplayComponentHatch hatch = (DisplayComponentHatch) RXObject.Create(intPtr, false);
                 GC.KeepAlive(this);
                 return hatch;
@@ -92,7 +92,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                IntPtr intPtr = new IntPtr((void*) AecDbDispPropsMaterial.getSectionHatch(this.GetImpObj()));
+                IntPtr intPtr = new IntPtr(AecDbDispPropsMaterial.getSectionHatch(this.GetImpObj()));
                 DisplayComponentHatch hatch = (DisplayComponentHatch) RXObject.Create(intPtr, false);
                 GC.KeepAlive(this);
                 return hatch;
@@ -104,7 +104,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                IntPtr intPtr = new IntPtr((void*) AecDbDispPropsMaterial.getOutsideBodyProperties(this.GetImpObj()));
+                IntPtr intPtr = new IntPtr(AecDbDispPropsMaterial.getOutsideBodyProperties(this.GetImpObj()));
                 DisplayComponentEntity entity = (DisplayComponentEntity) RXObject.Create(intPtr, false);
                 GC.KeepAlive(this);
                 return entity;
@@ -116,7 +116,7 @@ namespace Autodesk.Aec.DatabaseServices
         {
             get
             {
-                IntPtr intPtr = new IntPtr((void*) AecDbDispPropsMaterial.getSectionedBoundaryProperties(this.GetImpObj()));
+                IntPtr intPtr = new IntPtr(AecDbDispPropsMaterial.getSectionedBoundaryProperties(this.GetImpObj()));
                 DisplayComponentEntity entity = (DisplayComponentEntity) RXObject.Create(intPtr, false);
                 GC.KeepAlive(this);
                 return entity;
@@ -132,7 +132,7 @@ namespace Autodesk.Aec.DatabaseServices
             IntPtr ptr;
             AecDbDispPropsMaterial* thisp = this.GetImpObj();
             // The returned component is not deleted by its wrapper, because autoDelete is false.
-            ptr = new IntPtr((void*) AecDbDispPropsMaterial.getDisplayComponent(thisp, (AecDbDispPropsMaterial.ByMaterialDisplayComponentType) materialDisplayComponentType));
+            ptr = new IntPtr(AecDbDispPropsMaterial.getDisplayComponent(thisp, (AecDbDispPropsMaterial.ByMaterialDisplayComponentType) materialDisplayComponentType));
             DisplayComponentEntity entity = (DisplayComponentEntity) RXObject.Create(ptr, false);
             GC.KeepAlive(this);
             return entity;
